@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using MagDataSet;
-using IIntegration;
 using Syvetix.GSUtils;
 
 namespace Syvetix

@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Syvetix.GSUtils;
-using Syvetix.GSUtils.GreatPlains;
+using static Syvetix.GSUtils.GreatPlains;
 
 namespace Syvetix
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 
 using Syvetix.GSUtils;
-using GSObjects22;
 
 namespace Syvetix
 {
@@ -260,9 +259,9 @@ namespace Syvetix
 					}
 					Logger.WriteToLog(string.Format("About to add TEST0001 to local mds. {0}.",locals));
 				}
-				foreach(LocalKey k in pHH.Locals.Keys)
+				foreach(LocalKey lk in pHH.Locals.Keys)
 				{
-					LocalKey ky=(LocalKey)k;
+					LocalKey ky=(LocalKey)lk;
 					ProcHisHead.LocalHisHead lh=(ProcHisHead.LocalHisHead)pHH.Locals[ky];
 					System.Data.DataRow drw=mds.EmployeeLocalW2.NewRow();
 					drw["CompanyID"] = companyID;

@@ -184,7 +184,7 @@ namespace Syvetix
                             // rows are each reported again.
                             if (this.nonempclasses.Contains(dr.GetString("EMPLCLAS")))
                             {
-                                this.IntegrationErrors.Add("Employee (" + dr.GetString("EMPLOYID") + ") was removed because his employee class (" + dr.GetString("EMPLCLAS") + " was listed as a non employee class.  Any invalid constraint exceptions for this employee should be ignored.");
+                                IntegrationErrors.Add("Employee (" + dr.GetString("EMPLOYID") + ") was removed because his employee class (" + dr.GetString("EMPLCLAS") + " was listed as a non employee class.  Any invalid constraint exceptions for this employee should be ignored.");
                                 continue;
                             }
                             DataRow row = mds.EmployeeInfoTable.NewRow();

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Syvetix.GSUtils;
 using System.Windows.Forms;
 using System.Collections;
-using GreatPlainsIntegration;
 
 namespace Syvetix.GPIntegration
 {

@@ -202,9 +202,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetAllSDUInfoOperationCompleted(object arg) {
-            if ((this.GetAllSDUInfoCompleted != null)) {
+            if ((this.dj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllSDUInfoCompleted(this, new GetAllSDUInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dj(this, new GetAllSDUInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -230,9 +230,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetGarTableDescriptionsOperationCompleted(object arg) {
-            if ((this.GetGarTableDescriptionsCompleted != null)) {
+            if ((this.dk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetGarTableDescriptionsCompleted(this, new GetGarTableDescriptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dk(this, new GetGarTableDescriptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -260,9 +260,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetWSSolHistRegistrationInfoOperationCompleted(object arg) {
-            if ((this.GetWSSolHistRegistrationInfoCompleted != null)) {
+            if ((this.dl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetWSSolHistRegistrationInfoCompleted(this, new GetWSSolHistRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dl(this, new GetWSSolHistRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -288,9 +288,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetAllPSDJurisdictionsOperationCompleted(object arg) {
-            if ((this.GetAllPSDJurisdictionsCompleted != null)) {
+            if ((this.dm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllPSDJurisdictionsCompleted(this, new GetAllPSDJurisdictionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dm(this, new GetAllPSDJurisdictionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnOfferLTInfoOperationCompleted(object arg) {
-            if ((this.OfferLTInfoCompleted != null)) {
+            if ((this.dn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.OfferLTInfoCompleted(this, new OfferLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dn(this, new OfferLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -366,9 +366,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnReportLTInfoOperationCompleted(object arg) {
-            if ((this.ReportLTInfoCompleted != null)) {
+            if ((this.dp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ReportLTInfoCompleted(this, new ReportLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dp(this, new ReportLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -401,9 +401,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetAllPaAct32GSLocalTaxCodeMappingsOperationCompleted(object arg) {
-            if ((this.GetAllPaAct32GSLocalTaxCodeMappingsCompleted != null)) {
+            if ((this.dq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllPaAct32GSLocalTaxCodeMappingsCompleted(this, new GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dq(this, new GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,9 +437,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetAllBriefLocalCodes3OperationCompleted(object arg) {
-            if ((this.GetAllBriefLocalCodes3Completed != null)) {
+            if ((this.ds != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllBriefLocalCodes3Completed(this, new GetAllBriefLocalCodes3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ds(this, new GetAllBriefLocalCodes3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -467,9 +467,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetAllBriefLocalCodes2OperationCompleted(object arg) {
-            if ((this.GetAllBriefLocalCodes2Completed != null)) {
+            if ((this.dt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllBriefLocalCodes2Completed(this, new GetAllBriefLocalCodes2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dt(this, new GetAllBriefLocalCodes2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -506,9 +506,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetCorrectPAEITFromPSDSOperationCompleted(object arg) {
-            if ((this.GetCorrectPAEITFromPSDSCompleted != null)) {
+            if ((this.du != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCorrectPAEITFromPSDSCompleted(this, new GetCorrectPAEITFromPSDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.du(this, new GetCorrectPAEITFromPSDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -535,9 +535,9 @@ namespace Syvetix.PeldaDor {
         }
         
         private void OnGetAllBriefLocalCodesOperationCompleted(object arg) {
-            if ((this.GetAllBriefLocalCodesCompleted != null)) {
+            if ((this.dv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllBriefLocalCodesCompleted(this, new GetAllBriefLocalCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dv(this, new GetAllBriefLocalCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
