@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Syvetix;
 using Syvetix.GSUtils;
 
-using SyveTix;
 
 using utils;
 
@@ -211,7 +210,6 @@ namespace Syvetix.SyvetixCenter
 						
 						using(SqlConnection networkCon = GreatPlains.GetSqlConnection(servername, company, "sa", sapassword))
 						{
-							networkCon.Open();
 							SqlCommand runCmd = new SqlCommand("", networkCon);
 							foreach (string st in alst)
 							{
@@ -665,7 +663,6 @@ namespace Syvetix.SyvetixCenter
 			using (SqlConnection con = GreatPlains.GetSqlConnection(servername, database, username, password))
 			{
 				SqlCommand cmd = new SqlCommand(statement, con);
-				cmd.Connection.Open();
 				// MIN over no rows is DBNull, which maps to DateTime.MinValue. The cutoff is
 				// formatted with the current culture's short date, which the server must parse.
 				if (cmd.ExecuteScalar() == DBNull.Value)

@@ -7,7 +7,6 @@ namespace Syvetix.GPWizardCommon
 	using System.Data;
 	using System.Data.SqlClient;
 	using Syvetix.WizardControl;
-	using Syvetix.GPControls;
 	using Syvetix.Controls;
 	using Syvetix.GSUtils;
 
@@ -15,7 +14,7 @@ namespace Syvetix.GPWizardCommon
 	/// Wizard page that lists the rows of GSTAXDEPOSITS in an editable grid and writes the grid
 	/// back when the user leaves the page.
 	/// </summary>
-	public class TaxDeposits : WizardControl.WizardPage
+	public class TaxDeposits : Syvetix.WizardControl.WizardPage
 	{
 		private System.ComponentModel.Container components = null;
 		private Syvetix.Controls.GenericMapper deposits;

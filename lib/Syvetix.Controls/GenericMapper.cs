@@ -11,7 +11,7 @@ namespace Syvetix.Controls
 	/// <summary>
 	/// An editable grid over a DataTable: one GenericRow per data row, one cell per GenericColumn. Every edit is written
 	/// straight into the table. With AllowMoreRows a blank row at the bottom adds a data row when typed in, and each
-	/// row has a delete button, which removes its data row and raises RowDeleted.
+	/// row has a delete mark (X), which removes its data row and raises RowDeleted.
 	/// </summary>
 	public class GenericMapper : UserControl
 	{
@@ -325,7 +325,7 @@ namespace Syvetix.Controls
 
 		private readonly GenericMapper mapper;
 		private readonly Control[] editors;
-		private readonly Button delete = new Button();
+		private readonly Label delete = new Label();
 		private bool loading = true;
 		internal DataRow Data;
 
@@ -351,6 +351,10 @@ namespace Syvetix.Controls
 				Load(i);
 			}
 			delete.Text = "X";
+			delete.TextAlign = ContentAlignment.MiddleCenter;
+			delete.BorderStyle = BorderStyle.FixedSingle;
+			delete.Cursor = Cursors.Hand;
+			delete.ForeColor = Color.DarkRed;
 			delete.Bounds = new Rectangle(x + 2, 0, 20, 20);
 			delete.Click += delegate { mapper.DeleteRow(this); };
 			delete.Visible = mapper.AllowMoreRows && data != null;

@@ -197,9 +197,9 @@ namespace Syvetix.WizardControl
 		private void ShowPending()
 		{
 			WizardPage page = pending;
-			pending = null;
-			if (page != null)
+			if (page != null && !busy)
 			{
+				pending = null;
 				Navigate(delegate { ShowPage(page, NavigationDirection.Forward); });
 			}
 		}

@@ -25,5 +25,17 @@ namespace Syvetix.GPWizardCommon.Properties
                 return ((string)(this["GPWizardCommon_DMFWS_DMFService"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.syvetix.com/webservices/gsservice/GSService.asmx")]
+        public string GPWizardCommon_com_syvetix_www_GSService
+        {
+            get
+            {
+                return ((string)(this["GPWizardCommon_com_syvetix_www_GSService"]));
+            }
+        }
     }
 }

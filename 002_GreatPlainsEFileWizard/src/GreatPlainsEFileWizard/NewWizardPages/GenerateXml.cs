@@ -106,7 +106,8 @@ namespace GreatPlainsEFileWizard.NewWizardPages
             var outputPath = string.Empty;
             try
             {
-                DynamicsGpIntegration systemIntegration = new DynamicsGpIntegration(wizardState.servername, wizardState.dbname, wizardState.username, wizardState.password);
+                GreatPlainsIntegration systemIntegration = new GreatPlainsIntegration();
+                systemIntegration.Init(new string[] { wizardState.servername, wizardState.username, wizardState.password, wizardState.dbname, wizardState.edition });
                 Logger.WriteToLog("Dynamics GP Begin Extracting at " + DateTime.Now.ToString());
 
                 MagDataSet magDataSet = systemIntegration.Extract(wizardState.Jurisdiction, wizardState.Type,

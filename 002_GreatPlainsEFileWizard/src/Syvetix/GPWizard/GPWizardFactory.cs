@@ -987,7 +987,7 @@ namespace Syvetix.GPWizard
                         {
                             using (SqlConnection connection = GreatPlains.GetSqlConnection(state.servername, state.dbname, state.username, state.password))
                             {
-                                List<String> gpansiLocations = GreatPlains.GetGPLocations(connection, "PA");
+                                var gpansiLocations = GreatPlains.GetGPLocations(connection, "PA");
                                 // If Pennsylvania locations exist, the PSD work mapper page is
                                 // shown. If none exist, the code jumps to that case and goes
                                 // straight on to PAAgencyAccount.

@@ -375,7 +375,7 @@ namespace Syvetix.GPWizard
 					// and that filing cannot pass CheckToLeave.
 					try
 					{
-						using (Syvetix.GSUtils.GSSqlDataReader reader = (Syvetix.GSUtils.GSSqlDataReader)cmd.ExecuteReader())
+						using (Syvetix.GSSqlDataReader reader = (Syvetix.GSSqlDataReader)cmd.ExecuteReader())
 						{
 
 							while(reader.Read())
@@ -395,7 +395,7 @@ namespace Syvetix.GPWizard
 						cmd.CommandText = "select distinct RPTNGYR from TWUPR105 where STATEWGS > 0";
 					try
 					{
-						using (Syvetix.GSUtils.GSSqlDataReader reader = (Syvetix.GSUtils.GSSqlDataReader)cmd.ExecuteReader())
+						using (Syvetix.GSSqlDataReader reader = (Syvetix.GSSqlDataReader)cmd.ExecuteReader())
 						{
 							while(reader.Read())
 							{
@@ -414,7 +414,7 @@ namespace Syvetix.GPWizard
 						cmd.CommandText = "select distinct RPTNGYR from TWUPR106 where LOCLWGES > 0";
 					try
 					{
-						using (Syvetix.GSUtils.GSSqlDataReader reader = (Syvetix.GSUtils.GSSqlDataReader)cmd.ExecuteReader())
+						using (Syvetix.GSSqlDataReader reader = (Syvetix.GSSqlDataReader)cmd.ExecuteReader())
 						{
 
 							while(reader.Read())
@@ -433,7 +433,7 @@ namespace Syvetix.GPWizard
 					cmd.CommandText = "select distinct YEAR1 from UPR30300 where UPRTRXAM > 0";
 					try
 					{
-						using (Syvetix.GSUtils.GSSqlDataReader reader = (Syvetix.GSUtils.GSSqlDataReader)cmd.ExecuteReader())
+						using (Syvetix.GSSqlDataReader reader = (Syvetix.GSSqlDataReader)cmd.ExecuteReader())
 						{
 							while(reader.Read())
 							{
@@ -475,7 +475,7 @@ namespace Syvetix.GPWizard
 						cmd.CommandText = "select distinct RPTNGYR from TWUPR103 where GROSDIST > 0";
 					try
 					{
-						using (Syvetix.GSUtils.GSSqlDataReader reader = (Syvetix.GSUtils.GSSqlDataReader)cmd.ExecuteReader())
+						using (Syvetix.GSSqlDataReader reader = (Syvetix.GSSqlDataReader)cmd.ExecuteReader())
 						{
 							while(reader.Read())
 							{
@@ -523,7 +523,7 @@ namespace Syvetix.GPWizard
                     }
 					try
 					{
-						using (Syvetix.GSUtils.GSSqlDataReader reader = (Syvetix.GSUtils.GSSqlDataReader)cmd.ExecuteReader())
+						using (Syvetix.GSSqlDataReader reader = (Syvetix.GSSqlDataReader)cmd.ExecuteReader())
 						{
 							while(reader.Read())
 							{

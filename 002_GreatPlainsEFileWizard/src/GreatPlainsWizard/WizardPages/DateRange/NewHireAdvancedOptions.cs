@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Syvetix.WizardControl;
-using Syvetix.Filing;
 using Syvetix.GPWizardCommon;
 using Syvetix.Controls;
 

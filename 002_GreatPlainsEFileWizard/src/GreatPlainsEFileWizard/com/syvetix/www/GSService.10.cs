@@ -11,12 +11,12 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnIsAuthorizedForBinaryStreamOperationCompleted(object arg) {
-            if ((this.IsAuthorizedForBinaryStreamCompleted != null)) {
+            if ((this.IsAuthorizedForBinaryStreamCompletedEvent != null)) {
                 // arg is the InvokeCompletedEventArgs that the base class built for this
                 // operation, so the cast always holds. Results, Error, Cancelled and UserState are
                 // passed on unchanged.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsAuthorizedForBinaryStreamCompleted(this, new IsAuthorizedForBinaryStreamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.IsAuthorizedForBinaryStreamCompletedEvent(this, new IsAuthorizedForBinaryStreamCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -86,9 +86,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
             // Without a subscriber the result, including any Error, is dropped. Failures of the
             // Async form are never thrown; they are reported only through the Error property of
             // the event arguments.
-            if ((this.IsAuthorizedForBinaryStream1099OnlyCompleted != null)) {
+            if ((this.IsAuthorizedForBinaryStream1099OnlyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsAuthorizedForBinaryStream1099OnlyCompleted(this, new IsAuthorizedForBinaryStream1099OnlyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.IsAuthorizedForBinaryStream1099OnlyCompletedEvent(this, new IsAuthorizedForBinaryStream1099OnlyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetEmptyEFileInfoOperationCompleted(object arg) {
-            if ((this.GetEmptyEFileInfoCompleted != null)) {
+            if ((this.GetEmptyEFileInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEmptyEFileInfoCompleted(this, new GetEmptyEFileInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetEmptyEFileInfoCompletedEvent(this, new GetEmptyEFileInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -163,11 +163,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnStoreEFileSubmissionEncrypted2OperationCompleted(object arg) {
-            if ((this.StoreEFileSubmissionEncrypted2Completed != null)) {
+            if ((this.StoreEFileSubmissionEncrypted2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation returns no Results, so plain AsyncCompletedEventArgs carries
                 // everything. Success shows only as Error being null and Cancelled being false.
-                this.StoreEFileSubmissionEncrypted2Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StoreEFileSubmissionEncrypted2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,9 +206,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnStoreEFileSubmissionEncryptedOperationCompleted(object arg) {
-            if ((this.StoreEFileSubmissionEncryptedCompleted != null)) {
+            if ((this.StoreEFileSubmissionEncryptedCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StoreEFileSubmissionEncryptedCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StoreEFileSubmissionEncryptedCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,9 +247,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnStoreEFileSubmissionOperationCompleted(object arg) {
-            if ((this.StoreEFileSubmissionCompleted != null)) {
+            if ((this.StoreEFileSubmissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StoreEFileSubmissionCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StoreEFileSubmissionCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -292,9 +292,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnStoreEFileSubmission2OperationCompleted(object arg) {
-            if ((this.StoreEFileSubmission2Completed != null)) {
+            if ((this.StoreEFileSubmission2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StoreEFileSubmission2Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StoreEFileSubmission2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,9 +336,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnStoreEFileSubmission3OperationCompleted(object arg) {
-            if ((this.StoreEFileSubmission3Completed != null)) {
+            if ((this.StoreEFileSubmission3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StoreEFileSubmission3Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StoreEFileSubmission3CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -380,9 +380,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnSendEFileConfirmation3OperationCompleted(object arg) {
-            if ((this.SendEFileConfirmation3Completed != null)) {
+            if ((this.SendEFileConfirmation3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SendEFileConfirmation3Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendEFileConfirmation3CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -425,9 +425,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetLastEFileSubmissionOperationCompleted(object arg) {
-            if ((this.GetLastEFileSubmissionCompleted != null)) {
+            if ((this.GetLastEFileSubmissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetLastEFileSubmissionCompleted(this, new GetLastEFileSubmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetLastEFileSubmissionCompletedEvent(this, new GetLastEFileSubmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -469,9 +469,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnStartServerAppRunningOperationCompleted(object arg) {
-            if ((this.StartServerAppRunningCompleted != null)) {
+            if ((this.StartServerAppRunningCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.StartServerAppRunningCompleted(this, new StartServerAppRunningCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StartServerAppRunningCompletedEvent(this, new StartServerAppRunningCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -504,9 +504,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetGenericStatusNewOperationCompleted(object arg) {
-            if ((this.GetGenericStatusNewCompleted != null)) {
+            if ((this.GetGenericStatusNewCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetGenericStatusNewCompleted(this, new GetGenericStatusNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetGenericStatusNewCompletedEvent(this, new GetGenericStatusNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -559,9 +559,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetGenericEFileStatusOperationCompleted(object arg) {
-            if ((this.GetGenericEFileStatusCompleted != null)) {
+            if ((this.GetGenericEFileStatusCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetGenericEFileStatusCompleted(this, new GetGenericEFileStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetGenericEFileStatusCompletedEvent(this, new GetGenericEFileStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -609,9 +609,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnUpload94xSubmissionOperationCompleted(object arg) {
-            if ((this.Upload94xSubmissionCompleted != null)) {
+            if ((this.Upload94xSubmissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Upload94xSubmissionCompleted(this, new Upload94xSubmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Upload94xSubmissionCompletedEvent(this, new Upload94xSubmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -657,9 +657,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnCancel94xSubsmissionOperationCompleted(object arg) {
-            if ((this.Cancel94xSubsmissionCompleted != null)) {
+            if ((this.Cancel94xSubsmissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Cancel94xSubsmissionCompleted(this, new Cancel94xSubsmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Cancel94xSubsmissionCompletedEvent(this, new Cancel94xSubsmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

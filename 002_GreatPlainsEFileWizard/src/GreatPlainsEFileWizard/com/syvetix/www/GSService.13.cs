@@ -31,11 +31,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         private void OnSetGarnishmentsOperationCompleted(object arg) {
             // If nothing is subscribed to the event, the result and any error are dropped without
             // notice.
-            if ((this.SetGarnishmentsCompleted != null)) {
+            if ((this.da != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The event args keep the raw results array. Reading the typed result from them
                 // when Error is set or Cancelled is true throws instead of returning a value.
-                this.SetGarnishmentsCompleted(this, new SetGarnishmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.da(this, new SetGarnishmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -96,9 +96,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// error is reported in the event args, not thrown.
         /// </summary>
         private void OnSetGarnishmentFeesOperationCompleted(object arg) {
-            if ((this.SetGarnishmentFeesCompleted != null)) {
+            if ((this.db != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SetGarnishmentFeesCompleted(this, new SetGarnishmentFeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.db(this, new SetGarnishmentFeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -154,9 +154,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// thrown away.
         /// </summary>
         private void OnGetSDUInfoOperationCompleted(object arg) {
-            if ((this.GetSDUInfoCompleted != null)) {
+            if ((this.dc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSDUInfoCompleted(this, new GetSDUInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dc(this, new GetSDUInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -205,9 +205,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Errors come back in the event args. Nothing is raised if the event has no handlers.
         /// </summary>
         private void OnGetAllSDUInfoOperationCompleted(object arg) {
-            if ((this.GetAllSDUInfoCompleted != null)) {
+            if ((this.dd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllSDUInfoCompleted(this, new GetAllSDUInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dd(this, new GetAllSDUInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -256,9 +256,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Raises GetGarTableDescriptionsCompleted only if a handler is attached.
         /// </summary>
         private void OnGetGarTableDescriptionsOperationCompleted(object arg) {
-            if ((this.GetGarTableDescriptionsCompleted != null)) {
+            if ((this.de != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetGarTableDescriptionsCompleted(this, new GetGarTableDescriptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.de(this, new GetGarTableDescriptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Delivered on the starting thread's context when one was captured.
         /// </summary>
         private void OnGetWSSolHistRegistrationInfoOperationCompleted(object arg) {
-            if ((this.GetWSSolHistRegistrationInfoCompleted != null)) {
+            if ((this.df != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetWSSolHistRegistrationInfoCompleted(this, new GetWSSolHistRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.df(this, new GetWSSolHistRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Without a subscriber, the returned jurisdictions are lost.
         /// </summary>
         private void OnGetAllPSDJurisdictionsOperationCompleted(object arg) {
-            if ((this.GetAllPSDJurisdictionsCompleted != null)) {
+            if ((this.dg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllPSDJurisdictionsCompleted(this, new GetAllPSDJurisdictionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dg(this, new GetAllPSDJurisdictionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -421,9 +421,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// cancelled.
         /// </summary>
         private void OnOfferLTInfoOperationCompleted(object arg) {
-            if ((this.OfferLTInfoCompleted != null)) {
+            if ((this.dh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.OfferLTInfoCompleted(this, new OfferLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dh(this, new OfferLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -492,9 +492,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The string result reaches the caller only through ReportLTInfoCompleted.
         /// </summary>
         private void OnReportLTInfoOperationCompleted(object arg) {
-            if ((this.ReportLTInfoCompleted != null)) {
+            if ((this.di != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ReportLTInfoCompleted(this, new ReportLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.di(this, new ReportLTInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -544,9 +544,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Nothing is raised without a subscriber.
         /// </summary>
         private void OnGetPaAct32GSLocalTaxCodeMappingsThatRequireAccountNumbersOperationCompleted(object arg) {
-            if ((this.GetPaAct32GSLocalTaxCodeMappingsThatRequireAccountNumbersCompleted != null)) {
+            if ((this.dj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPaAct32GSLocalTaxCodeMappingsThatRequireAccountNumbersCompleted(this, new GetPaAct32GSLocalTaxCodeMappingsThatRequireAccountNumbersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dj(this, new GetPaAct32GSLocalTaxCodeMappingsThatRequireAccountNumbersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -595,9 +595,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Results are delivered through the event args.
         /// </summary>
         private void OnGetAllPaAct32GSLocalTaxCodeMappingsOperationCompleted(object arg) {
-            if ((this.GetAllPaAct32GSLocalTaxCodeMappingsCompleted != null)) {
+            if ((this.dk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllPaAct32GSLocalTaxCodeMappingsCompleted(this, new GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dk(this, new GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -652,9 +652,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The event args hold both the array and the error string from the results array.
         /// </summary>
         private void OnGetAllBriefLocalCodes3OperationCompleted(object arg) {
-            if ((this.GetAllBriefLocalCodes3Completed != null)) {
+            if ((this.dl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllBriefLocalCodes3Completed(this, new GetAllBriefLocalCodes3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dl(this, new GetAllBriefLocalCodes3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -706,9 +706,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Raised only when a handler is attached.
         /// </summary>
         private void OnGetAllBriefLocalCodes2OperationCompleted(object arg) {
-            if ((this.GetAllBriefLocalCodes2Completed != null)) {
+            if ((this.dm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllBriefLocalCodes2Completed(this, new GetAllBriefLocalCodes2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dm(this, new GetAllBriefLocalCodes2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -763,9 +763,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Completion reaches the caller only through GetCorrectPAEITFromPSDSCompleted.
         /// </summary>
         private void OnGetCorrectPAEITFromPSDSOperationCompleted(object arg) {
-            if ((this.GetCorrectPAEITFromPSDSCompleted != null)) {
+            if ((this.dn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCorrectPAEITFromPSDSCompleted(this, new GetCorrectPAEITFromPSDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.dn(this, new GetCorrectPAEITFromPSDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -81,11 +81,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// event, the result is dropped. Any error is dropped too, so a failed call goes unnoticed.
         /// </summary>
         private void OnUpdateApplicationArgumentsOperationCompleted(object arg) {
-            if ((this.UpdateApplicationArgumentsCompleted != null)) {
+            if ((this.ef != null)) {
                 // Error and Cancelled are passed on unchanged, so handlers must check them before
                 // reading the result.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateApplicationArgumentsCompleted(this, new UpdateApplicationArgumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ef(this, new UpdateApplicationArgumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -132,9 +132,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnUpdateSQLToRunOperationCompleted(object arg) {
-            if ((this.UpdateSQLToRunCompleted != null)) {
+            if ((this.eg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateSQLToRunCompleted(this, new UpdateSQLToRunCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.eg(this, new UpdateSQLToRunCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +192,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnCancelSyncOperationCompleted(object arg) {
-            if ((this.CancelSyncCompleted != null)) {
+            if ((this.eh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CancelSyncCompleted(this, new CancelSyncCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.eh(this, new CancelSyncCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -234,9 +234,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetValidSupportMembersToCancelSyncsOperationCompleted(object arg) {
-            if ((this.GetValidSupportMembersToCancelSyncsCompleted != null)) {
+            if ((this.ei != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetValidSupportMembersToCancelSyncsCompleted(this, new GetValidSupportMembersToCancelSyncsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ei(this, new GetValidSupportMembersToCancelSyncsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +279,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnAddValidSupportMembersToCancelsyncsOperationCompleted(object arg) {
-            if ((this.AddValidSupportMembersToCancelsyncsCompleted != null)) {
+            if ((this.ej != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddValidSupportMembersToCancelsyncsCompleted(this, new AddValidSupportMembersToCancelsyncsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ej(this, new AddValidSupportMembersToCancelsyncsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,9 +317,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnHello20OperationCompleted(object arg) {
-            if ((this.Hello20Completed != null)) {
+            if ((this.ek != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Hello20Completed(this, new Hello20CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ek(this, new Hello20CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -354,9 +354,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnWebServiceVersionOperationCompleted(object arg) {
-            if ((this.WebServiceVersionCompleted != null)) {
+            if ((this.el != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.WebServiceVersionCompleted(this, new WebServiceVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.el(this, new WebServiceVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -404,9 +404,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetMinimumRequiredGPVersionOperationCompleted(object arg) {
-            if ((this.GetMinimumRequiredGPVersionCompleted != null)) {
+            if ((this.em != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetMinimumRequiredGPVersionCompleted(this, new GetMinimumRequiredGPVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.em(this, new GetMinimumRequiredGPVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -445,9 +445,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnThrowExceptionOperationCompleted(object arg) {
-            if ((this.ThrowExceptionCompleted != null)) {
+            if ((this.en != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ThrowExceptionCompleted(this, new ThrowExceptionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.en(this, new ThrowExceptionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -499,9 +499,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetGarCalculationErrorResolutionStepsOperationCompleted(object arg) {
-            if ((this.GetGarCalculationErrorResolutionStepsCompleted != null)) {
+            if ((this.eo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetGarCalculationErrorResolutionStepsCompleted(this, new GetGarCalculationErrorResolutionStepsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.eo(this, new GetGarCalculationErrorResolutionStepsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -543,9 +543,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnIsInHouseOperationCompleted(object arg) {
-            if ((this.IsInHouseCompleted != null)) {
+            if ((this.ep != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsInHouseCompleted(this, new IsInHouseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ep(this, new IsInHouseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -591,9 +591,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetAuthorizedSpecInfos2OperationCompleted(object arg) {
-            if ((this.GetAuthorizedSpecInfos2Completed != null)) {
+            if ((this.eq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAuthorizedSpecInfos2Completed(this, new GetAuthorizedSpecInfos2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.eq(this, new GetAuthorizedSpecInfos2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -641,9 +641,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnCreateSerenicAuthorizationOperationCompleted(object arg) {
-            if ((this.CreateSerenicAuthorizationCompleted != null)) {
+            if ((this.er != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CreateSerenicAuthorizationCompleted(this, new CreateSerenicAuthorizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.er(this, new CreateSerenicAuthorizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -705,9 +705,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnCreateAxaptaAuthorizationOperationCompleted(object arg) {
-            if ((this.CreateAxaptaAuthorizationCompleted != null)) {
+            if ((this.es != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CreateAxaptaAuthorizationCompleted(this, new CreateAxaptaAuthorizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.es(this, new CreateAxaptaAuthorizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -31,7 +31,7 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
         /// </summary>
         private void OnGetCanadaFormsOperationCompleted(object arg)
         {
-            if ((this.GetCanadaFormsCompleted != null))
+            if ((this.et != null))
             {
                 // The framework always passes InvokeCompletedEventArgs here, so the cast only
                 // fails if this method is called from somewhere else.
@@ -39,7 +39,7 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
                 // Error and Cancelled are passed through unchanged. The typed event args throw
                 // when Result is read if Error is set or the call was cancelled, so handlers must
                 // check Error first.
-                this.GetCanadaFormsCompleted(this, new GetCanadaFormsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.et(this, new GetCanadaFormsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -110,11 +110,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetCanadaMetaFileOperationCompleted(object arg)
         {
-            if ((this.GetCanadaMetaFileCompleted != null))
+            if ((this.eu != null))
             {
                 // The args are unpacked into the typed event args without change.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCanadaMetaFileCompleted(this, new GetCanadaMetaFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.eu(this, new GetCanadaMetaFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -170,11 +170,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetCanadaFormSpecOperationCompleted(object arg)
         {
-            if ((this.GetCanadaFormSpecCompleted != null))
+            if ((this.ev != null))
             {
                 // The args are unpacked into the typed completion args.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCanadaFormSpecCompleted(this, new GetCanadaFormSpecCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ev(this, new GetCanadaFormSpecCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -241,11 +241,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetCanadaEFilerOperationCompleted(object arg)
         {
-            if ((this.GetCanadaEFilerCompleted != null))
+            if ((this.ew != null))
             {
                 // The args are unpacked without change.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCanadaEFilerCompleted(this, new GetCanadaEFilerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ew(this, new GetCanadaEFilerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -302,11 +302,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetCanadaSchemasOperationCompleted(object arg)
         {
-            if ((this.GetCanadaSchemasCompleted != null))
+            if ((this.ex != null))
             {
                 // The args are unpacked as they are.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCanadaSchemasCompleted(this, new GetCanadaSchemasCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ex(this, new GetCanadaSchemasCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -360,11 +360,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetQuebecSchemasOperationCompleted(object arg)
         {
-            if ((this.GetQuebecSchemasCompleted != null))
+            if ((this.ey != null))
             {
                 // The args are unpacked as they are.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetQuebecSchemasCompleted(this, new GetQuebecSchemasCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ey(this, new GetQuebecSchemasCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -419,11 +419,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetCanadaAuthorizationOperationCompleted(object arg)
         {
-            if ((this.GetCanadaAuthorizationCompleted != null))
+            if ((this.ez != null))
             {
                 // The args are unpacked as they are.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCanadaAuthorizationCompleted(this, new GetCanadaAuthorizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ez(this, new GetCanadaAuthorizationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -472,10 +472,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnDebugGetWeatherOperationCompleted(object arg)
         {
-            if ((this.DebugGetWeatherCompleted != null))
+            if ((this.fa != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DebugGetWeatherCompleted(this, new DebugGetWeatherCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fa(this, new DebugGetWeatherCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -523,10 +523,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetWeatherOperationCompleted(object arg)
         {
-            if ((this.GetWeatherCompleted != null))
+            if ((this.fb != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetWeatherCompleted(this, new GetWeatherCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fb(this, new GetWeatherCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -575,10 +575,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetWeatherFromRSSOperationCompleted(object arg)
         {
-            if ((this.GetWeatherFromRSSCompleted != null))
+            if ((this.fc != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetWeatherFromRSSCompleted(this, new GetWeatherFromRSSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fc(this, new GetWeatherFromRSSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -629,10 +629,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetSoftwareFeeVisibleOperationCompleted(object arg)
         {
-            if ((this.GetSoftwareFeeVisibleCompleted != null))
+            if ((this.fd != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSoftwareFeeVisibleCompleted(this, new GetSoftwareFeeVisibleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fd(this, new GetSoftwareFeeVisibleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -688,10 +688,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetDMFTaxFormUploadOrConsentFeeCostOperationCompleted(object arg)
         {
-            if ((this.GetDMFTaxFormUploadOrConsentFeeCostCompleted != null))
+            if ((this.fe != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDMFTaxFormUploadOrConsentFeeCostCompleted(this, new GetDMFTaxFormUploadOrConsentFeeCostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fe(this, new GetDMFTaxFormUploadOrConsentFeeCostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -738,10 +738,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnHaveAdOperationCompleted(object arg)
         {
-            if ((this.HaveAdCompleted != null))
+            if ((this.ff != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.HaveAdCompleted(this, new HaveAdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ff(this, new HaveAdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -789,10 +789,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetAdsOperationCompleted(object arg)
         {
-            if ((this.GetAdsCompleted != null))
+            if ((this.fg != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAdsCompleted(this, new GetAdsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fg(this, new GetAdsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -843,10 +843,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www
 
         private void OnGetFICAInfoOperationCompleted(object arg)
         {
-            if ((this.GetFICAInfoCompleted != null))
+            if ((this.fh != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFICAInfoCompleted(this, new GetFICAInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fh(this, new GetFICAInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

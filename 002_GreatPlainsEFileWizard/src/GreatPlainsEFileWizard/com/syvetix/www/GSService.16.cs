@@ -14,9 +14,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         private void OnGetMinimumWageOperationCompleted(object arg) {
             // If no handler is attached the result is dropped silently, including any error from
             // the call.
-            if ((this.GetMinimumWageCompleted != null)) {
+            if ((this.fi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetMinimumWageCompleted(this, new GetMinimumWageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fi(this, new GetMinimumWageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -130,9 +130,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// reading the result from those args throws rather than returning a value.
         /// </summary>
         private void OnUploadSubmission2OperationCompleted(object arg) {
-            if ((this.UploadSubmission2Completed != null)) {
+            if ((this.fj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UploadSubmission2Completed(this, new UploadSubmission2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fj(this, new UploadSubmission2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -208,9 +208,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnUploadSubmissionOperationCompleted(object arg) {
-            if ((this.UploadSubmissionCompleted != null)) {
+            if ((this.fk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UploadSubmissionCompleted(this, new UploadSubmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fk(this, new UploadSubmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -253,9 +253,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnCancelSubsmissionOperationCompleted(object arg) {
-            if ((this.CancelSubsmissionCompleted != null)) {
+            if ((this.fl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CancelSubsmissionCompleted(this, new CancelSubsmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fl(this, new CancelSubsmissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -298,9 +298,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetSubStatusOperationCompleted(object arg) {
-            if ((this.GetSubStatusCompleted != null)) {
+            if ((this.fm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSubStatusCompleted(this, new GetSubStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fm(this, new GetSubStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -343,9 +343,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetAgencyEFileIDOperationCompleted(object arg) {
-            if ((this.GetAgencyEFileIDCompleted != null)) {
+            if ((this.fn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAgencyEFileIDCompleted(this, new GetAgencyEFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fn(this, new GetAgencyEFileIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -395,9 +395,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetCRMContactIDOperationCompleted(object arg) {
-            if ((this.GetCRMContactIDCompleted != null)) {
+            if ((this.fo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCRMContactIDCompleted(this, new GetCRMContactIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fo(this, new GetCRMContactIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -447,9 +447,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetEfileDeadlineOperationCompleted(object arg) {
-            if ((this.GetEfileDeadlineCompleted != null)) {
+            if ((this.fp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEfileDeadlineCompleted(this, new GetEfileDeadlineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fp(this, new GetEfileDeadlineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -491,9 +491,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetSutaAutoSpecOperationCompleted(object arg) {
-            if ((this.GetSutaAutoSpecCompleted != null)) {
+            if ((this.fq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSutaAutoSpecCompleted(this, new GetSutaAutoSpecCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fq(this, new GetSutaAutoSpecCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -534,9 +534,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnIsTKOExtendedCompanyKeyOperationCompleted(object arg) {
-            if ((this.IsTKOExtendedCompanyKeyCompleted != null)) {
+            if ((this.fr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsTKOExtendedCompanyKeyCompleted(this, new IsTKOExtendedCompanyKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fr(this, new IsTKOExtendedCompanyKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -576,9 +576,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetLocalCodesOperationCompleted(object arg) {
-            if ((this.GetLocalCodesCompleted != null)) {
+            if ((this.fs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetLocalCodesCompleted(this, new GetLocalCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fs(this, new GetLocalCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -612,9 +612,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetMunicipalityCodesOperationCompleted(object arg) {
-            if ((this.GetMunicipalityCodesCompleted != null)) {
+            if ((this.ft != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetMunicipalityCodesCompleted(this, new GetMunicipalityCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ft(this, new GetMunicipalityCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -649,9 +649,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetLocalityCodesOperationCompleted(object arg) {
-            if ((this.GetLocalityCodesCompleted != null)) {
+            if ((this.fu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetLocalityCodesCompleted(this, new GetLocalityCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fu(this, new GetLocalityCodesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -691,9 +691,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetEfileOptionsFromSpecIDOperationCompleted(object arg) {
-            if ((this.GetEfileOptionsFromSpecIDCompleted != null)) {
+            if ((this.fv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEfileOptionsFromSpecIDCompleted(this, new GetEfileOptionsFromSpecIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fv(this, new GetEfileOptionsFromSpecIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

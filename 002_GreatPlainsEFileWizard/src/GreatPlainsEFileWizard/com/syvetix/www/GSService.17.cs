@@ -62,11 +62,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// silently. Attach the handler before starting the call.
         /// </summary>
         private void OnGetSpecGroupsOperationCompleted(object arg) {
-            if ((this.GetSpecGroupsCompleted != null)) {
+            if ((this.fw != null)) {
                 // arg is always the InvokeCompletedEventArgs that InvokeAsync hands to the
                 // delegate created above, so this cast holds.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSpecGroupsCompleted(this, new GetSpecGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fw(this, new GetSpecGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// discarded.
         /// </summary>
         private void OnIsThirdPartyPaystubClientOperationCompleted(object arg) {
-            if ((this.IsThirdPartyPaystubClientCompleted != null)) {
+            if ((this.fx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsThirdPartyPaystubClientCompleted(this, new IsThirdPartyPaystubClientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fx(this, new IsThirdPartyPaystubClientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,9 +171,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Nothing is reported if no handler is attached.
         /// </summary>
         private void OnUsesGenericConnectorIntegrationOperationCompleted(object arg) {
-            if ((this.UsesGenericConnectorIntegrationCompleted != null)) {
+            if ((this.fy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UsesGenericConnectorIntegrationCompleted(this, new UsesGenericConnectorIntegrationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fy(this, new UsesGenericConnectorIntegrationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -228,9 +228,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// the send succeeded.
         /// </summary>
         private void OnFederalConfiguration3OperationCompleted(object arg) {
-            if ((this.FederalConfiguration3Completed != null)) {
+            if ((this.fz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FederalConfiguration3Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// As with FederalConfiguration3, the handler learns of failure only through Error.
         /// </summary>
         private void OnFederalConfigurationOperationCompleted(object arg) {
-            if ((this.FederalConfigurationCompleted != null)) {
+            if ((this.ga != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FederalConfigurationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ga(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -322,9 +322,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// With no handler attached, the returned options are discarded.
         /// </summary>
         private void OnGetEFileOptionsMediaBulkOperationCompleted(object arg) {
-            if ((this.GetEFileOptionsMediaBulkCompleted != null)) {
+            if ((this.gb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEFileOptionsMediaBulkCompleted(this, new GetEFileOptionsMediaBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gb(this, new GetEFileOptionsMediaBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -370,9 +370,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Results are delivered only through GetInternetOptionsCompleted.
         /// </summary>
         private void OnGetInternetOptionsOperationCompleted(object arg) {
-            if ((this.GetInternetOptionsCompleted != null)) {
+            if ((this.gc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetInternetOptionsCompleted(this, new GetInternetOptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gc(this, new GetInternetOptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The bulk result is dropped if nobody subscribes.
         /// </summary>
         private void OnGetEFileOptionsInternetBulkOperationCompleted(object arg) {
-            if ((this.GetEFileOptionsInternetBulkCompleted != null)) {
+            if ((this.gd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEFileOptionsInternetBulkCompleted(this, new GetEFileOptionsInternetBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gd(this, new GetEFileOptionsInternetBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -463,9 +463,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The string result reaches callers only through GetTCCInfoCompleted.
         /// </summary>
         private void OnGetTCCInfoOperationCompleted(object arg) {
-            if ((this.GetTCCInfoCompleted != null)) {
+            if ((this.ge != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTCCInfoCompleted(this, new GetTCCInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ge(this, new GetTCCInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -511,9 +511,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// With no handler attached, the result is discarded.
         /// </summary>
         private void OnGetFireTCCOperationCompleted(object arg) {
-            if ((this.GetFireTCCCompleted != null)) {
+            if ((this.gf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFireTCCCompleted(this, new GetFireTCCCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gf(this, new GetFireTCCCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -556,9 +556,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Results are delivered only to subscribers of Get8027TCCInfoCompleted.
         /// </summary>
         private void OnGet8027TCCInfoOperationCompleted(object arg) {
-            if ((this.Get8027TCCInfoCompleted != null)) {
+            if ((this.gg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get8027TCCInfoCompleted(this, new Get8027TCCInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gg(this, new Get8027TCCInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -601,9 +601,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// Nothing is raised if no handler is attached.
         /// </summary>
         private void OnGet1042TCCInfoOperationCompleted(object arg) {
-            if ((this.Get1042TCCInfoCompleted != null)) {
+            if ((this.gh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get1042TCCInfoCompleted(this, new Get1042TCCInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gh(this, new Get1042TCCInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -649,9 +649,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The spec list reaches callers only through GetAuthorizedSpecInfosCompleted.
         /// </summary>
         private void OnGetAuthorizedSpecInfosOperationCompleted(object arg) {
-            if ((this.GetAuthorizedSpecInfosCompleted != null)) {
+            if ((this.gi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAuthorizedSpecInfosCompleted(this, new GetAuthorizedSpecInfosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gi(this, new GetAuthorizedSpecInfosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -697,9 +697,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The group is discarded if no handler is attached.
         /// </summary>
         private void OnGetFormSpecGroupOperationCompleted(object arg) {
-            if ((this.GetFormSpecGroupCompleted != null)) {
+            if ((this.gj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFormSpecGroupCompleted(this, new GetFormSpecGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gj(this, new GetFormSpecGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -748,9 +748,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// The result is delivered only to subscribers.
         /// </summary>
         private void OnGetFormSpecInfoWSOperationCompleted(object arg) {
-            if ((this.GetFormSpecInfoWSCompleted != null)) {
+            if ((this.gk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFormSpecInfoWSCompleted(this, new GetFormSpecInfoWSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.gk(this, new GetFormSpecInfoWSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

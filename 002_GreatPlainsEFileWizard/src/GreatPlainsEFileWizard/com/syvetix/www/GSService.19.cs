@@ -75,11 +75,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         private void OnSendSnapshotToSyvetixOperationCompleted(object arg) {
             // If nothing has subscribed to the Completed event, the outcome is dropped, including
             // any error the call raised. Nothing reports that failure elsewhere.
-            if ((this.SendSnapshotToSyvetixCompleted != null)) {
+            if ((this.hc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // This operation returns nothing, so only the error, the cancelled flag and the
                 // caller's state are passed on.
-                this.SendSnapshotToSyvetixCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -144,11 +144,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetUpdateBlockingLevel2OperationCompleted(object arg) {
-            if ((this.GetUpdateBlockingLevel2Completed != null)) {
+            if ((this.hd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The event args receive the raw Results array and read it by position, so the
                 // layout noted for the blocking call applies here as well.
-                this.GetUpdateBlockingLevel2Completed(this, new GetUpdateBlockingLevel2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hd(this, new GetUpdateBlockingLevel2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -201,11 +201,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetUpdatedFileOperationCompleted(object arg) {
-            if ((this.GetUpdatedFileCompleted != null)) {
+            if ((this.he != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The event args are built even when Error is set, so a handler must check Error
                 // before it reads the result.
-                this.GetUpdatedFileCompleted(this, new GetUpdatedFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.he(this, new GetUpdatedFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -252,9 +252,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetFileInfos2OperationCompleted(object arg) {
-            if ((this.GetFileInfos2Completed != null)) {
+            if ((this.hf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFileInfos2Completed(this, new GetFileInfos2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hf(this, new GetFileInfos2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -291,9 +291,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetFileInfosOperationCompleted(object arg) {
-            if ((this.GetFileInfosCompleted != null)) {
+            if ((this.hg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFileInfosCompleted(this, new GetFileInfosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hg(this, new GetFileInfosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnRefreshUpdateVersionsOperationCompleted(object arg) {
-            if ((this.RefreshUpdateVersionsCompleted != null)) {
+            if ((this.hh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RefreshUpdateVersionsCompleted(this, new RefreshUpdateVersionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hh(this, new RefreshUpdateVersionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -371,9 +371,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetCompanyApplicationInfosOperationCompleted(object arg) {
-            if ((this.GetCompanyApplicationInfosCompleted != null)) {
+            if ((this.hi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCompanyApplicationInfosCompleted(this, new GetCompanyApplicationInfosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hi(this, new GetCompanyApplicationInfosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -410,9 +410,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetCompanyApplicationInfos2OperationCompleted(object arg) {
-            if ((this.GetCompanyApplicationInfos2Completed != null)) {
+            if ((this.hj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCompanyApplicationInfos2Completed(this, new GetCompanyApplicationInfos2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hj(this, new GetCompanyApplicationInfos2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -454,9 +454,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetCompanyArgumentUpdatesOperationCompleted(object arg) {
-            if ((this.GetCompanyArgumentUpdatesCompleted != null)) {
+            if ((this.hk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCompanyArgumentUpdatesCompleted(this, new GetCompanyArgumentUpdatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hk(this, new GetCompanyArgumentUpdatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -493,9 +493,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetParentCompanyIDOperationCompleted(object arg) {
-            if ((this.GetParentCompanyIDCompleted != null)) {
+            if ((this.hl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetParentCompanyIDCompleted(this, new GetParentCompanyIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hl(this, new GetParentCompanyIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -536,9 +536,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetCompanyNameOperationCompleted(object arg) {
-            if ((this.GetCompanyNameCompleted != null)) {
+            if ((this.hm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCompanyNameCompleted(this, new GetCompanyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hm(this, new GetCompanyNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -575,9 +575,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetAvailableForms2OperationCompleted(object arg) {
-            if ((this.GetAvailableForms2Completed != null)) {
+            if ((this.hn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAvailableForms2Completed(this, new GetAvailableForms2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hn(this, new GetAvailableForms2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -611,9 +611,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetAvailableFormsOperationCompleted(object arg) {
-            if ((this.GetAvailableFormsCompleted != null)) {
+            if ((this.ho != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAvailableFormsCompleted(this, new GetAvailableFormsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ho(this, new GetAvailableFormsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -676,9 +676,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetFormSpecFromInfoOperationCompleted(object arg) {
-            if ((this.GetFormSpecFromInfoCompleted != null)) {
+            if ((this.hp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFormSpecFromInfoCompleted(this, new GetFormSpecFromInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.hp(this, new GetFormSpecFromInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

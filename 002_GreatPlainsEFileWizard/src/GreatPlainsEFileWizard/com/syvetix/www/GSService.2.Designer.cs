@@ -8,17 +8,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
     using System.Xml.Serialization;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="GSServiceSoap", Namespace="http://www.syvetix.com/webservices/gsservice/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SpecField))]
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         private void OnGet94xSubStatusOperationCompleted(object arg) {
-            if ((this.Get94xSubStatusCompleted != null)) {
+            if ((this.Get94xSubStatusCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get94xSubStatusCompleted(this, new Get94xSubStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Get94xSubStatusCompletedEvent(this, new Get94xSubStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -57,9 +51,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetFieldMap401kInfoOperationCompleted(object arg) {
-            if ((this.GetFieldMap401kInfoCompleted != null)) {
+            if ((this.GetFieldMap401kInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFieldMap401kInfoCompleted(this, new GetFieldMap401kInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFieldMap401kInfoCompletedEvent(this, new GetFieldMap401kInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -98,9 +92,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetSupported401kBanksOperationCompleted(object arg) {
-            if ((this.GetSupported401kBanksCompleted != null)) {
+            if ((this.GetSupported401kBanksCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSupported401kBanksCompleted(this, new GetSupported401kBanksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSupported401kBanksCompletedEvent(this, new GetSupported401kBanksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -139,9 +133,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetSupportedNewHireStatesOperationCompleted(object arg) {
-            if ((this.GetSupportedNewHireStatesCompleted != null)) {
+            if ((this.GetSupportedNewHireStatesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSupportedNewHireStatesCompleted(this, new GetSupportedNewHireStatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSupportedNewHireStatesCompletedEvent(this, new GetSupportedNewHireStatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -183,9 +177,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetAgencyInfoOperationCompleted(object arg) {
-            if ((this.GetAgencyInfoCompleted != null)) {
+            if ((this.GetAgencyInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAgencyInfoCompleted(this, new GetAgencyInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAgencyInfoCompletedEvent(this, new GetAgencyInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -227,9 +221,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnNHrequiresSUTAidOperationCompleted(object arg) {
-            if ((this.NHrequiresSUTAidCompleted != null)) {
+            if ((this.NHrequiresSUTAidCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.NHrequiresSUTAidCompleted(this, new NHrequiresSUTAidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.NHrequiresSUTAidCompletedEvent(this, new NHrequiresSUTAidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -272,9 +266,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetNewHireInstructionsFromAbbrevOperationCompleted(object arg) {
-            if ((this.GetNewHireInstructionsFromAbbrevCompleted != null)) {
+            if ((this.GetNewHireInstructionsFromAbbrevCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetNewHireInstructionsFromAbbrevCompleted(this, new GetNewHireInstructionsFromAbbrevCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewHireInstructionsFromAbbrevCompletedEvent(this, new GetNewHireInstructionsFromAbbrevCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -316,9 +310,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetNewHireInstructionsOperationCompleted(object arg) {
-            if ((this.GetNewHireInstructionsCompleted != null)) {
+            if ((this.GetNewHireInstructionsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetNewHireInstructionsCompleted(this, new GetNewHireInstructionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewHireInstructionsCompletedEvent(this, new GetNewHireInstructionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +354,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetEFileURLinfoOperationCompleted(object arg) {
-            if ((this.GetEFileURLinfoCompleted != null)) {
+            if ((this.GetEFileURLinfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEFileURLinfoCompleted(this, new GetEFileURLinfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetEFileURLinfoCompletedEvent(this, new GetEFileURLinfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -405,9 +399,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
 
         private void OnSetTypicaPasswordOperationCompleted(object arg) {
-            if ((this.SetTypicaPasswordCompleted != null)) {
+            if ((this.SetTypicaPasswordCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SetTypicaPasswordCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetTypicaPasswordCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

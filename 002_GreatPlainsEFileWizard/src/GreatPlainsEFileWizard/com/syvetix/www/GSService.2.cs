@@ -11,7 +11,7 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// when IsLocalFileSystemWebService accepts that address.
         /// </summary>
         public GSService() {
-            this.Url = "http://www.syvetix.com/webservices/gsservice/GSService.asmx";
+            this.Url = global::GreatPlainsEFileWizard.Properties.Settings.Default.GreatPlainsEFileWizard_com_syvetix_www_GSService;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 // Must follow the assignment above, because that assignment goes through this

@@ -5,11 +5,6 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="GSServiceSoap", Namespace="http://www.syvetix.example/webservices/gsservice/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SpecField))]
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private FormsUsageRequestCompletedEventHandler FormsUsageRequestCompletedEvent;

@@ -15,7 +15,7 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetCanadaFormSpecCompletedEventHandler GetCanadaFormSpecCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy8;
                 // The field is read once before the loop. Each later pass reuses the value
                 // CompareExchange returned instead of reading the field again.
                 var current7 = this.ev;
@@ -27,7 +27,7 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 do {
                     // Upcast to System.Delegate because Combine and Remove take and return the
                     // base type.
-                    var copy8 = (System.Delegate) current7;
+                    copy8 = (System.Delegate) current7;
                     // Delegates are immutable, so Combine builds a new list and leaves the
                     // snapshot untouched; the field keeps the old list until the swap succeeds.
                     // Adding a handler that is already present appends it again, so it runs twice.
@@ -46,10 +46,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
             }
             // Removal uses the same retry loop as add, with Delegate.Remove in place of Combine.
             remove {
-                System.Delegate d;
+                System.Delegate d, copy10;
                 var current9 = this.ev;
                 do {
-                    var copy10 = (System.Delegate) current9;
+                    copy10 = (System.Delegate) current9;
                     // Remove drops only the last occurrence of value, so a handler added twice
                     // must be removed twice. Removing null, or a handler not in the list, returns
                     // the snapshot unchanged. Removing the only handler yields null, so the field
@@ -71,10 +71,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetCanadaEFilerCompletedEventHandler GetCanadaEFilerCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy12;
                 var current11 = this.ew;
                 do {
-                    var copy12 = (System.Delegate) current11;
+                    copy12 = (System.Delegate) current11;
                     // Combine appends value at the end, so handlers are invoked in the order they
                     // subscribed.
                     d = System.Delegate.Combine(copy12, value);
@@ -85,10 +85,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current11 != (object) copy12);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy14;
                 var current13 = this.ew;
                 do {
-                    var copy14 = (System.Delegate) current13;
+                    copy14 = (System.Delegate) current13;
                     // When value was subscribed twice, the later copy is taken off and the earlier
                     // one keeps its place in the order.
                     d = System.Delegate.Remove(copy14, value);
@@ -106,10 +106,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetCanadaSchemasCompletedEventHandler GetCanadaSchemasCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy16;
                 var current15 = this.ex;
                 do {
-                    var copy16 = (System.Delegate) current15;
+                    copy16 = (System.Delegate) current15;
                     // The new list is built from the snapshot, not from the field. A change made
                     // by another thread in the meantime is then seen as a failed swap rather than
                     // silently overwritten.
@@ -121,10 +121,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current15 != (object) copy16);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy18;
                 var current17 = this.ex;
                 do {
-                    var copy18 = (System.Delegate) current17;
+                    copy18 = (System.Delegate) current17;
                     d = System.Delegate.Remove(copy18, value);
                     current17 = System.Threading.Interlocked.CompareExchange(ref this.ex,
                                                                              (GetCanadaSchemasCompletedEventHandler) d,
@@ -139,10 +139,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetQuebecSchemasCompletedEventHandler GetQuebecSchemasCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy20;
                 var current19 = this.ey;
                 do {
-                    var copy20 = (System.Delegate) current19;
+                    copy20 = (System.Delegate) current19;
                     d = System.Delegate.Combine(copy20, value);
                     // If another thread won the race, current19 holds its list and the next pass
                     // combines onto that.
@@ -153,10 +153,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current19 != (object) copy20);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy22;
                 var current21 = this.ey;
                 do {
-                    var copy22 = (System.Delegate) current21;
+                    copy22 = (System.Delegate) current21;
                     // Removing from an empty list returns null, so unsubscribing before any
                     // subscribe leaves the field null.
                     d = System.Delegate.Remove(copy22, value);
@@ -173,10 +173,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetCanadaAuthorizationCompletedEventHandler GetCanadaAuthorizationCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy24;
                 var current23 = this.ez;
                 do {
-                    var copy24 = (System.Delegate) current23;
+                    copy24 = (System.Delegate) current23;
                     d = System.Delegate.Combine(copy24, value);
                     // A failed swap writes nothing, so no retry can leave the field holding a list
                     // missing another thread's handler.
@@ -189,10 +189,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current23 != (object) copy24);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy26;
                 var current25 = this.ez;
                 do {
-                    var copy26 = (System.Delegate) current25;
+                    copy26 = (System.Delegate) current25;
                     d = System.Delegate.Remove(copy26, value);
                     current25
                         = System.Threading.Interlocked.CompareExchange(ref this.ez,
@@ -209,10 +209,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event DebugGetWeatherCompletedEventHandler DebugGetWeatherCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy28;
                 var current27 = this.fa;
                 do {
-                    var copy28 = (System.Delegate) current27;
+                    copy28 = (System.Delegate) current27;
                     d = System.Delegate.Combine(copy28, value);
                     current27 = System.Threading.Interlocked.CompareExchange(ref this.fa,
                                                                              (DebugGetWeatherCompletedEventHandler) d,
@@ -221,10 +221,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current27 != (object) copy28);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy30;
                 var current29 = this.fa;
                 do {
-                    var copy30 = (System.Delegate) current29;
+                    copy30 = (System.Delegate) current29;
                     // Remove compares handlers by target and method, so an equal delegate built
                     // separately removes the subscribed one.
                     d = System.Delegate.Remove(copy30, value);
@@ -241,10 +241,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetWeatherCompletedEventHandler GetWeatherCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy32;
                 var current31 = this.fb;
                 do {
-                    var copy32 = (System.Delegate) current31;
+                    copy32 = (System.Delegate) current31;
                     d = System.Delegate.Combine(copy32, value);
                     // The third argument is the snapshot that d was built from. Passing a fresh
                     // read of the field here would let a concurrent change be overwritten.
@@ -254,10 +254,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current31 != (object) copy32);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy34;
                 var current33 = this.fb;
                 do {
-                    var copy34 = (System.Delegate) current33;
+                    copy34 = (System.Delegate) current33;
                     d = System.Delegate.Remove(copy34, value);
                     current33 = System.Threading.Interlocked.CompareExchange(ref this.fb,
                                                                              (GetWeatherCompletedEventHandler) d,
@@ -271,10 +271,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetWeatherFromRSSCompletedEventHandler GetWeatherFromRSSCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy36;
                 var current35 = this.fc;
                 do {
-                    var copy36 = (System.Delegate) current35;
+                    copy36 = (System.Delegate) current35;
                     d = System.Delegate.Combine(copy36, value);
                     // Under heavy contention the loop may run several times, but each pass has no
                     // side effect until the swap succeeds.
@@ -285,10 +285,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current35 != (object) copy36);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy38;
                 var current37 = this.fc;
                 do {
-                    var copy38 = (System.Delegate) current37;
+                    copy38 = (System.Delegate) current37;
                     d = System.Delegate.Remove(copy38, value);
                     current37 = System.Threading.Interlocked.CompareExchange(ref this.fc,
                                                                              (GetWeatherFromRSSCompletedEventHandler) d,
@@ -303,10 +303,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetSoftwareFeeVisibleCompletedEventHandler GetSoftwareFeeVisibleCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy40;
                 var current39 = this.fd;
                 do {
-                    var copy40 = (System.Delegate) current39;
+                    copy40 = (System.Delegate) current39;
                     d = System.Delegate.Combine(copy40, value);
                     // Combine allocates a new list on every pass, including retries. A failed pass
                     // only leaves garbage behind and changes no state.
@@ -318,10 +318,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current39 != (object) copy40);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy42;
                 var current41 = this.fd;
                 do {
-                    var copy42 = (System.Delegate) current41;
+                    copy42 = (System.Delegate) current41;
                     d = System.Delegate.Remove(copy42, value);
                     current41
                         = System.Threading.Interlocked.CompareExchange(ref this.fd,
@@ -337,10 +337,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetDMFTaxFormUploadOrConsentFeeCostCompletedEventHandler GetDMFTaxFormUploadOrConsentFeeCostCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy44;
                 var current43 = this.fe;
                 do {
-                    var copy44 = (System.Delegate) current43;
+                    copy44 = (System.Delegate) current43;
                     d = System.Delegate.Combine(copy44, value);
                     current43
                         = System.Threading.Interlocked.CompareExchange(
@@ -350,10 +350,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current43 != (object) copy44);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy46;
                 var current45 = this.fe;
                 do {
-                    var copy46 = (System.Delegate) current45;
+                    copy46 = (System.Delegate) current45;
                     // Removal from a list of one leaves null in the field, not an empty delegate.
                     d = System.Delegate.Remove(copy46, value);
                     current45
@@ -370,10 +370,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event HaveAdCompletedEventHandler HaveAdCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy48;
                 var current47 = this.ff;
                 do {
-                    var copy48 = (System.Delegate) current47;
+                    copy48 = (System.Delegate) current47;
                     d = System.Delegate.Combine(copy48, value);
                     // No lock is held, so a handler added here may or may not be in a list another
                     // thread read just before the swap.
@@ -383,10 +383,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current47 != (object) copy48);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy50;
                 var current49 = this.ff;
                 do {
-                    var copy50 = (System.Delegate) current49;
+                    copy50 = (System.Delegate) current49;
                     d = System.Delegate.Remove(copy50, value);
                     current49 = System.Threading.Interlocked.CompareExchange(ref this.ff,
                                                                              (HaveAdCompletedEventHandler) d,
@@ -400,10 +400,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetAdsCompletedEventHandler GetAdsCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy52;
                 var current51 = this.fg;
                 do {
-                    var copy52 = (System.Delegate) current51;
+                    copy52 = (System.Delegate) current51;
                     d = System.Delegate.Combine(copy52, value);
                     current51 = System.Threading.Interlocked.CompareExchange(ref this.fg,
                                                                              (GetAdsCompletedEventHandler) d,
@@ -411,10 +411,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current51 != (object) copy52);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy54;
                 var current53 = this.fg;
                 do {
-                    var copy54 = (System.Delegate) current53;
+                    copy54 = (System.Delegate) current53;
                     // Unsubscribing a handler that was never added stores the same instance back
                     // and ends after one pass.
                     d = System.Delegate.Remove(copy54, value);
@@ -430,10 +430,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetFICAInfoCompletedEventHandler GetFICAInfoCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy56;
                 var current55 = this.fh;
                 do {
-                    var copy56 = (System.Delegate) current55;
+                    copy56 = (System.Delegate) current55;
                     // Combining with a null snapshot returns value alone, so the first subscriber
                     // becomes the whole list.
                     d = System.Delegate.Combine(copy56, value);
@@ -443,10 +443,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current55 != (object) copy56);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy58;
                 var current57 = this.fh;
                 do {
-                    var copy58 = (System.Delegate) current57;
+                    copy58 = (System.Delegate) current57;
                     d = System.Delegate.Remove(copy58, value);
                     current57 = System.Threading.Interlocked.CompareExchange(ref this.fh,
                                                                              (GetFICAInfoCompletedEventHandler) d,
@@ -460,10 +460,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetMinimumWageCompletedEventHandler GetMinimumWageCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy60;
                 var current59 = this.fi;
                 do {
-                    var copy60 = (System.Delegate) current59;
+                    copy60 = (System.Delegate) current59;
                     d = System.Delegate.Combine(copy60, value);
                     current59 = System.Threading.Interlocked.CompareExchange(ref this.fi,
                                                                              (GetMinimumWageCompletedEventHandler) d,
@@ -472,10 +472,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current59 != (object) copy60);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy62;
                 var current61 = this.fi;
                 do {
-                    var copy62 = (System.Delegate) current61;
+                    copy62 = (System.Delegate) current61;
                     // The removed handler can still run once if another thread read the old list
                     // just before this swap.
                     d = System.Delegate.Remove(copy62, value);
@@ -493,10 +493,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event UploadSubmission2CompletedEventHandler UploadSubmission2Completed {
             add {
-                System.Delegate d;
+                System.Delegate d, copy64;
                 var current63 = this.fj;
                 do {
-                    var copy64 = (System.Delegate) current63;
+                    copy64 = (System.Delegate) current63;
                     // Subscribing here has no effect on UploadSubmissionCompleted's list, and the
                     // reverse holds too.
                     d = System.Delegate.Combine(copy64, value);
@@ -507,10 +507,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current63 != (object) copy64);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy66;
                 var current65 = this.fj;
                 do {
-                    var copy66 = (System.Delegate) current65;
+                    copy66 = (System.Delegate) current65;
                     d = System.Delegate.Remove(copy66, value);
                     current65 = System.Threading.Interlocked.CompareExchange(ref this.fj,
                                                                              (UploadSubmission2CompletedEventHandler) d,
@@ -525,10 +525,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event UploadSubmissionCompletedEventHandler UploadSubmissionCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy68;
                 var current67 = this.fk;
                 do {
-                    var copy68 = (System.Delegate) current67;
+                    copy68 = (System.Delegate) current67;
                     d = System.Delegate.Combine(copy68, value);
                     current67 = System.Threading.Interlocked.CompareExchange(ref this.fk,
                                                                              (UploadSubmissionCompletedEventHandler) d,
@@ -537,10 +537,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current67 != (object) copy68);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy70;
                 var current69 = this.fk;
                 do {
-                    var copy70 = (System.Delegate) current69;
+                    copy70 = (System.Delegate) current69;
                     // Remove matches the last occurrence in invocation order, which keeps earlier
                     // duplicate subscriptions in place.
                     d = System.Delegate.Remove(copy70, value);
@@ -557,10 +557,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event CancelSubsmissionCompletedEventHandler CancelSubsmissionCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy72;
                 var current71 = this.fl;
                 do {
-                    var copy72 = (System.Delegate) current71;
+                    copy72 = (System.Delegate) current71;
                     d = System.Delegate.Combine(copy72, value);
                     // Succeeds only if the field still holds copy72 by reference.
                     current71 = System.Threading.Interlocked.CompareExchange(ref this.fl,
@@ -570,10 +570,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current71 != (object) copy72);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy74;
                 var current73 = this.fl;
                 do {
-                    var copy74 = (System.Delegate) current73;
+                    copy74 = (System.Delegate) current73;
                     d = System.Delegate.Remove(copy74, value);
                     current73 = System.Threading.Interlocked.CompareExchange(ref this.fl,
                                                                              (CancelSubsmissionCompletedEventHandler) d,
@@ -588,10 +588,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetSubStatusCompletedEventHandler GetSubStatusCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy76;
                 var current75 = this.fm;
                 do {
-                    var copy76 = (System.Delegate) current75;
+                    copy76 = (System.Delegate) current75;
                     d = System.Delegate.Combine(copy76, value);
                     current75 = System.Threading.Interlocked.CompareExchange(ref this.fm,
                                                                              (GetSubStatusCompletedEventHandler) d,
@@ -599,10 +599,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current75 != (object) copy76);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy78;
                 var current77 = this.fm;
                 do {
-                    var copy78 = (System.Delegate) current77;
+                    copy78 = (System.Delegate) current77;
                     // The whole list is replaced at once, so handlers already running are not
                     // affected by this removal.
                     d = System.Delegate.Remove(copy78, value);
@@ -618,10 +618,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetAgencyEFileIDCompletedEventHandler GetAgencyEFileIDCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy80;
                 var current79 = this.fn;
                 do {
-                    var copy80 = (System.Delegate) current79;
+                    copy80 = (System.Delegate) current79;
                     // A delegate with several targets passed as value is appended as a block and
                     // keeps its inner order.
                     d = System.Delegate.Combine(copy80, value);
@@ -632,10 +632,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current79 != (object) copy80);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy82;
                 var current81 = this.fn;
                 do {
-                    var copy82 = (System.Delegate) current81;
+                    copy82 = (System.Delegate) current81;
                     d = System.Delegate.Remove(copy82, value);
                     current81 = System.Threading.Interlocked.CompareExchange(ref this.fn,
                                                                              (GetAgencyEFileIDCompletedEventHandler) d,
@@ -650,10 +650,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetCRMContactIDCompletedEventHandler GetCRMContactIDCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy84;
                 var current83 = this.fo;
                 do {
-                    var copy84 = (System.Delegate) current83;
+                    copy84 = (System.Delegate) current83;
                     d = System.Delegate.Combine(copy84, value);
                     current83 = System.Threading.Interlocked.CompareExchange(ref this.fo,
                                                                              (GetCRMContactIDCompletedEventHandler) d,
@@ -662,10 +662,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current83 != (object) copy84);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy86;
                 var current85 = this.fo;
                 do {
-                    var copy86 = (System.Delegate) current85;
+                    copy86 = (System.Delegate) current85;
                     // A multi-target value is removed only where it appears as a contiguous run in
                     // the list; otherwise the list stays unchanged.
                     d = System.Delegate.Remove(copy86, value);
@@ -682,10 +682,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetEfileDeadlineCompletedEventHandler GetEfileDeadlineCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy88;
                 var current87 = this.fp;
                 do {
-                    var copy88 = (System.Delegate) current87;
+                    copy88 = (System.Delegate) current87;
                     d = System.Delegate.Combine(copy88, value);
                     current87 = System.Threading.Interlocked.CompareExchange(ref this.fp,
                                                                              (GetEfileDeadlineCompletedEventHandler) d,
@@ -696,10 +696,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
             // Removal retries on contention just as add does, rebuilding from the list another
             // thread stored.
             remove {
-                System.Delegate d;
+                System.Delegate d, copy90;
                 var current89 = this.fp;
                 do {
-                    var copy90 = (System.Delegate) current89;
+                    copy90 = (System.Delegate) current89;
                     d = System.Delegate.Remove(copy90, value);
                     current89 = System.Threading.Interlocked.CompareExchange(ref this.fp,
                                                                              (GetEfileDeadlineCompletedEventHandler) d,
@@ -714,10 +714,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetSutaAutoSpecCompletedEventHandler GetSutaAutoSpecCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy92;
                 var current91 = this.fq;
                 do {
-                    var copy92 = (System.Delegate) current91;
+                    copy92 = (System.Delegate) current91;
                     d = System.Delegate.Combine(copy92, value);
                     current91 = System.Threading.Interlocked.CompareExchange(ref this.fq,
                                                                              (GetSutaAutoSpecCompletedEventHandler) d,
@@ -726,10 +726,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current91 != (object) copy92);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy94;
                 var current93 = this.fq;
                 do {
-                    var copy94 = (System.Delegate) current93;
+                    copy94 = (System.Delegate) current93;
                     d = System.Delegate.Remove(copy94, value);
                     current93 = System.Threading.Interlocked.CompareExchange(ref this.fq,
                                                                              (GetSutaAutoSpecCompletedEventHandler) d,
@@ -744,10 +744,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event IsTKOExtendedCompanyKeyCompletedEventHandler IsTKOExtendedCompanyKeyCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy96;
                 var current95 = this.fr;
                 do {
-                    var copy96 = (System.Delegate) current95;
+                    copy96 = (System.Delegate) current95;
                     d = System.Delegate.Combine(copy96, value);
                     // The handler-type casts only restore the static type for CompareExchange; no
                     // conversion happens at run time.
@@ -759,10 +759,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current95 != (object) copy96);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy98;
                 var current97 = this.fr;
                 do {
-                    var copy98 = (System.Delegate) current97;
+                    copy98 = (System.Delegate) current97;
                     d = System.Delegate.Remove(copy98, value);
                     current97
                         = System.Threading.Interlocked.CompareExchange(ref this.fr,
@@ -778,10 +778,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetLocalCodesCompletedEventHandler GetLocalCodesCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy100;
                 var current99 = this.fs;
                 do {
-                    var copy100 = (System.Delegate) current99;
+                    copy100 = (System.Delegate) current99;
                     d = System.Delegate.Combine(copy100, value);
                     current99 = System.Threading.Interlocked.CompareExchange(ref this.fs,
                                                                              (GetLocalCodesCompletedEventHandler) d,
@@ -790,10 +790,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current99 != (object) copy100);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy102;
                 var current101 = this.fs;
                 do {
-                    var copy102 = (System.Delegate) current101;
+                    copy102 = (System.Delegate) current101;
                     d = System.Delegate.Remove(copy102, value);
                     // The returned value becomes the next snapshot, so the loop never reads the
                     // field directly after the first read.
@@ -810,10 +810,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetMunicipalityCodesCompletedEventHandler GetMunicipalityCodesCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy104;
                 var current103 = this.ft;
                 do {
-                    var copy104 = (System.Delegate) current103;
+                    copy104 = (System.Delegate) current103;
                     d = System.Delegate.Combine(copy104, value);
                     current103
                         = System.Threading.Interlocked.CompareExchange(ref this.ft,
@@ -823,10 +823,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current103 != (object) copy104);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy106;
                 var current105 = this.ft;
                 do {
-                    var copy106 = (System.Delegate) current105;
+                    copy106 = (System.Delegate) current105;
                     d = System.Delegate.Remove(copy106, value);
                     current105
                         = System.Threading.Interlocked.CompareExchange(ref this.ft,
@@ -842,10 +842,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetLocalityCodesCompletedEventHandler GetLocalityCodesCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy108;
                 var current107 = this.fu;
                 do {
-                    var copy108 = (System.Delegate) current107;
+                    copy108 = (System.Delegate) current107;
                     d = System.Delegate.Combine(copy108, value);
                     current107 = System.Threading.Interlocked.CompareExchange(ref this.fu,
                                                                               (GetLocalityCodesCompletedEventHandler) d,
@@ -854,10 +854,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current107 != (object) copy108);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy110;
                 var current109 = this.fu;
                 do {
-                    var copy110 = (System.Delegate) current109;
+                    copy110 = (System.Delegate) current109;
                     d = System.Delegate.Remove(copy110, value);
                     current109 = System.Threading.Interlocked.CompareExchange(ref this.fu,
                                                                               (GetLocalityCodesCompletedEventHandler) d,
@@ -872,10 +872,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// </summary>
         public event GetEfileOptionsFromSpecIDCompletedEventHandler GetEfileOptionsFromSpecIDCompleted {
             add {
-                System.Delegate d;
+                System.Delegate d, copy112;
                 var current111 = this.fv;
                 do {
-                    var copy112 = (System.Delegate) current111;
+                    copy112 = (System.Delegate) current111;
                     d = System.Delegate.Combine(copy112, value);
                     current111
                         = System.Threading.Interlocked.CompareExchange(ref this.fv,
@@ -886,10 +886,10 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
                 } while ((object) current111 != (object) copy112);
             }
             remove {
-                System.Delegate d;
+                System.Delegate d, copy114;
                 var current113 = this.fv;
                 do {
-                    var copy114 = (System.Delegate) current113;
+                    copy114 = (System.Delegate) current113;
                     d = System.Delegate.Remove(copy114, value);
                     // Each pass either stores a complete new list or stores nothing. The event is
                     // never left half updated.

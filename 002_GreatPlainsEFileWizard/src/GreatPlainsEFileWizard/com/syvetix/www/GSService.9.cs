@@ -34,14 +34,14 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         private void OnGetIs1099BasicOperationCompleted(object arg) {
             // With no subscriber the result is dropped, including any error. A failed call with no
             // handler attached goes unnoticed.
-            if ((this.GetIs1099BasicCompleted != null)) {
+            if ((this.aa != null)) {
                 // The base class always passes an InvokeCompletedEventArgs here, so this cast does
                 // not fail for completions it raises.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error and Cancelled pass through unchanged. Handlers should check Error
                 // and Cancelled before reading the result, because Results is not a usable reply
                 // on failure or cancel.
-                this.GetIs1099BasicCompleted(this, new GetIs1099BasicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aa(this, new GetIs1099BasicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -105,9 +105,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         /// captured at call time, and nothing is raised if no one subscribed.
         /// </summary>
         private void OnGetTen99BoxesOperationCompleted(object arg) {
-            if ((this.GetTen99BoxesCompleted != null)) {
+            if ((this.ab != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTen99BoxesCompleted(this, new GetTen99BoxesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ab(this, new GetTen99BoxesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -153,9 +153,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetTen99WithholdingBoxOperationCompleted(object arg) {
-            if ((this.GetTen99WithholdingBoxCompleted != null)) {
+            if ((this.ac != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTen99WithholdingBoxCompleted(this, new GetTen99WithholdingBoxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ac(this, new GetTen99WithholdingBoxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -210,9 +210,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnInclude1099OperationCompleted(object arg) {
-            if ((this.Include1099Completed != null)) {
+            if ((this.ad != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Include1099Completed(this, new Include1099CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ad(this, new Include1099CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -253,9 +253,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGet1099BoxMinsOperationCompleted(object arg) {
-            if ((this.Get1099BoxMinsCompleted != null)) {
+            if ((this.ae != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get1099BoxMinsCompleted(this, new Get1099BoxMinsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ae(this, new Get1099BoxMinsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -293,9 +293,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetVendorBoxesOperationCompleted(object arg) {
-            if ((this.GetVendorBoxesCompleted != null)) {
+            if ((this.af != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetVendorBoxesCompleted(this, new GetVendorBoxesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.af(this, new GetVendorBoxesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,9 +336,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetCompanyAdvancedPasswordOperationCompleted(object arg) {
-            if ((this.GetCompanyAdvancedPasswordCompleted != null)) {
+            if ((this.ag != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCompanyAdvancedPasswordCompleted(this, new GetCompanyAdvancedPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ag(this, new GetCompanyAdvancedPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -394,11 +394,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetRegistrationInfoOperationCompleted(object arg) {
-            if ((this.GetRegistrationInfoCompleted != null)) {
+            if ((this.ah != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Handlers get both values only through the completed-event args, which wrap the
                 // whole Results array, element 0 and element 1 alike.
-                this.GetRegistrationInfoCompleted(this, new GetRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ah(this, new GetRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -449,11 +449,11 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnUpdateCompanyAccountingPackageOperationCompleted(object arg) {
-            if ((this.UpdateCompanyAccountingPackageCompleted != null)) {
+            if ((this.ai != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results, so the plain AsyncCompletedEventArgs is used
                 // and handlers get only Error, Cancelled and UserState.
-                this.UpdateCompanyAccountingPackageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ai(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -494,9 +494,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetAllAccountingPackagesByGroupingNameOperationCompleted(object arg) {
-            if ((this.GetAllAccountingPackagesByGroupingNameCompleted != null)) {
+            if ((this.aj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllAccountingPackagesByGroupingNameCompleted(this, new GetAllAccountingPackagesByGroupingNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aj(this, new GetAllAccountingPackagesByGroupingNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -539,9 +539,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnRefreshFormRegistrationInfoOperationCompleted(object arg) {
-            if ((this.RefreshFormRegistrationInfoCompleted != null)) {
+            if ((this.ak != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RefreshFormRegistrationInfoCompleted(this, new RefreshFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ak(this, new RefreshFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -585,9 +585,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetFormRegistrationInfoOperationCompleted(object arg) {
-            if ((this.GetFormRegistrationInfoCompleted != null)) {
+            if ((this.al != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFormRegistrationInfoCompleted(this, new GetFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.al(this, new GetFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -631,9 +631,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnGetFormRegistrationInfo2OperationCompleted(object arg) {
-            if ((this.GetFormRegistrationInfo2Completed != null)) {
+            if ((this.am != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFormRegistrationInfo2Completed(this, new GetFormRegistrationInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.am(this, new GetFormRegistrationInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -702,9 +702,9 @@ namespace GreatPlainsEFileWizard.com.syvetix.www {
         }
         
         private void OnFormsUsageRequestOperationCompleted(object arg) {
-            if ((this.FormsUsageRequestCompleted != null)) {
+            if ((this.FormsUsageRequestCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FormsUsageRequestCompleted(this, new FormsUsageRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FormsUsageRequestCompletedEvent(this, new FormsUsageRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -1,0 +1,41 @@
+namespace GreatPlainsEFileWizard.Properties
+{
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.syvetix.com/webservices/gsservice/GSService.asmx")]
+        public string GreatPlainsEFileWizard_com_syvetix_www_GSService
+        {
+            get
+            {
+                return ((string)(this["GreatPlainsEFileWizard_com_syvetix_www_GSService"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.payroll-forms.example/webservices/form94xwebservice/form94xwebservice.asmx")]
+        public string GreatPlainsEFileWizard_Form94xServiceSpace_Form94xWebService
+        {
+            get
+            {
+                return ((string)(this["GreatPlainsEFileWizard_Form94xServiceSpace_Form94xWebService"]));
+            }
+        }
+    }
+}
