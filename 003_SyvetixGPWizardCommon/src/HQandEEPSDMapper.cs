@@ -113,9 +113,8 @@ namespace Syvetix.GPWizardCommon
 
         public override void WizSetupPage(NavigationDirection nd)
         {
-            // The headquarters address is loaded only when the page is reached with a non-forward
-            // direction.
-            if (nd == NavigationDirection.Forward) return;
+            // The headquarters address is loaded only when the page is reached by Next.
+            if (nd == NavigationDirection.Backward) return;
 
             using (SqlConnection conn = GreatPlains.GetSqlConnection(state.servername
                                                                    , state.dbname
@@ -153,12 +152,12 @@ namespace Syvetix.GPWizardCommon
         }
 
         /// <summary>
-        /// On backward arrival Next starts disabled and is re-enabled only when both a field and an
+        /// On arrival by Next, Next starts disabled and is re-enabled only when both a field and an
         /// HQ PSD are present.
         /// </summary>
         public override void WizPerformPageAction(NavigationDirection nd)
         {
-			if (nd == NavigationDirection.Backward) {
+			if (nd == NavigationDirection.Forward) {
                 this.LoadDataFromGP();
                 WizButtonsDisableNext();
                 this.CheckEnableNext();
@@ -184,7 +183,7 @@ namespace Syvetix.GPWizardCommon
 
         public override bool WizLeavingPage(NavigationDirection nd)
         {
-            if (nd == NavigationDirection.Forward) return true;
+            if (nd == NavigationDirection.Backward) return true;
 
             this.labError.Text = string.Empty;
             // Saving comes before validation, so partial choices are stored even when the page

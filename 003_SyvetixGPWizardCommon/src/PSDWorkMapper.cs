@@ -126,9 +126,9 @@ namespace Syvetix.GPWizardCommon
 		}
 
 		public override void WizSetupPage(NavigationDirection nd) {
-			// On a forward arrival while state.dbname is the combined company ID, the page
+			// On arrival by Previous while state.dbname is the combined company ID, the page
 			// switches to the last company in state.Companies, which must then be non-empty.
-			if (state.CombineCompanies && nd == NavigationDirection.Forward && state.dbname == state.CompanyID) {
+			if (state.CombineCompanies && nd == NavigationDirection.Backward && state.dbname == state.CompanyID) {
 				//if we are coming back to this page while in combine mode we do not want to reload all of the locations. Doing so would mean that the message below would never show up again, and there
 				//would never be a chance to set up the combined locations.
 				if (comingback) {
@@ -141,7 +141,7 @@ namespace Syvetix.GPWizardCommon
 		}
 
 		public override bool WizLeavingPage(NavigationDirection nd) {
-			if (nd == NavigationDirection.Forward)
+			if (nd == NavigationDirection.Backward)
 				return true;
 
 			bool passed = false;
