@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Syvetix.GSUtils;
 
@@ -11,8 +13,8 @@ namespace Syvetix.Utilities
 	/// Editor of SpecialInfo.dat, the company's special information for the magnetic-media files (the rows of
 	/// GSSPECIALINFO). The file is tab-separated: a header line, then one line per entry with CompanyID, Jurisdiction,
 	/// MagMediaType, FieldName, Length and Value. A shorter line (a new file holds "CompanyID" and the company's ID)
-	/// gives the company ID for new entries. Arguments: { input file, package ID, output file, flag }; OK writes the
-	/// output file.
+	/// gives the company ID for new entries; entries with nothing but a company ID are dropped. Arguments: input file,
+	/// "37", output file, "false" (the second and fourth are not used here); OK writes the output file.
 	/// </summary>
 	public class SpecialInfo : Form
 	{
@@ -76,20 +78,21 @@ namespace Syvetix.Utilities
 				return;
 			}
 			BindingContext[entries].EndCurrentEdit();
+			List<string> lines = new List<string> { string.Join("\t", Columns) };
+			foreach (DataRow row in entries.Rows)
+			{
+				if (row.ItemArray.Skip(1).Any(v => Convert.ToString(v).Trim().Length > 0))
+				{
+					lines.Add(string.Join("\t", row.ItemArray.Select(v => Regex.Replace(Convert.ToString(v), "[\t\r\n]", " "))));
+				}
+			}
+			if (lines.Count == 1 && !string.IsNullOrEmpty(companyID))
+			{
+				lines.Add(companyID);
+			}
 			try
 			{
-				using (StreamWriter writer = new StreamWriter(outputFile, false))
-				{
-					writer.WriteLine(string.Join("\t", Columns));
-					foreach (DataRow row in entries.Rows)
-					{
-						writer.WriteLine(string.Join("\t", row.ItemArray.Select(v => Convert.ToString(v).Replace('\t', ' ').Replace('\r', ' ').Replace('\n', ' '))));
-					}
-					if (entries.Rows.Count == 0 && !string.IsNullOrEmpty(companyID))
-					{
-						writer.WriteLine(companyID);
-					}
-				}
+				File.WriteAllLines(outputFile, lines);
 				DialogResult = DialogResult.OK;
 			}
 			catch (Exception e)

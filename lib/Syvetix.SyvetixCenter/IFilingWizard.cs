@@ -15,7 +15,7 @@ namespace Syvetix.SyvetixCenter
 		string GetSqlConnectionString();
 	}
 
-	/// <summary>Form counts for pricing, and whether several companies can go in one filing.</summary>
+	/// <summary>How many forms a year's filing of a tax type holds (W-2 employees, 1099s), and whether companies can be combined.</summary>
 	public interface IFilingWizard2 : IFilingWizard
 	{
 		bool IsAbleToCombineCompanies { get; }
