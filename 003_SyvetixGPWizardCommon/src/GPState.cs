@@ -1063,7 +1063,7 @@ namespace Syvetix.GPWizardCommon
 			suppressed.Add("R", new List<string>());
 
 			//irs started to require this box on pension/profit sharing earlier than it was needed
-			suppressed["R"].Add("BOX 7");
+			suppressed["R"].Add("TOTAL BOX7");
 
 			try
 			{

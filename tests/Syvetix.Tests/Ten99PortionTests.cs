@@ -253,6 +253,12 @@ namespace Syvetix.Tests
 				Assert.Equal("36000.00", rows["LAKESHORE MISC"]["BOX1"]);
 				Assert.Equal("2400.00", rows["SAMUELSON INT"]["BOX1"]);
 				Assert.Equal(6, rows.Count);
+				// The distribution code in a 1099-R's box 7 is not an amount to total.
+				string totals;
+				state.Get1099Totals(out totals);
+				string rTotals = totals.Substring(totals.IndexOf(" R Totals:")).Split(new[] { "Totals:" }, StringSplitOptions.None)[1];
+				Assert.Contains("Box 1", rTotals);
+				Assert.DoesNotContain("Box 7", rTotals);
 
 				state.SetGSHASH();
 				GreatPlainsIntegration integration = new GreatPlainsIntegration();
