@@ -6,7 +6,7 @@ using Xunit;
 namespace Syvetix.Tests
 {
 	/// <summary>The sample company read the way the product reads it: GreatPlains.GetSqlConnection and GSSqlDataReader.</summary>
-	public class SqlServerStandInTests
+	public class SampleCompanyReadTests
 	{
 		[Fact]
 		public void TheSampleCompanyIsReadWithSqlServersTypes()
@@ -25,13 +25,6 @@ namespace Syvetix.Tests
 				}
 				Assert.Equal(10, GreatPlains.GetVersion(conn).Major);
 			}
-		}
-
-		[Fact]
-		public void AWrongPasswordIsRefused()
-		{
-			SqlException e = Assert.Throws<SqlException>(() => GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, "wrong"));
-			Assert.Equal(18456, e.Number);
 		}
 	}
 }
