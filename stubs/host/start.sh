@@ -8,6 +8,10 @@ root="$(cd "$here/../.." && pwd)"
 exe="$here/bin/GPHost.exe"
 up() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
+if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null; then
+	apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb >/dev/null
+fi
+
 if [ ! -f "$exe" ] || [ -n "$(find "$root" \( -name bin -o -name obj -o -name .git \) -prune -o \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.config' -o -name '*.props' \) -newer "$exe" -print -quit)" ]; then
 	dotnet build "$here/GPHost.csproj" -nologo -v q >/dev/null
 fi

@@ -6,6 +6,9 @@ here="$(cd "$(dirname "$0")" && pwd)"
 conf() { sed -n "s/^$1=//p" "$here/settings.conf" | tail -1; }
 port=$(conf port); pgport=$(conf pgport); pgdata=$(conf pgdata); log=$(conf log)
 pidfile="${log%.log}.pid"
+if ! ls -d /usr/lib/postgresql/*/bin >/dev/null 2>&1; then
+	apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+fi
 pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 dll="$here/bin/standin/SqlServerStandIn.dll"
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
