@@ -232,8 +232,8 @@ namespace Syvetix.GPWizardCommon
 					dr["Municipality"] = "49";
 					using (SqlConnection conn = GreatPlains.GetSqlConnection(this.state.servername, this.state.dbname, this.state.username, this.state.password))
 					{
-						// GSLOCALIDS is renamed only when an INDCON entry already exists there.
-						if (SqlUtils.ExecuteScalarInt("select count(*) from GSLOCALIDS where LOCALITY like '%INDCON%'", conn) > 0)
+						// GSLOCALIDS is renamed only when no INDCON entry exists there yet.
+						if (SqlUtils.ExecuteScalarInt("select count(*) from GSLOCALIDS where LOCALITY like '%INDCON%'", conn) == 0)
 						{
 							SqlUtils.ExecuteNonQuery("update GSLOCALIDS set LOCALITY = 'INDCON' where LOCALITY = 'MARION' and STATE = 'IN'", conn);
 						}

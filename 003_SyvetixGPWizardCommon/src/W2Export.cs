@@ -432,10 +432,6 @@ namespace Syvetix.GPWizardCommon
 			DateTime dt = state.GetReportingDate();
 
 			try {
-				if(File.Exists(GeneralProperties.GSCCorePath + "\\GSDATA\\" + FileUtils.GetFileSafeName(state.CompanyID) + "\\SpecialInfo.dat"))
-				{
-					File.Copy(GeneralProperties.GSCCorePath + "\\GSDATA\\" + FileUtils.GetFileSafeName(state.CompanyID) + "\\SpecialInfo.dat", dir + "\\SpecialInfo.dat", true);
-				}
 
 
 
@@ -546,6 +542,11 @@ namespace Syvetix.GPWizardCommon
 							throw new Exception("There was a problem deleting one of the files in the export directory.  The file may be in use by another process.  File: " + s1);
 						}
 					}
+				}
+
+				if(File.Exists(GeneralProperties.GSCCorePath + "\\GSDATA\\" + FileUtils.GetFileSafeName(state.CompanyID) + "\\SpecialInfo.dat"))
+				{
+					File.Copy(GeneralProperties.GSCCorePath + "\\GSDATA\\" + FileUtils.GetFileSafeName(state.CompanyID) + "\\SpecialInfo.dat", dir + "\\SpecialInfo.dat", true);
 				}
 
 				// WizPerformPageAction reads the totals from this path, so it must be set before

@@ -209,7 +209,7 @@ namespace Syvetix
 			DataRow myRow = mds.CompanyInfoTable.NewRow();
 			myRow["CompanyID"] = companyID;
 			// Characters <, >, +, -, /, *, ^ are removed from names, e.g. "A-1/B" becomes "A1B".
-			myRow["CompanyName"] = otherinfo["CompanyName"].ToString().ToString().Replace("<", "").Replace(">", "").Replace("+", "").Replace("-", "").Replace("/", "").Replace("*", "").Replace("^", "");
+			myRow["CompanyName"] = Convert.ToString(otherinfo["CompanyName"]).Replace("<", "").Replace(">", "").Replace("+", "").Replace("-", "").Replace("/", "").Replace("*", "").Replace("^", "");
 
 			DataRow myfed = mds.CompanyFedW2.NewRow();
 			myfed["CompanyID"] = companyID;

@@ -438,8 +438,6 @@ namespace Syvetix
 		private void FillCompany941Info()
 		{
 			Syvetix.GSUtils.Logger.WriteToLog("Filling 941");
-			// The quarter ends on the reporting date, so 3/31 gives 1/1 to 3/31.
-			DateTime quarterBegin = ReportingDate.AddDays(1).AddMonths(-3);
 			try
 			{
 				using (SqlConnection conn = GreatPlains.GetSqlConnection(sqlserver, companyID, userid, password))
@@ -449,10 +447,11 @@ namespace Syvetix
 					// TotalQualifiedQuarter exists only once the HIRE Act update has been applied.
 					bool hasQualified = !binaryStream && SqlUtils.ExecuteScalarInt(cmd) > 0;
 					// As on the Form941Report page: the newest captured run of GP's 941 report for
-					// the quarter, or with binaryStream the sum of its rows for the quarter.
+					// the quarter, with its tax liability for each month (line 16), or with
+					// binaryStream the sum of its rows for the quarter.
 					cmd.CommandText = binaryStream
 						? "SELECT SUM(EMPCOUNT) AS EMPCOUNT, SUM(CONVERT(MONEY, WGTPCOMP)) AS WAGESTIPSOTHER, SUM(CONVERT(MONEY, FEDITXWH)) AS FEDTAXWH FROM B3980109 WHERE CONVERT(DATETIME, QRTRENDT) = @QuarterEnd HAVING COUNT(*) > 0"
-						: "SELECT TOP 1 EMPCOUNT, CONVERT(MONEY, WAGESTIPSOTHER) AS WAGESTIPSOTHER, CONVERT(MONEY, FEDTAXWH) AS FEDTAXWH"
+						: "SELECT TOP 1 EMPCOUNT, CONVERT(MONEY, WAGESTIPSOTHER) AS WAGESTIPSOTHER, CONVERT(MONEY, FEDTAXWH) AS FEDTAXWH, MONTH1LIAB, MONTH2LIAB, MONTH3LIAB"
 							+ (hasQualified ? ", CONVERT(MONEY, TotalQualifiedQuarter) AS TotalQualifiedQuarter" : "")
 							+ " FROM GS941CAPTURE WHERE CONVERT(DATETIME, QUARTEREND) = @QuarterEnd ORDER BY RANDATE DESC";
 					cmd.Parameters.AddWithValue("@QuarterEnd", ReportingDate);
@@ -474,20 +473,10 @@ namespace Syvetix
 						{
 							row["TotalQualifiedQuarter"] = dr.GetDecimal("TotalQualifiedQuarter");
 						}
-					}
-
-					// Wages paid in each month of the quarter, by check date, from the check
-					// history that line 3 of the 940 also sums.
-					cmd.Parameters.Clear();
-					cmd.CommandText = "select MONTH(CHEKDATE) as [Month], SUM(GRWGPRN + Reported_Tips) as Wages from UPR30100 where VOIDED = 0 and CHEKDATE between @BeginDate and @EndDate group by MONTH(CHEKDATE)";
-					cmd.Parameters.AddWithValue("@BeginDate", quarterBegin);
-					cmd.Parameters.AddWithValue("@EndDate", ReportingDate);
-					using (GSSqlDataReader dr = (GSSqlDataReader)cmd.ExecuteReader())
-					{
-						while (dr.Read())
+						// B3980109 has no monthly liabilities.
+						for (int month = 1; month <= 3 && !binaryStream; month++)
 						{
-							// Month1 is the quarter's first month, e.g. April in the second quarter.
-							row["Month" + (dr.GetInt("Month") - quarterBegin.Month + 1) + "Wages"] = dr.GetDecimal("Wages");
+							row["Month" + month + "Liability"] = dr.GetDecimal("MONTH" + month + "LIAB");
 						}
 					}
 					mds.Company941.AddRow(row);

@@ -102,10 +102,10 @@ namespace Syvetix
 				+ " FutaWagesBeforeJuly:m FutaWagesAfterJune:m" + Numbered(" QuarterFUTALiability", ":m", "1 2 3 4"));
 			Company940StateCreditReductions = Table("Company940StateCreditReductions", true, "CompanyID State",
 				"State FutaTaxableWages:m ReductionRate:m CreditReduction:m");
-			// GS941CAPTURE's figures for the quarter, and the wages paid in each of its months.
+			// GS941CAPTURE's figures for the quarter, with the tax liability of each of its months (line 16).
 			Company941 = Table("Company941", true, "CompanyID",
 				"QuarterEndDate:d NumberOfEmployees:i WagesTipsOther:m FederalTaxWithheld:m TotalQualifiedQuarter:m"
-				+ Numbered(" Month", "Wages:m", "1 2 3"));
+				+ Numbered(" Month", "Liability:m", "1 2 3"));
 			CompanyContribution401k = Table("CompanyContribution401k", false, "CompanyID Type",
 				"Type PlanNumber ContributionStartDate:d ContributionEndDate:d");
 			// The mapped 401(k) amounts are ContributionAmount1 to 6, each with a year-to-date column.

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Syvetix.GSUtils;
@@ -10,38 +8,12 @@ using Syvetix.GSUtils;
 namespace Syvetix.WizardControl
 {
 	/// <summary>
-	/// State shared by the pages of one wizard run. SaveState writes it to the user's application data, and a new
-	/// state of the same type starts from the last saved copy, so the next run picks up where this one stopped.
+	/// State shared by the pages of one wizard run. SaveState writes it to the user's application data, where it is
+	/// kept for the next run.
 	/// </summary>
 	[Serializable]
 	public class WizardState
 	{
-		public WizardState()
-		{
-			string file = StateFile();
-			if (!File.Exists(file))
-			{
-				return;
-			}
-			try
-			{
-				object saved;
-				using (FileStream stream = File.OpenRead(file))
-				{
-					saved = new BinaryFormatter().Deserialize(stream);
-				}
-				if (saved.GetType() == GetType())
-				{
-					MemberInfo[] members = FormatterServices.GetSerializableMembers(GetType());
-					FormatterServices.PopulateObjectMembers(this, members, FormatterServices.GetObjectData(saved, members));
-				}
-			}
-			catch (Exception e)
-			{
-				Logger.WriteToLog(e, "Unable to restore the saved wizard state from " + file);
-			}
-		}
-
 		public virtual void SaveState()
 		{
 			string file = StateFile();

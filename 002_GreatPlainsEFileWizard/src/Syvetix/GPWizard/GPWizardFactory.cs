@@ -778,8 +778,7 @@ namespace Syvetix.GPWizard
                     case "LocalW2Id":
                         {
                             // A quarterly local W-2 always finishes at the Export decision. In
-                            // annual filing, 940 and then 1099 follow. 1099-R alone does not come
-                            // back to the 1099 pages here.
+                            // annual filing, 940 and then 1099 or 1099-R follow.
                             if (state.QuarterlyFiling)
                             {
                                 goto case "Ten99ExcelImport";
@@ -788,7 +787,7 @@ namespace Syvetix.GPWizard
                             {
                                 return this.GetCachedPage("NineForty");
                             }
-                            else if (state.Report1099 && state.AnnualFiling)
+                            else if ((state.Report1099 || state.Report1099R) && state.AnnualFiling)
                             {
                                 return this.GetCachedPage("Ten99BasicInformation");
                             }
