@@ -1,20 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using System.Xml.Linq;
-using Syvetix.Controls;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
-using Syvetix.WizardControl;
-using Xunit;
 
 namespace Syvetix.Tests
 {
@@ -37,7 +21,7 @@ namespace Syvetix.Tests
 		{
 			Environment.SetEnvironmentVariable("GSC_CORE_PATH", Path.Combine(temp, "core"));
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(temp, "data"));
-			wizard.Init(new[] { "GP10", "", SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password, "Professional" });
+			wizard.Init(Args());
 			wizard.SetRegistration(new RegistrationInfo { ParentCompanyID = 1001, GSPackage = "" });
 			state = (GPState)wizard.GetWizardState();
 			wf = (GPWizardFactory)wizard.WizardFactory;
@@ -54,58 +38,6 @@ namespace Syvetix.Tests
 			}
 		}
 
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
-		}
-
-		/// <summary>Runs test, then puts back the rows the tables had (a few rows an INSERT: the stand-in takes statements and parameter lists of up to 4000 characters).</summary>
-		private static void Restoring(Action test, params string[] tables)
-		{
-			DataTable[] saved;
-			using (SqlConnection conn = Connect())
-			{
-				saved = tables.Select(t => SqlUtils.ExecuteReader("SELECT * FROM " + t, conn)).ToArray();
-			}
-			try
-			{
-				test();
-			}
-			finally
-			{
-				using (SqlConnection conn = Connect())
-				{
-					for (int i = 0; i < tables.Length; i++)
-					{
-						SqlUtils.ExecuteNonQuery("DELETE FROM " + tables[i], conn);
-						DataColumn[] columns = saved[i].Columns.Cast<DataColumn>().ToArray();
-						SqlCommand cmd = null;
-						foreach (DataRow row in saved[i].Rows)
-						{
-							if (cmd == null)
-							{
-								cmd = new SqlCommand("INSERT INTO " + tables[i] + " (" + string.Join(", ", columns.Select(c => "[" + c.ColumnName + "]")) + ") VALUES ", conn);
-							}
-							else
-							{
-								cmd.CommandText += ", ";
-							}
-							cmd.CommandText += "(" + string.Join(", ", columns.Select(c => cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, row[c]).ParameterName)) + ")";
-							if (cmd.Parameters.Count > 100)
-							{
-								cmd.ExecuteNonQuery();
-								cmd = null;
-							}
-						}
-						if (cmd != null)
-						{
-							cmd.ExecuteNonQuery();
-						}
-					}
-				}
-			}
-		}
-
 		/// <summary>The first row of the query's answer.</summary>
 		private static DataRow Query(string sql)
 		{
@@ -115,28 +47,10 @@ namespace Syvetix.Tests
 			}
 		}
 
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
-		}
-
-		private static T Field<T>(object o, string name)
-		{
-			for (Type t = o.GetType(); ; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (f != null)
-				{
-					return (T)f.GetValue(o);
-				}
-			}
-		}
-
 		/// <summary>The value a user picks in the lookup of the mapper column with this header: the row whose first column reads shown.</summary>
 		private static object Pick(WizardPage page, string mapper, string header, string shown)
 		{
-			GenericColumn column = Field<GenericMapper>(page, mapper).Columns.Cast<GenericColumn>().First(c => Field<string>(c, "Header") == header);
-			return Field<DataTable>(column, "Lookup").Rows.Cast<DataRow>().First(r => r[0].ToString().Trim() == shown)[0];
+			return Lookup(Field<GenericMapper>(page, mapper), header).Rows.Cast<DataRow>().First(r => r[0].ToString().Trim() == shown)[0];
 		}
 
 		/// <summary>Shows the page and runs its life cycle as WizardControl does, fills it like a user, and leaves it by Next.</summary>

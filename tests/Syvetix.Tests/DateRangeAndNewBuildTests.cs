@@ -1,19 +1,3 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using System.Xml.Linq;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
-using Syvetix.WizardControl;
-using Xunit;
 using Pages = GreatPlainsWizard.WizardPages;
 using Range = GreatPlainsWizard.WizardPages.DateRange;
 
@@ -25,7 +9,7 @@ namespace Syvetix.Tests
 	/// </summary>
 	public class DateRangeAndNewBuildTests
 	{
-		private readonly GPState state = WizardControlTests.SampleState();
+		private readonly GPState state = SampleState();
 		private readonly GPWizardFactory wf;
 
 		public DateRangeAndNewBuildTests()
@@ -38,34 +22,7 @@ namespace Syvetix.Tests
 			state.HealthInsuranceWaitingPeriod = 0;
 			state.IowaEINSuffix = state.EEOUnitNumber = state.EEOPrimaryLocationID = state.Bank401k = state.PlanNumber401k = "";
 			state.Companies.Clear();
-			wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
-		}
-
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
-		}
-
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
-		}
-
-		/// <summary>Shows the page in a window, runs its life cycle with fill in the middle, and tells whether it let the user leave.</summary>
-		private static bool Leave(WizardPage page, Action<Control> fill)
-		{
-			using (Form form = new Form())
-			{
-				form.Controls.Add(page);
-				form.Show();
-				page.WizSetupPage(NavigationDirection.Forward);
-				page.WizPerformPageAction(NavigationDirection.Forward);
-				Application.DoEvents();
-				fill(page);
-				bool left = page.WizLeavingPage(NavigationDirection.Forward);
-				form.Controls.Remove(page);
-				return left;
-			}
+			wf = Factory(state);
 		}
 
 		/// <summary>Runs act, closing each message box it shows; returns the boxes' captions.</summary>
@@ -86,54 +43,6 @@ namespace Syvetix.Tests
 				act();
 			}
 			return shown;
-		}
-
-		/// <summary>Runs write, then puts every row of the tables back as it was.</summary>
-		private static void Restoring(Action write, params string[] tables)
-		{
-			Dictionary<string, DataTable> saved = new Dictionary<string, DataTable>();
-			using (SqlConnection conn = Connect())
-			{
-				foreach (string table in tables)
-				{
-					saved[table] = new DataTable();
-					new SqlDataAdapter("SELECT * FROM " + table, conn).Fill(saved[table]);
-				}
-			}
-			try
-			{
-				write();
-			}
-			finally
-			{
-				using (SqlConnection conn = Connect())
-				{
-					foreach (KeyValuePair<string, DataTable> table in saved)
-					{
-						DataColumn[] columns = table.Value.Columns.Cast<DataColumn>().ToArray();
-						SqlUtils.ExecuteNonQuery("DELETE FROM " + table.Key, conn);
-						foreach (DataRow row in table.Value.Rows)
-						{
-							SqlCommand cmd = new SqlCommand("INSERT INTO " + table.Key + " (" + string.Join(", ", columns.Select(c => "[" + c.ColumnName + "]"))
-								+ ") VALUES (" + string.Join(", ", columns.Select(c => "@p" + c.Ordinal)) + ")", conn);
-							foreach (DataColumn c in columns)
-							{
-								cmd.Parameters.AddWithValue("@p" + c.Ordinal, row[c]);
-							}
-							cmd.ExecuteNonQuery();
-						}
-					}
-				}
-			}
-		}
-
-		/// <summary>The export's step: the options saved to GSHASH, then the extraction reading them.</summary>
-		private MagDataSet Extract()
-		{
-			state.SetGSHASH();
-			GreatPlainsIntegration gi = new GreatPlainsIntegration();
-			gi.Init(new[] { SampleCompany.Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
-			return gi.Extract(null, null, null);
 		}
 
 		/// <summary>Runs action with the install root (where out.xml goes) in a new temporary folder, deleted after.</summary>
@@ -301,7 +210,7 @@ namespace Syvetix.Tests
 		private static DataTable Map(Control page)
 		{
 			Control mapper = Find<Control>(page, "eeoMapper");
-			return (DataTable)mapper.GetType().GetField("map", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mapper);
+			return Field<DataTable>(mapper, "map");
 		}
 
 		[Fact]
@@ -329,7 +238,7 @@ namespace Syvetix.Tests
 				}
 				Assert.Equal("SiteQuestions", wf.GetNext("EEO_MapEmployees").Name);
 
-				MagDataSet mds = Extract();
+				MagDataSet mds = Extract(state);
 				Dictionary<string, string> classes = mds.EmployeeInfoTable.Rows.Cast<DataRow>().ToDictionary(r => (string)r["EmployeeID"], r => (string)r["JobClass"]);
 				// The retiree had no pay in the period; the best matching line wins, ALL in all three fields is the rest.
 				Assert.Equal(10, classes.Count);
@@ -361,7 +270,7 @@ namespace Syvetix.Tests
 					Assert.Equal(8, SqlUtils.ExecuteScalarInt("SELECT COUNT(*) FROM GSJOBCLASSMAP WHERE EMPLOYEECLASS = 'All' AND DEPARTMENT = 'All'", conn));
 					Assert.Equal(8, SqlUtils.ExecuteScalarInt("SELECT COUNT(*) FROM GSJOBCLASSMAP", conn));
 				}
-				Dictionary<string, string> classes = Extract().EmployeeInfoTable.Rows.Cast<DataRow>().ToDictionary(r => (string)r["EmployeeID"], r => (string)r["JobClass"]);
+				Dictionary<string, string> classes = Extract(state).EmployeeInfoTable.Rows.Cast<DataRow>().ToDictionary(r => (string)r["EmployeeID"], r => (string)r["JobClass"]);
 				Assert.Equal(new[] { "ExecutiveOrSeniorManagers", "FirstOrMidLevelManagers", "Professionals", "SalesWorkers", "ClericalOffice", "UnskilledLaborers", "Technicians", "SemiskilledOperatives" },
 					new[] { "EMP0001", "EMP0002", "EMP0003", "EMP0004", "EMP0005", "EMP0006", "EMP0007", "EMP0009" }.Select(e => classes[e]));
 			}, "GSHASH", "GSJOBCLASSMAP");
@@ -382,7 +291,7 @@ namespace Syvetix.Tests
 			state.Report401k = false;
 			Restoring(() =>
 			{
-				DataRow eeo = Extract().CompanyEEOInfo.Rows.Cast<DataRow>().Single();
+				DataRow eeo = Extract(state).CompanyEEOInfo.Rows.Cast<DataRow>().Single();
 				Assert.Equal(true, eeo["EEOSingleFilerIndicator"]);
 				Assert.Equal("K123456", eeo["EEOMainUnitNumber"]);
 			}, "GSHASH");
@@ -426,7 +335,7 @@ namespace Syvetix.Tests
 				Assert.Equal("CHICAGO", state.EEOPrimaryLocationID);
 				Assert.False(state.EEOSingleFiler);
 
-				MagDataSet mds = Extract();
+				MagDataSet mds = Extract(state);
 				DataRow[] worksites = mds.CompanyWorksiteInfo.Select("", "WorksiteID");
 				Assert.Equal(new[] { "CHICAGO  True", "INDY U7701 False", "PITTSBURGH  True" }, worksites.Select(w => w["WorksiteID"] + " " + w["EEOUnitNumber"] + " " + w["EEOFirstTimeIndicator"]));
 				Assert.Equal("Pittsburgh Sales Office", worksites[2]["wCompanyName"]);
@@ -444,7 +353,7 @@ namespace Syvetix.Tests
 			Assert.IsType<Range.FourOhOneKMapper>(mapper);
 			Assert.True(Leave(mapper, p =>
 			{
-				DataTable dt = (DataTable)typeof(Range.FourOhOneKMapper).GetField("dt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
+				DataTable dt = Field<DataTable>(p, "dt");
 				for (int i = 0; i < fields.Length; i += 3)
 				{
 					dt.Rows.Add(fields[i], fields[i + 1], fields[i + 2]);
@@ -465,7 +374,7 @@ namespace Syvetix.Tests
 					Assert.Equal(2, SqlUtils.ExecuteScalarInt("SELECT COUNT(*) FROM GS401KMAP WHERE BANK = 'FIDELITY'", conn));
 				}
 				Assert.Contains(wf.GetNext("FourOhOneKMapper").Name, new[] { "PreExport", "Export" });
-				MagDataSet mds = Extract();
+				MagDataSet mds = Extract(state);
 				DataRow plan = mds.CompanyContribution401k.Rows.Cast<DataRow>().Single();
 				Assert.Equal(new object[] { "FIDELITY", "PLAN-77", new DateTime(2025, 10, 1), new DateTime(2025, 12, 31) }, new[] { plan["Type"], plan["PlanNumber"], plan["ContributionStartDate"], plan["ContributionEndDate"] });
 				// Everyone paid in the year, the retiree not.
@@ -490,7 +399,7 @@ namespace Syvetix.Tests
 				// A second mapping of the same GP deduction is ignored.
 				Map401k("ContributionAmount1", "Deduction", "401K", "ContributionAmount2", "Deduction", "401K", "ContributionAmount3", "Benefit", "401KM");
 				state.OnlyActiveEmp401k = state.OnlyAssignedCode401k = true;
-				MagDataSet mds = Extract();
+				MagDataSet mds = Extract(state);
 				// Resigned EMP0010 is left out, rehired EMP0009 stays; EMP0003, 5, 6 and 8 have no 401(k) deduction or match.
 				Assert.Equal(new[] { "EMP0001", "EMP0002", "EMP0004", "EMP0007", "EMP0009" }, mds.EmployeeContribution401k.Select("", "EmployeeID").Select(r => (string)r["EmployeeID"]));
 				Assert.All(mds.EmployeeContribution401k.Rows.Cast<DataRow>(), r => Assert.Equal(DBNull.Value, r["ContributionAmount2"]));
@@ -506,7 +415,7 @@ namespace Syvetix.Tests
 			Assert.Contains(wf.GetNext("CESOptions").Name, new[] { "PreExport", "Export" });
 			Restoring(() =>
 			{
-				MagDataSet mds = Extract();
+				MagDataSet mds = Extract(state);
 				string[] columns = { "WorksiteID", "CESStartDate", "CESEndDate", "AllEmployees", "AllFemaleEmployees", "AllEmployeesPayroll", "AllEmployeesHours", "AllEmployeesOvertimeHours",
 					"AllEmployeesCommissions", "PCNSEmployees", "PCNSEmployeesPayroll", "PCNSEmployeesHours", "PreviousMonthsEarnings" };
 				Assert.Equal(new[]
@@ -518,7 +427,7 @@ namespace Syvetix.Tests
 				Assert.Equal(3, mds.CompanyWorksiteInfo.Rows.Count);
 				// Salaried hours as 172 a month, when the user asks for them.
 				state.CalculateSalaryHours = true;
-				Assert.Equal(344m, Extract().CompanyCurrentEmploymentStatisticsInfo.Rows.Find(new object[] { "SAMPL", "PITTSBURGH" })["AllEmployeesHours"]);
+				Assert.Equal(344m, Extract(state).CompanyCurrentEmploymentStatisticsInfo.Rows.Find(new object[] { "SAMPL", "PITTSBURGH" })["AllEmployeesHours"]);
 			}, "GSHASH");
 		}
 
@@ -570,7 +479,7 @@ namespace Syvetix.Tests
 				Assert.IsType<Range.NewHireAdvancedOptions>(wf.GetNext("CombineCompanies"));
 				Assert.Same(combine, wf.GetNext("ChooseDateRange"));
 
-				MagDataSet mds = Extract();
+				MagDataSet mds = Extract(state);
 				Assert.Contains("Combine companies has been selected.  The following companies are being combined SAMPL ", GreatPlainsIntegration.IntegrationErrors.Cast<string>());
 				Assert.Equal("1", mds.CompanyInfoTable.Rows.Cast<DataRow>().Single()["IsSubmitter"]);
 				Assert.Equal(11, mds.EmployeeInfoTable.Rows.Count);
@@ -588,8 +497,8 @@ namespace Syvetix.Tests
 			MagDataSet mds = null, second = null;
 			Restoring(() =>
 			{
-				mds = Extract();
-				second = Extract();
+				mds = Extract(state);
+				second = Extract(state);
 			}, "GSHASH");
 			// The second company employs the same people, EMP0001 under the same ID and the others under their own IDs.
 			second.CompanyInfoTable.Rows[0]["CompanyID"] = "SAMP2";
@@ -632,10 +541,7 @@ namespace Syvetix.Tests
 
 		private static GP8EFileWizard Wizard()
 		{
-			GP8EFileWizard wizard = new GP8EFileWizard();
-			wizard.Init(new[] { "GP10", "", SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password, "Professional" });
-			wizard.SetRegistration(new RegistrationInfo { ParentCompanyID = 1001, GSPackage = "", TheirID = SampleCompany.Database });
-			return wizard;
+			return TestWizard.Wizard(new RegistrationInfo { ParentCompanyID = 1001, GSPackage = "", TheirID = SampleCompany.Database });
 		}
 
 		[Fact]
@@ -689,8 +595,7 @@ namespace Syvetix.Tests
 		[Fact]
 		public void TheShortExtractionTakesOneJurisdictionsLiabilitiesOfThePeriod()
 		{
-			GreatPlainsIntegration gi = new GreatPlainsIntegration();
-			gi.Init(new[] { SampleCompany.Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
+			GreatPlainsIntegration gi = Integration();
 			MagDataSet federal = gi.Extract("US", "Withholding", "Filing", new DateTime(2025, 10, 1), new DateTime(2025, 12, 31));
 			Assert.Equal(9, federal.Liabilities.Rows.Count);
 			// The federal income tax of the quarter is what GP's 941 report captured.

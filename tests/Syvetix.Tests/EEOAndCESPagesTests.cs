@@ -1,14 +1,3 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Reflection;
-using System.Windows.Forms;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.WizardControl;
-using Xunit;
 using Pages = GreatPlainsEFileWizard.WizardPages.DateRange;
 
 namespace Syvetix.Tests
@@ -19,16 +8,11 @@ namespace Syvetix.Tests
 	/// </summary>
 	public class EEOAndCESPagesTests
 	{
-		private readonly GPState state = new GPState();
+		private readonly GPState state = SampleState();
 		private readonly GPWizardFactory wf;
 
 		public EEOAndCESPagesTests()
 		{
-			state.servername = SampleCompany.Server;
-			state.dbname = state.CompanyID = SampleCompany.Database;
-			state.username = SampleCompany.User;
-			state.password = SampleCompany.Password;
-			state.edition = "Professional";
 			state.ForReal = true;
 			state.AnnualFiling = state.QuarterlyFiling = state.MonthlyFiling = state.CombineCompanies = false;
 			state.DateRangeFiling = true;
@@ -37,98 +21,19 @@ namespace Syvetix.Tests
 			state.ReportNewHire = state.Report401k = state.ReportEEO = state.ReportCES = false;
 			state.EEOq11a = state.EEOq11b = state.EEOq11c = state.CalculateSalaryHours = false;
 			state.NAICS = state.EEOCompanyNumber = "";
-			wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
-		}
-
-		/// <summary>Shows the page in a window and runs its life cycle up to leaving it forward.</summary>
-		private static bool Leave(WizardPage page, Action<Control> fill)
-		{
-			using (Form form = new Form())
-			{
-				form.Controls.Add(page);
-				form.Show();
-				page.WizSetupPage(NavigationDirection.Forward);
-				page.WizPerformPageAction(NavigationDirection.Forward);
-				Application.DoEvents();
-				fill(page);
-				bool left = page.WizLeavingPage(NavigationDirection.Forward);
-				form.Controls.Remove(page);
-				return left;
-			}
-		}
-
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
-		}
-
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
-		}
-
-		/// <summary>Runs write, then puts back the rows of GSHASH and GSPCNSJOBS as they were.</summary>
-		private static void Restoring(Action write)
-		{
-			Dictionary<string, List<object[]>> saved = new Dictionary<string, List<object[]>>();
-			string[] tables = { "GSHASH ([KEY], [VALUE]) VALUES (@p0, @p1)", "GSPCNSJOBS (JOB) VALUES (@p0)" };
-			using (SqlConnection conn = Connect())
-			{
-				foreach (string table in tables)
-				{
-					saved[table] = new List<object[]>();
-					using (SqlDataReader dr = new SqlCommand("SELECT * FROM " + table.Split(' ')[0], conn).ExecuteReader())
-					{
-						while (dr.Read())
-						{
-							object[] row = new object[dr.FieldCount];
-							dr.GetValues(row);
-							saved[table].Add(row);
-						}
-					}
-				}
-			}
-			try
-			{
-				write();
-			}
-			finally
-			{
-				using (SqlConnection conn = Connect())
-				{
-					foreach (string table in tables)
-					{
-						SqlUtils.ExecuteNonQuery("DELETE FROM " + table.Split(' ')[0], conn);
-						foreach (object[] row in saved[table])
-						{
-							SqlCommand cmd = new SqlCommand("INSERT INTO " + table, conn);
-							for (int i = 0; i < row.Length; i++)
-							{
-								cmd.Parameters.AddWithValue("@p" + i, row[i]);
-							}
-							cmd.ExecuteNonQuery();
-						}
-					}
-				}
-			}
+			wf = Factory(state);
 		}
 
 		/// <summary>The export's step: the state saved to GSHASH, then the extraction's own read of it (and of GSPCNSJOBS).</summary>
 		private GreatPlainsIntegration SaveAndExtract()
 		{
 			state.SetGSHASH();
-			GreatPlainsIntegration gi = new GreatPlainsIntegration();
-			gi.Init(new string[] { SampleCompany.Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
+			GreatPlainsIntegration gi = Integration();
 			foreach (string method in new string[] { "FillOtherInfo", "FillPCNSJobs" })
 			{
 				typeof(GreatPlainsIntegration).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gi, null);
 			}
 			return gi;
-		}
-
-		private static object Private(GreatPlainsIntegration gi, string field)
-		{
-			return typeof(GreatPlainsIntegration).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gi);
 		}
 
 		[Fact]
@@ -157,9 +62,9 @@ namespace Syvetix.Tests
 			Assert.IsType<Pages.Login>(wf.GetNext("EligibilityQuestions"));
 			Restoring(() =>
 			{
-				Hashtable info = (Hashtable)Private(SaveAndExtract(), "otherinfo");
+				Hashtable info = Field<Hashtable>(SaveAndExtract(), "otherinfo");
 				Assert.Equal(new object[] { "True", "False", "True", "484110" }, new object[] { info["EEOq11a"], info["EEOq11b"], info["EEOq11c"], info["NAICS"] });
-			});
+			}, "GSHASH", "GSPCNSJOBS");
 		}
 
 		[Fact]
@@ -171,7 +76,7 @@ namespace Syvetix.Tests
 			Assert.True(Leave(page, p => Find<TextBox>(p, "txtCompanyNumber").Text = " 1234567 "));
 			Assert.Equal("1234567", state.EEOCompanyNumber);
 			Assert.IsType<Pages.EEO_MapEmployees>(wf.GetNext("Login"));
-			Restoring(() => Assert.Equal("1234567", ((Hashtable)Private(SaveAndExtract(), "otherinfo"))["EEOCompanyNumber"]));
+			Restoring(() => Assert.Equal("1234567", Field<Hashtable>(SaveAndExtract(), "otherinfo")["EEOCompanyNumber"]), "GSHASH", "GSPCNSJOBS");
 		}
 
 		[Fact]
@@ -198,11 +103,11 @@ namespace Syvetix.Tests
 				Assert.True(state.CalculateSalaryHours);
 				Assert.Contains(wf.GetNext("CESOptions").Name, new[] { "PreExport", "Export" });
 				GreatPlainsIntegration gi = SaveAndExtract();
-				List<string> read = (List<string>)Private(gi, "pcnsJobs");
+				List<string> read = Field<List<string>>(gi, "pcnsJobs");
 				read.Sort();
 				Assert.Equal(new[] { "DRIVER", "SALES", "TECH", "WHSE" }, read);
-				Assert.Equal("True", ((Hashtable)Private(gi, "otherinfo"))["CalculateSalaryHours"]);
-			});
+				Assert.Equal("True", (Field<Hashtable>(gi, "otherinfo"))["CalculateSalaryHours"]);
+			}, "GSHASH", "GSPCNSJOBS");
 		}
 	}
 }

@@ -1,18 +1,7 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.IO;
 using System.IO.Compression;
-using System.Windows.Forms;
 using Syvetix.EFP.DeadlineCalculator;
 using Syvetix.EFP.DeadlineCalculator.PayrollViewer;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
 using Syvetix.SyvetixCenter;
-using Xunit;
 
 namespace Syvetix.Tests
 {
@@ -20,11 +9,6 @@ namespace Syvetix.Tests
 	public class HostTests
 	{
 		private static readonly RegistrationInfo NoPackage = new RegistrationInfo { ParentCompanyID = 0, GSPackage = "", TheirID = SampleCompany.Database };
-
-		private static string[] Args()
-		{
-			return new[] { "GP10", "", SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password, "Professional" };
-		}
 
 		private static GPCenterCore Core()
 		{
@@ -36,10 +20,7 @@ namespace Syvetix.Tests
 
 		private static GP8EFileWizard Wizard()
 		{
-			GP8EFileWizard wizard = new GP8EFileWizard();
-			wizard.Init(Args());
-			wizard.SetRegistration(NoPackage);
-			return wizard;
+			return TestWizard.Wizard(NoPackage);
 		}
 
 		private static SqlConnection Open(string database)

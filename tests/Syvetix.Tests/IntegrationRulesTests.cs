@@ -1,7 +1,4 @@
-using System;
-using System.Reflection;
 using Syvetix;
-using Xunit;
 
 namespace Syvetix.Tests
 {

@@ -1,17 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using Syvetix.Controls;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
-using Syvetix.WizardControl;
-using Xunit;
 using ExportPage = GreatPlainsWizard.WizardPages.Export;
 
 namespace Syvetix.Tests
@@ -22,21 +8,16 @@ namespace Syvetix.Tests
 	/// </summary>
 	public class QuarterlyFilingTests
 	{
-		private readonly GPState state = WizardControlTests.SampleState();
+		private readonly GPState state = SampleState();
 		private readonly GPWizardFactory wf;
 
 		/// <summary>The wizard as GP8EFileWizard.InitMe sets it up for the sample's registration.</summary>
 		public QuarterlyFilingTests()
 		{
 			state.RegistrationInfo = new RegistrationInfo { ParentCompanyID = 1001, GSPackage = "", TheirID = "SAMPL", TheirCompanyName = "Sample Payroll Co." };
-			wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
+			wf = Factory(state);
 			state.ForReal = true;
 			state.LoadGSHASH();
-		}
-
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
 		}
 
 		/// <summary>
@@ -45,95 +26,38 @@ namespace Syvetix.Tests
 		/// </summary>
 		private static void Restoring(string[] capture, Action test, params string[] tables)
 		{
-			Dictionary<string, DataTable> saved = new Dictionary<string, DataTable>();
-			using (SqlConnection conn = Connect())
+			TestWizard.Restoring(delegate
 			{
-				foreach (string table in tables)
+				try
 				{
-					saved[table] = SqlUtils.ExecuteReader("SELECT * FROM " + table, conn);
-				}
-			}
-			try
-			{
-				using (SqlConnection conn = Connect())
-				{
-					foreach (string[] row in capture.Select(r => r.Split(' ')))
+					using (SqlConnection conn = Connect())
 					{
-						SqlCommand cmd = new SqlCommand("INSERT INTO GSSUTACAPTURE (EMPID, SSN, SUTASTATE, MONTHWAGES, MONTHTAXABLE, MONTHSUTA, YEARWAGES, YEARTAXABLE, WEEKSWORKED, HOURSWORKED, SUTARATE, WAGELIMIT, STARTDATE, ENDDATE, RANDATE) "
-							+ "VALUES (@id, '', @state, @wages, @wages, 0, @wages, @wages, 100, 4000, 270000, 7000, '20251001', '20251231', '20260112')", conn);
-						cmd.Parameters.AddWithValue("@id", row[0]);
-						cmd.Parameters.AddWithValue("@state", row[1]);
-						cmd.Parameters.AddWithValue("@wages", decimal.Parse(row[2]));
-						cmd.ExecuteNonQuery();
-					}
-				}
-				test();
-			}
-			finally
-			{
-				using (SqlConnection conn = Connect())
-				{
-					foreach (string[] row in capture.Select(r => r.Split(' ')))
-					{
-						SqlCommand cmd = new SqlCommand("DELETE FROM GSSUTACAPTURE WHERE EMPID = @id AND SUTASTATE = @state", conn);
-						cmd.Parameters.AddWithValue("@id", row[0]);
-						cmd.Parameters.AddWithValue("@state", row[1]);
-						cmd.ExecuteNonQuery();
-					}
-					foreach (string table in tables)
-					{
-						SqlUtils.ExecuteNonQuery("DELETE FROM " + table, conn);
-						DataColumn[] columns = saved[table].Columns.Cast<DataColumn>().ToArray();
-						foreach (DataRow row in saved[table].Rows)
+						foreach (string[] row in capture.Select(r => r.Split(' ')))
 						{
-							SqlCommand cmd = new SqlCommand("INSERT INTO " + table + " (" + string.Join(", ", columns.Select(c => "[" + c.ColumnName + "]"))
-								+ ") VALUES (" + string.Join(", ", columns.Select(c => "@p" + c.Ordinal)) + ")", conn);
-							foreach (DataColumn c in columns)
-							{
-								cmd.Parameters.AddWithValue("@p" + c.Ordinal, row[c]);
-							}
+							SqlCommand cmd = new SqlCommand("INSERT INTO GSSUTACAPTURE (EMPID, SSN, SUTASTATE, MONTHWAGES, MONTHTAXABLE, MONTHSUTA, YEARWAGES, YEARTAXABLE, WEEKSWORKED, HOURSWORKED, SUTARATE, WAGELIMIT, STARTDATE, ENDDATE, RANDATE) "
+								+ "VALUES (@id, '', @state, @wages, @wages, 0, @wages, @wages, 100, 4000, 270000, 7000, '20251001', '20251231', '20260112')", conn);
+							cmd.Parameters.AddWithValue("@id", row[0]);
+							cmd.Parameters.AddWithValue("@state", row[1]);
+							cmd.Parameters.AddWithValue("@wages", decimal.Parse(row[2]));
+							cmd.ExecuteNonQuery();
+						}
+					}
+					test();
+				}
+				finally
+				{
+					using (SqlConnection conn = Connect())
+					{
+						foreach (string[] row in capture.Select(r => r.Split(' ')))
+						{
+							SqlCommand cmd = new SqlCommand("DELETE FROM GSSUTACAPTURE WHERE EMPID = @id AND SUTASTATE = @state", conn);
+							cmd.Parameters.AddWithValue("@id", row[0]);
+							cmd.Parameters.AddWithValue("@state", row[1]);
 							cmd.ExecuteNonQuery();
 						}
 					}
 				}
-			}
-		}
-
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
-		}
-
-		private static T Field<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		private static bool NextEnabled(WizardPage page)
-		{
-			return (bool)typeof(WizardPage).GetField("NextEnabled", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-		}
-
-		/// <summary>Shows the page and runs its life cycle as WizardControl does, lets the user fill it, and leaves it forward; tells whether Next was enabled.</summary>
-		private static bool Visit(WizardPage page, Action<Control> fill)
-		{
-			using (Form form = new Form())
-			{
-				form.Controls.Add(page);
-				form.Show();
-				page.WizSetupPage(NavigationDirection.Forward);
-				page.WizPerformPageAction(NavigationDirection.Forward);
-				Application.DoEvents();
-				if (fill != null)
-				{
-					fill(page);
-					Application.DoEvents();
-				}
-				bool next = NextEnabled(page);
-				Assert.True(page.WizLeavingPage(NavigationDirection.Forward), page.Name + " refused to be left.");
-				form.Controls.Remove(page);
-				return next;
-			}
+			}, tables);
 		}
 
 		/// <summary>Intro with the period chosen; returns the period page that follows.</summary>

@@ -1,8 +1,3 @@
-using System;
-using System.Data.SqlClient;
-using Syvetix.GSUtils;
-using Xunit;
-
 namespace Syvetix.Tests
 {
 	/// <summary>The sample company read the way the product reads it: GreatPlains.GetSqlConnection and GSSqlDataReader.</summary>

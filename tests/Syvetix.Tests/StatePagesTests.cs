@@ -1,17 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
-using Syvetix.WizardControl;
-using Xunit;
-
 namespace Syvetix.Tests
 {
 	/// <summary>
@@ -20,20 +6,8 @@ namespace Syvetix.Tests
 	/// </summary>
 	public class StatePagesTests
 	{
-		private const string Server = SampleCompany.Server;
-		private readonly GPState state = NewState();
+		private readonly GPState state = SampleState();
 		private readonly GPWizardFactory wf;
-
-		private static GPState NewState()
-		{
-			GPState state = new GPState();
-			state.servername = Server;
-			state.dbname = state.CompanyID = SampleCompany.Database;
-			state.username = SampleCompany.User;
-			state.password = SampleCompany.Password;
-			state.edition = "Professional";
-			return state;
-		}
 
 		public StatePagesTests()
 		{
@@ -47,25 +21,13 @@ namespace Syvetix.Tests
 			state.Act32AgencyAssignedAccountNumbers.Clear();
 			state.AgenciesThatAssignAccountNumbersThatThisClientReportsTo.Clear();
 			state.FLEducationalContractorDesignatorAndValues.Clear();
-			wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
+			wf = Factory(state);
 		}
 
-		/// <summary>Shows the page in a window, runs its life cycle up to leaving it forward; tells whether Next was enabled.</summary>
+		/// <summary>Visits the page with fill given its editable text boxes; tells whether Next was enabled.</summary>
 		private static bool Leave(WizardPage page, Action<List<TextBox>> fill)
 		{
-			using (Form form = new Form())
-			{
-				form.Controls.Add(page);
-				form.Show();
-				page.WizSetupPage(NavigationDirection.Forward);
-				page.WizPerformPageAction(NavigationDirection.Forward);
-				Application.DoEvents();
-				fill(Editable(page).ToList());
-				bool next = (bool)typeof(WizardPage).GetField("NextEnabled", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-				Assert.True(page.WizLeavingPage(NavigationDirection.Forward));
-				form.Controls.Remove(page);
-				return next;
-			}
+			return Visit(page, p => fill(Editable(p).ToList()));
 		}
 
 		private static IEnumerable<TextBox> Editable(Control parent)
@@ -79,39 +41,6 @@ namespace Syvetix.Tests
 				foreach (TextBox t in Editable(c))
 				{
 					yield return t;
-				}
-			}
-		}
-
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
-		}
-
-		/// <summary>Runs write, then puts every GSHASH row back as it was.</summary>
-		private static void RestoringGSHASH(Action write)
-		{
-			DataTable saved;
-			using (SqlConnection conn = Connect())
-			{
-				saved = SqlUtils.ExecuteReader("SELECT [KEY], [VALUE] FROM GSHASH", conn);
-			}
-			try
-			{
-				write();
-			}
-			finally
-			{
-				using (SqlConnection conn = Connect())
-				{
-					SqlUtils.ExecuteNonQuery("DELETE FROM GSHASH", conn);
-					foreach (DataRow row in saved.Rows)
-					{
-						SqlCommand cmd = new SqlCommand("INSERT INTO GSHASH ([KEY], [VALUE]) VALUES (@p0, @p1)", conn);
-						cmd.Parameters.AddWithValue("@p0", row[0]);
-						cmd.Parameters.AddWithValue("@p1", row[1]);
-						cmd.ExecuteNonQuery();
-					}
 				}
 			}
 		}
@@ -161,7 +90,7 @@ namespace Syvetix.Tests
 			state.ReportingQuarter = 4;
 			state.ReportStateW2 = true;
 			Assert.Same(page, wf.GetNext("PickYearlyFiles"));
-			Restoring("UPR40100", "Stat_Tax_ID", new[] { "FUTASUTA" }, () => Restoring("UPR10105", "ESTIDNBR", new[] { "RPTNGYR", "EMPLOYID", "STATECD" }, () => RestoringGSHASH(() =>
+			Restoring("UPR40100", "Stat_Tax_ID", new[] { "FUTASUTA" }, () => Restoring("UPR10105", "ESTIDNBR", new[] { "RPTNGYR", "EMPLOYID", "STATECD" }, () => TestWizard.Restoring(() =>
 			{
 				Leave(page, ids =>
 				{
@@ -172,13 +101,10 @@ namespace Syvetix.Tests
 				Assert.IsNotType<GreatPlainsWizard.WizardPages.Yearly.NJStateW2>(wf.GetNext("StateW2Id"));
 
 				// The export's step: the options to GSHASH, then the extraction.
-				state.SetGSHASH();
-				GreatPlainsIntegration gi = new GreatPlainsIntegration();
-				gi.Init(new string[] { Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
-				MagDataSet mds = gi.Extract(null, null, null);
+				MagDataSet mds = Extract(state);
 				Assert.Equal("IL-TEST-77", mds.CompanyStateW2.Select("State = 'IL'")[0]["StateW2ID"]);
 				Assert.Equal("87654321", mds.CompanyStateW2.Select("State = 'PA'")[0]["StateW2ID"]);
-			})));
+			}, "GSHASH")));
 		}
 
 		[Theory]
@@ -286,15 +212,15 @@ namespace Syvetix.Tests
 			Assert.Equal("K-12345", state.Act32AgencyAssignedAccountNumbers["Keystone Collections Group"]);
 			Assert.IsType<GreatPlainsWizard.WizardPages.Export>(wf.GetNext("PAAgencyAccount"));
 
-			RestoringGSHASH(() =>
+			TestWizard.Restoring(() =>
 			{
 				state.SetGSHASH();
-				GPState loaded = NewState();
+				GPState loaded = SampleState();
 				loaded.Act32AgencyAssignedAccountNumbers.Clear();
 				loaded.LoadGSHASH();
 				Assert.Equal("K-12345", loaded.Act32AgencyAssignedAccountNumbers["Keystone Collections Group"]);
 				Assert.Equal("J-77", loaded.Act32AgencyAssignedAccountNumbers["Jordan Tax Service, Inc."]);
-			});
+			}, "GSHASH");
 		}
 	}
 }

@@ -1,16 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
 using System.Net;
-using System.Reflection;
-using System.Windows.Forms;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
-using Syvetix.WizardControl;
-using Xunit;
 
 namespace Syvetix.Tests
 {
@@ -21,55 +9,6 @@ namespace Syvetix.Tests
 	public class Ten99PortionTests
 	{
 		private const int Year = 2025;
-
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
-		}
-
-		/// <summary>Runs test, then puts back the rows the tables had.</summary>
-		private static void Restoring(Action test, params string[] tables)
-		{
-			Dictionary<string, DataTable> saved = new Dictionary<string, DataTable>();
-			using (SqlConnection conn = Connect())
-			{
-				foreach (string table in tables)
-				{
-					saved[table] = SqlUtils.ExecuteReader("SELECT * FROM " + table, conn);
-				}
-			}
-			try
-			{
-				test();
-			}
-			finally
-			{
-				using (SqlConnection conn = Connect())
-				{
-					foreach (string table in tables)
-					{
-						SqlUtils.ExecuteNonQuery("DELETE FROM " + table, conn);
-						foreach (DataRow row in saved[table].Rows)
-						{
-							SqlCommand cmd = new SqlCommand("", conn);
-							List<string> names = new List<string>();
-							foreach (DataColumn column in saved[table].Columns)
-							{
-								names.Add("[" + column.ColumnName + "]");
-								cmd.Parameters.AddWithValue("@p" + column.Ordinal, row[column]);
-							}
-							List<string> values = new List<string>();
-							foreach (SqlParameter p in cmd.Parameters)
-							{
-								values.Add(p.ParameterName);
-							}
-							cmd.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", values) + ")";
-							cmd.ExecuteNonQuery();
-						}
-					}
-				}
-			}
-		}
 
 		/// <summary>
 		/// Shows the page and runs its life cycle as WizardControl does, then fills it like a user and leaves it forward. As in
@@ -99,11 +38,6 @@ namespace Syvetix.Tests
 				Assert.True(page.WizLeavingPage(NavigationDirection.Forward), page.GetType().Name + " refused to be left.");
 				form.Controls.Remove(page);
 			}
-		}
-
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
 		}
 
 		/// <summary>GS1099's rows by VENDORID and TEN99TYPE: the columns asked for and every non-empty box.</summary>
@@ -142,12 +76,7 @@ namespace Syvetix.Tests
 		/// <summary>A state for the annual 1099 of the sample, with every option the import reads set.</summary>
 		private static GPState NewState(GreatPlains.Version version)
 		{
-			GPState state = new GPState();
-			state.servername = SampleCompany.Server;
-			state.dbname = state.CompanyID = SampleCompany.Database;
-			state.username = SampleCompany.User;
-			state.password = SampleCompany.Password;
-			state.edition = "Professional";
+			GPState state = SampleState();
 			state.ForReal = true;
 			state.AnnualFiling = true;
 			state.QuarterlyFiling = state.DateRangeFiling = state.MonthlyFiling = state.CombineCompanies = state.BinaryStream = false;
@@ -235,7 +164,7 @@ namespace Syvetix.Tests
 		{
 			GPState state = NewState(SampleVersion());
 			state.UseVendorUserDefined2 = state.Report1099R = true;
-			GPWizardFactory wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
+			GPWizardFactory wf = Factory(state);
 			Restoring(delegate
 			{
 				Visit(wf.GetCachedPage("Ten99GPImport"), null);
@@ -260,10 +189,7 @@ namespace Syvetix.Tests
 				Assert.Contains("Box 1", rTotals);
 				Assert.DoesNotContain("Box 7", rTotals);
 
-				state.SetGSHASH();
-				GreatPlainsIntegration integration = new GreatPlainsIntegration();
-				integration.Init(new string[] { SampleCompany.Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
-				MagDataSet mds = integration.Extract(null, null, null);
+				MagDataSet mds = Extract(state);
 				Assert.Equal(6, mds.Vendor1099Info.Rows.Count);
 				DataRow klein = mds.Vendor1099Info.Select("VendorID = 'EMP0011'")[0];
 				Assert.Equal(new object[] { "R", "IL", "14400.00", "7" }, new[] { klein["Ten99Type"], klein["State"], klein["Box1"], klein["Box7"] });
@@ -289,7 +215,7 @@ namespace Syvetix.Tests
 			state.New1099Type = "NEC";
 			state.NewDefaultCode = "1";
 			state.UseVendorClassMapping = true;
-			GPWizardFactory wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
+			GPWizardFactory wf = Factory(state);
 			Restoring(delegate
 			{
 				using (SqlConnection conn = Connect())

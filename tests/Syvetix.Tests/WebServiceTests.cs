@@ -1,24 +1,9 @@
-using System;
-using System.Collections;
 using System.Configuration;
-using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Web.Services.Protocols;
-using System.Windows.Forms;
-using System.Xml.Linq;
-using Syvetix.Controls;
-using Syvetix.GPWizard;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.Registration;
 using Syvetix.SyvetixCenter;
-using Syvetix.WizardControl;
-using Xunit;
 
 namespace System.Runtime.CompilerServices
 {
@@ -60,14 +45,14 @@ namespace Syvetix.Tests
 	{
 		private const string Key = "YOUR_SERVICE_KEY";
 		private static readonly RegistrationInfo Sample = new RegistrationInfo { ParentCompanyID = 1001, GSPackage = "", TheirID = "SAMPL", TheirCompanyName = "Sample Payroll Co." };
-		private readonly GPState state = WizardControlTests.SampleState();
+		private readonly GPState state = SampleState();
 		private readonly GPWizardFactory wf;
 
 		public WebServiceTests()
 		{
 			state.ReportingYear = 2025;
 			state.RegistrationInfo = Sample;
-			wf = new GPWizardFactory(new Syvetix.StandAloneFiler.StandAloneFiler(), state, new FakeGPState());
+			wf = Factory(state);
 		}
 
 		/// <summary>A request that only tests make: sets what a company bought, or reads the kept calls.</summary>
@@ -88,35 +73,6 @@ namespace Syvetix.Tests
 			page.WizSetupPage(NavigationDirection.Forward);
 			Application.DoEvents();
 			return form;
-		}
-
-		private static T Get<T>(object o, string field)
-		{
-			for (Type t = o.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (f != null)
-				{
-					return (T)f.GetValue(o);
-				}
-			}
-			throw new MissingFieldException(o.GetType().Name, field);
-		}
-
-		private static T Find<T>(Control page, string name) where T : Control
-		{
-			return (T)page.Controls.Find(name, true)[0];
-		}
-
-		/// <summary>The pick list of the mapper column with this header.</summary>
-		private static DataTable Lookup(GenericMapper mapper, string header)
-		{
-			return Get<DataTable>(mapper.Columns.Cast<GenericColumn>().First(c => Get<string>(c, "Header") == header), "Lookup");
-		}
-
-		private static SqlConnection Connect()
-		{
-			return GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password);
 		}
 
 		/// <summary>Runs write, then puts back the rows of table that match where.</summary>
@@ -156,7 +112,7 @@ namespace Syvetix.Tests
 			WizardPage map = wf.GetCachedPage("Ten99GPClassMap");
 			using (Show(map))
 			{
-				DataTable boxes = Get<DataTable>(map, "paymentamounts");
+				DataTable boxes = Field<DataTable>(map, "paymentamounts");
 				Assert.Equal(15, boxes.Rows.Count);
 				Assert.Contains(boxes.Rows.Cast<DataRow>(), r => (string)r["Type"] == "NEC" && (string)r["PaymentAmount"] == "1" && (string)r["Box"] == "1 Nonemployee compensation");
 			}
@@ -234,7 +190,7 @@ namespace Syvetix.Tests
 				WizardPage mapper = wf.GetCachedPage("FourOhOneKMapper");
 				using (Show(mapper))
 				{
-					DataTable fields = Lookup(Get<GenericMapper>(mapper, "gm"), "Field Name");
+					DataTable fields = Lookup(Field<GenericMapper>(mapper, "gm"), "Field Name");
 					Assert.Equal(new[] { "Pre-Tax Deferral", "Roth Deferral", "Employer Match", "Loan Repayment" }, fields.Rows.Cast<DataRow>().Select(r => (string)r["FriendlyName"]));
 					Assert.Equal("Benefit", fields.Rows[2]["Type"]);
 				}
@@ -259,8 +215,7 @@ namespace Syvetix.Tests
 				{
 					Assert.True(state.Calculated940ForThisSession);
 				}
-				GreatPlainsIntegration gi = new GreatPlainsIntegration();
-				gi.Init(new[] { SampleCompany.Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
+				GreatPlainsIntegration gi = Integration();
 				MagDataSet mds = new MagDataSet();
 				DataRow company = mds.CompanyInfoTable.NewRow();
 				company["CompanyID"] = SampleCompany.Database;
@@ -284,18 +239,17 @@ namespace Syvetix.Tests
 				WizardPage page = wf.GetCachedPage("AtlasLocalW2Mapper");
 				using (Show(page))
 				{
-					GenericMapper mapper = Get<GenericMapper>(page, "localMapper");
+					GenericMapper mapper = Field<GenericMapper>(page, "localMapper");
 					Assert.Equal(new[] { "Resident EIT", "Non-Resident EIT" }, Lookup(mapper, "Tax Type").Rows.Cast<DataRow>().Select(r => (string)r[0]));
 					Assert.Equal(new[] { "PC700102", "PN700102" }, Lookup(mapper, "Syvetix Tax Code").Rows.Cast<DataRow>().Select(r => (string)r["GS Code"]));
 					// The user maps GP's Pittsburgh EIT to the resident code and moves on.
-					Get<DataTable>(page, "localCodeMappingData").Rows.Add("PAPITT", "Resident EIT", "PC700102");
+					Field<DataTable>(page, "localCodeMappingData").Rows.Add("PAPITT", "Resident EIT", "PC700102");
 					Assert.True(page.WizLeavingPage(NavigationDirection.Forward));
 					Assert.Equal(new[] { "Jordan Tax Service, Inc." }, state.AgenciesThatAssignAccountNumbersThatThisClientReportsTo);
 				}
-				GreatPlainsIntegration gi = new GreatPlainsIntegration();
-				gi.Init(new[] { SampleCompany.Server, SampleCompany.User, SampleCompany.Password, SampleCompany.Database, "Professional" });
+				GreatPlainsIntegration gi = Integration();
 				typeof(GreatPlainsIntegration).GetMethod("HashFillLocalMap", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gi, null);
-				GreatPlainsIntegration.LocalKey pittsburgh = (GreatPlainsIntegration.LocalKey)Get<Hashtable>(gi, "maplocals")["PAPITT"];
+				GreatPlainsIntegration.LocalKey pittsburgh = (GreatPlainsIntegration.LocalKey)Field<Hashtable>(gi, "maplocals")["PAPITT"];
 				Assert.Equal(new[] { "PA", "ALLEGHENY CENTRAL", "700102", "Jordan Tax Service, Inc." }, new[] { pittsburgh.State, pittsburgh.Local, pittsburgh.Municipality, pittsburgh.LocalityName });
 			});
 		}
@@ -307,7 +261,7 @@ namespace Syvetix.Tests
 			using (Show(intro))
 			{
 				Assert.False(Find<CheckBox>(intro, "chkBinaryStream").Checked);
-				Assert.False(Get<bool>(intro, "binaryStreamOnly1099"));
+				Assert.False(Field<bool>(intro, "binaryStreamOnly1099"));
 				Assert.True(intro.WizLeavingPage(NavigationDirection.Forward));
 				Assert.False(state.BinaryStream);
 			}
@@ -315,7 +269,7 @@ namespace Syvetix.Tests
 			Assert.False(new GreatPlainsEFileWizard.com.syvetix.www.GSService().IsAuthorizedForBinaryStream1099Only(Key, 1001));
 			Assert.Empty(new GreatPlainsEFileWizard.com.syvetix.www.GSService().GetAuthorizedSpecInfos(Key, "1001"));
 			GPCenterCore core = new GPCenterCore();
-			core.Init(new[] { "GP10", "", SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password, "Professional" });
+			core.Init(Args());
 			Assert.False(core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "10.0"));
 		}
 
@@ -324,7 +278,7 @@ namespace Syvetix.Tests
 		{
 			int company = new Random().Next(100000, 999999);
 			GPCenterCore core = new GPCenterCore();
-			core.Init(new[] { "GP10", "", SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password, "Professional" });
+			core.Init(Args());
 			core.SetRegistration(new RegistrationInfo { ParentCompanyID = company, TheirID = "SAMPL" });
 			Func<XElement, string, string> arg = (call, name) => (string)call.Elements().First(e => e.Name.LocalName == name);
 			XElement report = null;

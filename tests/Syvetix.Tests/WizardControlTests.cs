@@ -1,11 +1,4 @@
-using System.Data.SqlClient;
-using System.Linq;
-using System.Windows.Forms;
-using Syvetix.GPWizardCommon;
-using Syvetix.GSUtils;
-using Syvetix.WizardControl;
 using Syvetix.WizardControl.WizardFactories;
-using Xunit;
 
 namespace Syvetix.Tests
 {
@@ -49,18 +42,6 @@ namespace Syvetix.Tests
 			}
 		}
 
-		internal static GPState SampleState()
-		{
-			GPState state = new GPState();
-			state.servername = SampleCompany.Server;
-			state.dbname = SampleCompany.Database;
-			state.CompanyID = SampleCompany.Database;
-			state.username = SampleCompany.User;
-			state.password = SampleCompany.Password;
-			state.edition = "Professional";
-			return state;
-		}
-
 		private static void Click(Control wizard, string text)
 		{
 			Button button = wizard.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().First(b => b.Text == text);
@@ -73,7 +54,7 @@ namespace Syvetix.Tests
 		{
 			GPState state = SampleState();
 			CommonPagesFactory factory = new CommonPagesFactory(state);
-			using (SqlConnection conn = GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password))
+			using (SqlConnection conn = Connect())
 			using (Form form = new Form())
 			{
 				SqlUtils.ExecuteNonQuery("DELETE FROM GSTAXDEPOSITS INSERT INTO GSTAXDEPOSITS VALUES ('ME', '2025-04-30', 120.5, 120.5)", conn);
@@ -121,7 +102,7 @@ namespace Syvetix.Tests
 		[Fact]
 		public void ThePsdPageArrivedAtByNextHoldsTheUserUntilAHeadquartersPsdIsChosen()
 		{
-			using (SqlConnection conn = GreatPlains.GetSqlConnection(SampleCompany.Server, SampleCompany.Database, SampleCompany.User, SampleCompany.Password))
+			using (SqlConnection conn = Connect())
 			using (Form form = new Form())
 			{
 				Act32Utils.SetValueForAct32Hash("EEPSDField", "UPR00100.USERDEF2", conn);
