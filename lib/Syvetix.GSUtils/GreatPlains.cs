@@ -122,15 +122,20 @@ namespace Syvetix.GSUtils
 			Version best = null;
 			using (GSSqlDataReader reader = new GSSqlDataReader(command))
 			{
+				int prodid = -1;
+				for (int i = 0; i < reader.FieldCount; i++)
+				{
+					if (reader.GetName(i).Equals("PRODID", StringComparison.OrdinalIgnoreCase))
+					{
+						prodid = i;
+					}
+				}
 				while (reader.Read())
 				{
 					Version version = new Version(reader.GetShort("versionMajor"), reader.GetShort("versionMinor"), reader.GetShort("versionBuild"));
-					for (int i = 0; i < reader.FieldCount; i++)
+					if (prodid >= 0 && reader.GetInt(prodid) == 0)
 					{
-						if (reader.GetName(i).Equals("PRODID", StringComparison.OrdinalIgnoreCase) && reader.GetInt(i) == 0)
-						{
-							return version;
-						}
+						return version;
 					}
 					if (best == null || version.CompareTo(best) > 0)
 					{
