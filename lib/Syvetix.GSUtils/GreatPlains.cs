@@ -62,7 +62,8 @@ namespace Syvetix.GSUtils
 			MinimumWageBalance = 16
 		}
 
-		/// <summary>The version of GP installed for a company (DU000020).</summary>
+		/// <summary>The version of GP installed for a company (DU000020); saved with the wizard's state.</summary>
+		[Serializable]
 		public class Version
 		{
 			internal Version(int major, int minor, int build)

@@ -69,7 +69,8 @@ namespace Syvetix
 		}
 
 		/// <summary>
-		/// Adds the row, or combines it into the row with the same key (see Combine).
+		/// Adds the row, or combines it into the row with the same key (see Combine); the row's annual amounts (the year-end
+		/// pass's) replace those the row with the same key has.
 		/// </summary>
 		public void AddandCombine(DataRow row)
 		{
@@ -84,7 +85,7 @@ namespace Syvetix
 			}
 			else
 			{
-				Combine(existing[0], row);
+				Combine(existing[0], row, true);
 			}
 		}
 
@@ -107,9 +108,9 @@ namespace Syvetix
 		/// <summary>
 		/// Merges source into target: amounts are added, a flag is set when either row sets it,
 		/// and any other value of target is kept, or taken from source when target has none.
-		/// Rates and percentages are not amounts, so target's stay.
+		/// Rates and percentages are not amounts, so target's stay. With annualReplaces, source's Annual amounts replace target's.
 		/// </summary>
-		internal static void Combine(DataRow target, DataRow source)
+		internal static void Combine(DataRow target, DataRow source, bool annualReplaces = false)
 		{
 			foreach (DataColumn column in target.Table.Columns)
 			{
@@ -126,6 +127,10 @@ namespace Syvetix
 				else if (column.DataType == typeof(bool))
 				{
 					target[column] = (bool)to || (bool)from;
+				}
+				else if (annualReplaces && IsAmount(column) && column.ColumnName.StartsWith("Annual"))
+				{
+					target[column] = from;
 				}
 				else if (IsAmount(column))
 				{

@@ -10,6 +10,8 @@ using Syvetix.EFP.DeadlineCalculator.PayrollViewer;
 using Syvetix.GPWizard;
 using Syvetix.Registration;
 using Syvetix.SyvetixCenter;
+using Syvetix.WizardControl;
+using Syvetix.WizardControl.WizardFactories;
 
 namespace GPHost
 {
@@ -21,9 +23,10 @@ namespace GPHost
 		private const string Usage = @"usage: GPHost.exe [command] <packageID> <server> <database> <user> <password> <edition> [args...]
   packageID GP7, GP75, GP8, GP9, GP10 or SBM; edition Professional, Standard or FAKE; year defaults to last year.
   show                                               open the E-File wizard (the default)
-  newreturn <jur> <type> <subtype> <begin> <end>     InitNewReturn, then the wizard
-  oldreturn <jur> <type> <subtype> <begin> <end>     InitOldReturnWithNewInfo, then the wizard
-  portion <W2|1099|W2Census|1099Census> [year]       the page ids of a portion, then GetFinalXML
+  newreturn <jur> <type> <subtype> <begin> <end> [return name] [agency]
+                                                     InitNewReturn, then the wizard's pages in the host's wizard
+  oldreturn <jur> <type> <subtype> <begin> <end>     InitOldReturnWithNewInfo, then the wizard's pages in the host's wizard
+  portion <W2|1099|W2Census|1099Census> [year]       the pages of a portion in the host's wizard, then GetFinalXML
   formcount <W2|1099> [year]                         GetFormCount
   connstring                                         GetSqlConnectionString
   payroll [year]                                     the payroll viewer: liabilities and hire dates of the year
@@ -63,8 +66,8 @@ namespace GPHost
 		{
 			GPCenterCore core = new GPCenterCore();
 			core.Init((string[])init.Clone());
-			// No paid package: the licence checks of the plug-ins stay in force.
-			RegistrationInfo ri = new RegistrationInfo { ParentCompanyID = 0, GSPackage = "", TheirID = core.CompanyID, TheirCompanyName = core.CompanyName };
+			// A customer's account (ParentCompanyID) with no paid package: the licence checks of the plug-ins stay in force.
+			RegistrationInfo ri = new RegistrationInfo { ParentCompanyID = 1001, GSPackage = "", TheirID = core.CompanyID, TheirCompanyName = core.CompanyName };
 			core.SetRegistration(ri);
 			GP8EFileWizard wizard = null;
 			if (new[] { "show", "newreturn", "oldreturn", "portion", "formcount", "connstring", "payroll" }.Contains(command))
@@ -81,23 +84,18 @@ namespace GPHost
 					wizard.ShowWizard();
 					break;
 				case "newreturn":
-					wizard.InitNewReturn(0, a[2], a[0], a[1], a[0] + " " + a[1], a[0], Date(a[4]).AddMonths(1), Date(a[3]), Date(a[4]), new object[0]);
-					wizard.ShowWizard();
+					// The host's calendar names the return (a state's withholding return is its 941) and its agency.
+					string name = a.Length > 5 ? a[5] : (a[0].StartsWith("US-") ? a[0].Substring(3) + "-" : "") + (a[1] == "Withholding" ? "941" : a[1]);
+					wizard.InitNewReturn(0, a[2], a[0], a[1], name, a.Length > 6 ? a[6] : a[0], Date(a[4]).AddMonths(1), Date(a[3]), Date(a[4]), new object[0]);
+					Show(wizard, (MultiStateBaseFactory)wizard.WizardFactory, "Build Data");
 					break;
 				case "oldreturn":
 					wizard.InitOldReturnWithNewInfo(a[2], a[0], a[1], Date(a[3]), Date(a[4]));
-					wizard.ShowWizard();
+					Show(wizard, (MultiStateBaseFactory)wizard.WizardFactory, "Choose File", "Select Options", "Verify Reports", "Build Data");
 					break;
 				case "portion":
 					year = a.Length > 1 ? int.Parse(a[1]) : year;
-					wizard.GetWizardState();
-					// The host shows each page itself; here it only follows the ids (at most 40, a portion may repeat a page).
-					Control page = (Control)wizard.GetNextPageOfPortion(year, a[0], "TypeYear");
-					for (int i = 0; page != null && i < 40; i++)
-					{
-						Console.WriteLine(page.Name);
-						page = (Control)wizard.GetNextPageOfPortion(year, a[0], page.Name);
-					}
+					Show(wizard, new PortionFactory(wizard, year, a[0]), "Forms");
 					using (Stream xml = wizard.GetFinalXML())
 					{
 						Console.WriteLine(xml == null ? "GetFinalXML: none" : "GetFinalXML: " + ((FileStream)xml).Name + ", " + xml.Length + " bytes");
@@ -155,6 +153,49 @@ namespace GPHost
 						Console.WriteLine(names[i] + "\t" + ((byte[])files[i]).Length + " bytes");
 					}
 					break;
+			}
+		}
+
+		/// <summary>Runs the factory's pages in the host's own wizard window until the user finishes or cancels.</summary>
+		private static void Show(GP8EFileWizard wizard, MultiStateBaseFactory factory, params string[] steps)
+		{
+			using (Form form = new Form())
+			{
+				WizardControl host = new WizardControl();
+				host.Dock = DockStyle.Fill;
+				host.LookLikeLongHornAbout();
+				host.OnWizardQuit += delegate { form.Close(); };
+				form.Text = wizard.DisplayName;
+				form.ClientSize = new System.Drawing.Size(640, 480);
+				form.StartPosition = FormStartPosition.CenterScreen;
+				form.Controls.Add(host);
+				host.Init(factory, steps);
+				Application.Run(form);
+			}
+		}
+
+		/// <summary>A forms portion as the host pages it: each next page is the one GetNextPageOfPortion gives.</summary>
+		private class PortionFactory : MultiStateBaseFactory
+		{
+			private readonly GP8EFileWizard wizard;
+			private readonly int year;
+			private readonly string portion;
+
+			public PortionFactory(GP8EFileWizard wizard, int year, string portion) : base((WizardState)wizard.GetWizardState(), null)
+			{
+				this.wizard = wizard;
+				this.year = year;
+				this.portion = portion;
+			}
+
+			public override WizardPage GetFirst()
+			{
+				return GetNext("TypeYear");
+			}
+
+			public override WizardPage GetNext(string id)
+			{
+				return (WizardPage)wizard.GetNextPageOfPortion(year, portion, id);
 			}
 		}
 

@@ -33,4 +33,13 @@ pkg='^(GP[0-9]+|SBM)$'
 if ! [[ "${1:-}" =~ $pkg ]] && ! { [ $# -ge 7 ] && [[ "$2" =~ $pkg ]]; }; then
 	set -- "${@:1:1}" "${sample[@]}" "${@:2}"
 fi
-MONO_IOMAP=all exec mono "$exe" "$@"
+# The host runs in the user's (US) culture, from its install root (where the integration writes its log); a file given
+# as an argument keeps its path.
+case "${LANG:-C}" in C | C.* | POSIX) export LANG=en_US.UTF-8 ;; esac
+args=()
+for arg in "$@"; do
+	[ -f "$arg" ] && arg="$(realpath "$arg")"
+	args+=("$arg")
+done
+cd "$here/bin"
+MONO_IOMAP=all exec mono "$exe" "${args[@]}"

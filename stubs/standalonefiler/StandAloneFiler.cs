@@ -83,9 +83,14 @@ namespace Syvetix.StandAloneFiler
 			}
 			void Add(bool selected, string title, string table, params string[] sums)
 			{
+				AddRows(selected, title, table, null, sums);
+			}
+			// keep picks the rows of the report out of the table.
+			void AddRows(bool selected, string title, string table, Func<XmlElement, bool> keep, params string[] sums)
+			{
 				if (selected && (!onlyPresent || root[table] != null))
 				{
-					lines.Add(Describe(root[table], title, sums));
+					lines.Add(Describe(root[table], title, keep, sums));
 				}
 			}
 			string stateW2 = period == "Annual" ? "Annual" : "Quarterly";
@@ -97,18 +102,33 @@ namespace Syvetix.StandAloneFiler
 			Add(s.MultipleWorksite, "Multiple worksite", "CompanyWorksiteInfo");
 			Add(s._940, "940", "Company940", "TotalPayments=total payments", "ExemptPayments=exempt payments", "PaymentsMoreThan7000=payments over 7,000");
 			Add(s._941, "941", "Company941", "WagesTipsOther=wages", "FederalTaxWithheld=federal tax withheld");
-			Add(s._1099, "1099", "Vendor1099Info", @"Box\d+[A-D]?=");
+			// A line per form; a 1099-R's box 7 is its distribution code, not an amount.
+			XmlElement ten99 = root["Vendor1099Info"];
+			foreach (string type in ten99 == null ? new[] { "" } : ten99.ChildNodes.OfType<XmlElement>().Select(r => Value(r, "Ten99Type")).Distinct())
+			{
+				AddRows(s._1099, type == "" ? "1099" : "1099-" + type, "Vendor1099Info", r => Value(r, "Ten99Type") == type, type == "R" ? @"Box(?!7$)\d+[A-D]?=" : @"Box\d+[A-D]?=");
+			}
 			Add(s._401K, "401(k)", "EmployeeContribution401k", "GrossCompensation=gross compensation", @"ContributionAmount\d=contributions");
-			Add(s.NewHire, "New hire", "EmployeeInfo");
+			// A new-hire report holds those hired or rehired in its period.
+			XmlElement newHire = root["CompanyNewHire"] == null ? null : root["CompanyNewHire"].FirstChild as XmlElement;
+			AddRows(s.NewHire, "New hire", "EmployeeInfo", newHire == null ? (Func<XmlElement, bool>)null
+				: r => new[] { "HireDate", "RehireDate" }.Any(c => Between(Value(r, c), Value(newHire, "StartDate"), Value(newHire, "EndDate"))));
 			Add(s.SSNV, "SSN verification", "EmployeeInfo");
+			// EEO-1 and CES have no selection of their own: the file holds their rows when they were run.
+			AddRows(root["CompanyEEOInfo"] != null, "EEO-1", "EmployeeInfo", r => Value(r, "JobClass") != "");
+			Add(root["CompanyCurrentEmploymentStatisticsInfo"] != null, "CES", "CompanyCurrentEmploymentStatisticsInfo", "AllEmployees=employees=N0",
+				"AllFemaleEmployees=women=N0", "AllEmployeesPayroll=payroll", "AllEmployeesHours=hours");
+			// A return built for the host's calendar: its liabilities and payments.
+			Add(onlyPresent, "Liabilities", "Liabilities", "LiabilityAmount=liabilities", "SubjectWages=subject wages");
+			Add(onlyPresent, "Payments", "Payments", "PaymentAmount=payments");
 			return lines;
 		}
 
 		/// <summary>
-		/// "Title: 10 employees, wages 512,300.00, ...": the rows counted once per company and ID, then the total of the
-		/// columns matching each "pattern=label"; an empty label lists each matching column with a non-zero total.
+		/// "Title: 10 employees, wages 512,300.00, ...": the rows (those keep takes) counted once per company and ID, then the
+		/// total of the columns matching each "pattern=label[=format]"; an empty label lists each matching column with a non-zero total.
 		/// </summary>
-		private static string Describe(XmlElement table, string title, string[] sums)
+		private static string Describe(XmlElement table, string title, Func<XmlElement, bool> keep, string[] sums)
 		{
 			if (table == null)
 			{
@@ -117,7 +137,7 @@ namespace Syvetix.StandAloneFiler
 			HashSet<string> keys = new HashSet<string>();
 			string[] counted = Counted[Counted.Length - 1];
 			Dictionary<string, decimal> totals = new Dictionary<string, decimal>();
-			foreach (XmlElement row in table.ChildNodes.OfType<XmlElement>())
+			foreach (XmlElement row in table.ChildNodes.OfType<XmlElement>().Where(r => keep == null || keep(r)))
 			{
 				counted = Counted.FirstOrDefault(c => row[c[0]] != null) ?? Counted[Counted.Length - 1];
 				keys.Add(Value(row, "CompanyID") + "|" + Value(row, counted[0]));
@@ -139,7 +159,7 @@ namespace Syvetix.StandAloneFiler
 				List<KeyValuePair<string, decimal>> found = totals.Where(t => Regex.IsMatch(t.Key, "^(" + pair[0] + ")$")).ToList();
 				if (pair[1].Length > 0)
 				{
-					parts.Add(pair[1] + " " + found.Sum(t => t.Value).ToString("N2"));
+					parts.Add(pair[1] + " " + found.Sum(t => t.Value).ToString(pair.Length > 2 ? pair[2] : "N2"));
 				}
 				else
 				{
@@ -147,6 +167,13 @@ namespace Syvetix.StandAloneFiler
 				}
 			}
 			return title + ": " + string.Join(", ", parts) + ".";
+		}
+
+		private static bool Between(string date, string start, string end)
+		{
+			DateTime d, from, to;
+			return DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) && DateTime.TryParse(start, CultureInfo.InvariantCulture, DateTimeStyles.None, out from)
+				&& DateTime.TryParse(end, CultureInfo.InvariantCulture, DateTimeStyles.None, out to) && d >= from && d <= to;
 		}
 
 		private static string Value(XmlElement row, string column)

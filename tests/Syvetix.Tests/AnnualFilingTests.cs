@@ -288,6 +288,11 @@ namespace Syvetix.Tests
 				Assert.Equal(folder + "out.xml", state.ExportXML);
 				Assert.Equal(new[] { "SpecialInfo.dat", "out.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
 				Assert.Equal("SAMPL", state.RegistrationInfo.TheirID);
+				// Export saves the wizard's state, GP's version with it.
+				using (FileStream saved = File.OpenRead(Path.Combine(temp, "data", "WizardState", typeof(GPState).FullName + ".state")))
+				{
+					Assert.Equal(state.Version.Major, ((GPState)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(saved)).Version.Major);
+				}
 				using (SqlConnection conn = Connect())
 				{
 					Assert.Equal(new[] { "True", "True", "False", "True" }, new[] { "chkW2", "chkFedW2", "chkStateW2", "chk940" }.Select(k => SqlUtils.ExecuteScalarString("SELECT [VALUE] FROM GSHASH WHERE [KEY] = '" + k + "'", conn)));

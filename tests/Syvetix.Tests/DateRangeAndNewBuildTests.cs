@@ -123,7 +123,8 @@ namespace Syvetix.Tests
 				Assert.Equal(new[] { "EMP0009", "2025-08-04", "303550109" }, new[] { rehire["EmployeeID"], rehire["RehireDate"], rehire["SSN"] });
 
 				WizardPage filer = wf.GetNext("Export");
-				Assert.Contains("New hire: 11 employees.", Text(filer));
+				// The filer's new-hire report holds those hired or rehired in the range.
+				Assert.Contains("New hire: 2 employees.", Text(filer));
 			}), "GSHASH");
 		}
 

@@ -239,6 +239,10 @@ namespace Syvetix.Tests
 				Assert.Equal("700102", mds.CompanyInfoTable.Rows[0]["cPSDCode"]);
 				Assert.Equal(new[] { "EMP0007 700102", "EMP0008 700102" }, Rows(mds.EmployeeInfoTable, "ePSDCode <> ''", "EmployeeID ePSDCode"));
 				Assert.Equal("700102", mds.CompanyWorksiteInfo.Select("WorksiteID = 'PITTSBURGH'")[0]["wPSDCode"]);
+				// With SUTA chosen too, the year-end pass gives the annual amounts of UPR10106 once more, not on top of the history's.
+				state.ReportSuta = true;
+				Assert.Equal(new[] { "EMP0007 57900.00000 1737.00000", "EMP0008 51900.00000 1557.00000" },
+					Rows(Extract().EmployeeLocalW2, "State = 'PA'", "EmployeeID AnnualLocalWages AnnualLocalTaxWithheld"));
 			}, "GSHASH", "gslmapping", "GSACT32HASH");
 		}
 

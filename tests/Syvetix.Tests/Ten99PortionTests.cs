@@ -85,7 +85,7 @@ namespace Syvetix.Tests
 			state.ReportingYear = Year;
 			state.Version = version;
 			state.Source1099Data = "Dynamics GP";
-			state.Ignore1099Minimums = true;
+			state.Ignore1099Minimums = false;
 			state.CombineTINs = state.UseVendorClassMapping = state.ExcludeNonMapped = state.IncludeNot1099Vendors = false;
 			state.New1099GPType = 0;
 			state.UseVendorNameMapping = state.UseVendorUserDefined2 = false;
@@ -119,8 +119,8 @@ namespace Syvetix.Tests
 							Find<TextBox>(page, "tEmail").Text = "payroll@sampl.example";
 							Find<CheckBox>(page, "chkNeedsTCC").Checked = false;
 							Find<CheckBox>(page, "chkCombineTINs").Checked = false;
-							// The minimums come from the web service; ignoring them keeps the walk independent of it.
-							Find<CheckBox>(page, "chkIgnoreMinimums").Checked = true;
+							// The page's default: the web service's minimums apply.
+							Find<CheckBox>(page, "chkIgnoreMinimums").Checked = false;
 						} },
 					{ "Ten99Source", delegate(Control page) { Find<RadioButton>(page, "radGP").Checked = true; } }
 				};
