@@ -166,7 +166,7 @@ namespace GPHost
 				host.LookLikeLongHornAbout();
 				host.OnWizardQuit += delegate { form.Close(); };
 				form.Text = wizard.DisplayName;
-				form.ClientSize = new System.Drawing.Size(640, 480);
+				form.ClientSize = wizard.ClientSize;
 				form.StartPosition = FormStartPosition.CenterScreen;
 				form.Controls.Add(host);
 				host.Init(factory, steps);
