@@ -113,14 +113,14 @@ namespace Syvetix.Tests
 			using (Show(map))
 			{
 				DataTable boxes = Field<DataTable>(map, "paymentamounts");
-				Assert.Equal(15, boxes.Rows.Count);
+				Assert.Equal(21, boxes.Rows.Count);
 				Assert.Contains(boxes.Rows.Cast<DataRow>(), r => (string)r["Type"] == "NEC" && (string)r["PaymentAmount"] == "1" && (string)r["Box"] == "1 Nonemployee compensation");
 			}
 			WizardPage options = wf.GetCachedPage("Ten99GPOptions2");
 			using (Show(options))
 			{
-				// MISC, INT and DIV are GP's own types, so NEC is the one new type, with its two boxes.
-				Assert.Equal(new object[] { "NEC" }, Find<ComboBox>(options, "cbNew1099Type").Items.Cast<object>());
+				// MISC, INT and DIV are GP's own types, so NEC and R are the new types; NEC, the first, with its two boxes.
+				Assert.Equal(new object[] { "NEC", "R" }, Find<ComboBox>(options, "cbNew1099Type").Items.Cast<object>());
 				Assert.Equal(new[] { "1 Nonemployee compensation", "4 Federal income tax withheld" }, Find<ComboBox>(options, "cbNew1099TypeDefaultBox").Items.Cast<object>().Select(b => b.ToString()));
 			}
 			Assert.Empty(GPState.gsService.GetTen99Boxes(Key, 2019));
