@@ -128,13 +128,9 @@ namespace Syvetix
 				{
 					target[column] = (bool)to || (bool)from;
 				}
-				else if (annualReplaces && IsAmount(column) && column.ColumnName.StartsWith("Annual"))
-				{
-					target[column] = from;
-				}
 				else if (IsAmount(column))
 				{
-					target[column] = Convert.ToDecimal(to) + Convert.ToDecimal(from);
+					target[column] = annualReplaces && column.ColumnName.StartsWith("Annual") ? from : Convert.ToDecimal(to) + Convert.ToDecimal(from);
 				}
 			}
 		}
