@@ -165,13 +165,20 @@ namespace GreatPlainsEFileWizard.NewWizardPages
                 pictureProcessing.Enabled = false;
                 // Eight tab-separated columns, header first. This run writes one row, of type
                 // GeneratingXml with ErrorID 0.
-                using (StreamWriter sw = new StreamWriter(Path.Combine(outputPath, "Errors.txt")))
+                try
                 {
-                    sw.WriteLine("Severity\tErrorType\tErrorID\tMessage\tCompanyID\tEmployeeID\tDataColumn\tAgencyErrorID");
-                    sw.WriteLine("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}", "Error", "GeneratingXml", "0", "An unexpected error occured generating information from your system.  Please contact " + Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportContact + ".", string.Empty, string.Empty, string.Empty, string.Empty);
-                    Logger.WriteToLog("Unexpected error occured attemping to generate the Xml file for this build.  Message: " + mainException.Message, mainException);
-
+                    Directory.CreateDirectory(outputPath);
+                    using (StreamWriter sw = new StreamWriter(Path.Combine(outputPath, "Errors.txt")))
+                    {
+                        sw.WriteLine("Severity\tErrorType\tErrorID\tMessage\tCompanyID\tEmployeeID\tDataColumn\tAgencyErrorID");
+                        sw.WriteLine("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}", "Error", "GeneratingXml", "0", "An unexpected error occured generating information from your system.  Please contact " + Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportContact + ".", string.Empty, string.Empty, string.Empty, string.Empty);
+                    }
                 }
+                catch (Exception errorsFileException)
+                {
+                    Logger.WriteToLog("Could not write the errors file for this build.", errorsFileException);
+                }
+                Logger.WriteToLog("Unexpected error occured attemping to generate the Xml file for this build.  Message: " + mainException.Message, mainException);
                 // A non-null result is the only failure signal passed to the UI thread. Null means
                 // the export succeeded.
                 results =
