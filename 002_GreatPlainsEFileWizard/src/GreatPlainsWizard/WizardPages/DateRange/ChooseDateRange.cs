@@ -498,15 +498,15 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 				if (rdLastTwoPay.Checked)
 				{
 					// Moves back one period length from the last period start. Example: a start of
-					// Mar 15 with days 14 gives Mar 1. The result is clamped so the picker never
+					// Mar 15 with days 13 gives Mar 1. The result is clamped so the picker never
 					// gets a date below SqlUtils.DateMinValue.
-					if (payperiodstart.AddDays(-1*days) < SqlUtils.DateMinValue) 
+					if (payperiodstart.AddDays(-1*(days+1)) < SqlUtils.DateMinValue) 
 					{   
 						startdate.Value = SqlUtils.DateMinValue ;
 					} 
 					else 
 					{
-						startdate.Value = payperiodstart.AddDays(-1*days) ;
+						startdate.Value = payperiodstart.AddDays(-1*(days+1)) ;
 					}
 					enddate.Value = payperiodend ;
 				}
@@ -614,12 +614,12 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 
 		#region Helper Functions
 		/// <summary>
-		/// Next is enabled only when at least one filing type is checked. chkCombineCompanies does
+		/// Next is enabled only when the date range is valid and at least one filing type is checked. chkCombineCompanies does
 		/// not count as a filing type.
 		/// </summary>
 		private void ValidateCheckBoxes() 
 		{
-			if (cb401k.Checked || cbEEO.Checked || cbNewHire.Checked || cbCES.Checked) 
+			if (startdate.Value < enddate.Value && (cb401k.Checked || cbEEO.Checked || cbNewHire.Checked || cbCES.Checked)) 
 			{
 				WizButtonsEnableNext() ;
 			} 
