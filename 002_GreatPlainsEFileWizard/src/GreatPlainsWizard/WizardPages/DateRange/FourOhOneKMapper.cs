@@ -25,6 +25,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
         private DataTable dt;
         private GenericMapper gm;
         private GPState state;
+        private bool mapLoaded;
 
         public FourOhOneKMapper()
         {
@@ -174,6 +175,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
             // The column names from this query are the ones WizLeavingPage reads, so they must
             // match.
             this.dt = new DataTable();
+            this.mapLoaded = false;
             SqlConnection co = GreatPlains.GetSqlConnection(this.state.servername, this.state.dbname, this.state.username, this.state.password);
             try
             {
@@ -182,6 +184,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
                 try
                 {
                     da.Fill(this.dt);
+                    this.mapLoaded = true;
                 }
                 catch
                 {
@@ -204,6 +207,10 @@ namespace GreatPlainsWizard.WizardPages.DateRange
             // The delete and all inserts go as one batch, so saving replaces this bank's whole
             // mapping; with no complete rows, only the delete runs and the bank's mapping is
             // cleared.
+            if (!this.mapLoaded)
+            {
+                return true;
+            }
             string sql = "DELETE GS401KMAP WHERE BANK = @bank\r\n";
             List<SqlParameter> parameters = new List<SqlParameter>();
             parameters.Add(new SqlParameter("@bank", (object)this.state.Bank401k ?? DBNull.Value));
