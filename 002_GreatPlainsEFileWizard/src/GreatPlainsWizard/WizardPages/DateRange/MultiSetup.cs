@@ -899,6 +899,9 @@ namespace GreatPlainsWizard.WizardPages.DateRange
                     SqlUtils.ExecuteNonQuery(sql, con);
                 }
             }
+
+            // Reload the list so the items and edit fields show the stored unit numbers.
+            WizSetupPage(default(NavigationDirection));
         }
     }
 }
