@@ -288,6 +288,8 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 
 			this.state = (GPState)(object)this.State;
 			this.iowasuffix.Text = this.state.IowaEINSuffix;
+			this.yesiowa.Checked = ! string.IsNullOrEmpty( this.state.IowaEINSuffix );
+			this.noiowa.Checked = ! this.yesiowa.Checked;
 			this.waitingperiod.Text = this.state.HealthInsuranceWaitingPeriod.ToString();
 			this.yeshealth.Checked = this.state.HealthInsuranceAvailable;
 			this.yesdependent.Checked = this.state.DependentHealthInsuranceAvailable;
