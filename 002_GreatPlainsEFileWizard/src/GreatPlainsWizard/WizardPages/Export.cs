@@ -228,6 +228,8 @@ namespace GreatPlainsWizard.WizardPages
             catch (Exception eee)
             {
                 MessageBox.Show(eee.Message, "Error Extracting");
+                WizButtonsEnableNext();
+                WizButtonsEnablePrev();
                 return false;
             }
 
