@@ -1138,8 +1138,8 @@ LEFT JOIN (
 									cmd.Parameters.AddWithValue("@year", state.ReportingYear);
 									// The period columns are zeroed in every company in
 									// state.Companies, and the single combined row then goes to
-									// the first one. The year totals for this SSN therefore come
-									// only from that row.
+									// the first company that holds this SSN. The year totals for
+									// this SSN therefore come only from that row.
 									foreach (var company in state.Companies)
 									{
 										cmd.Connection.ChangeDatabase(company);
@@ -1147,8 +1147,8 @@ LEFT JOIN (
 									}
 
 									// The combined row is written under the employee ID that has
-									// this SSN in the first company.
-									cmd.Connection.ChangeDatabase(state.Companies[0]);
+									// this SSN in the first company listed for it.
+									cmd.Connection.ChangeDatabase(ssn940Data[ssn][0]);
 									EmployeeFutaWage ee = new EmployeeFutaWage();
 									cmd.CommandText = "select rtrim(EMPLOYID) from UPR00100 where SOCSCNUM = @eeSSN";
 									ee.EmployeeID = (string)cmd.ExecuteScalar();
