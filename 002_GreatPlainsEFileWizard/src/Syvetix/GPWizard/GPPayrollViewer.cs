@@ -23,6 +23,7 @@ namespace Syvetix.GPWizard
         private List<TypeJur> AllTypeJurCache;
         private decimal maxLiabilityChecked = 0;
         private DateTime? minimumCheckedTransactionDateForLiabilityOverX = null;
+        private Tuple<string, string> typeJurChecked = null;
 
         private string _countryCache;
         private string _stateCache;
@@ -176,31 +177,31 @@ namespace Syvetix.GPWizard
         {
             // This is a shortcut from an earlier positive answer. It returns true if a count above
             // zero was already found from a date no later than this one, for a threshold no higher
-            // than this one. The remembered date and threshold are shared across all
-            // type/jurisdiction pairs.
-            if (minimumCheckedTransactionDateForLiabilityOverX.HasValue && minimumTransactionDate <= minimumCheckedTransactionDateForLiabilityOverX.Value && xLiability <= maxLiabilityChecked)
+            // than this one. The remembered date and threshold apply only to the
+            // type/jurisdiction pair that produced them.
+            if (typeJurChecked != null && typeJurChecked.Item1 == pk.Type && typeJurChecked.Item2 == pk.Jurisdiction && minimumCheckedTransactionDateForLiabilityOverX.HasValue && minimumTransactionDate <= minimumCheckedTransactionDateForLiabilityOverX.Value && xLiability <= maxLiabilityChecked)
                     return true;
 
 
-            // The remembered date moves even when the query below finds nothing. A later call can
-            // then take the shortcut only if an earlier positive result set maxLiabilityChecked.
-            minimumCheckedTransactionDateForLiabilityOverX = minimumTransactionDate;
+            // The remembered date moves only when the query below finds a liability.
 
             using (var connection = this.DBConnection)
-            using (var command = new SqlCommand("SELECT COUNT(*) FROM EFP_LiabilitiesWithSubTypes l WHERE [Jurisdiction] = @Jurisdiction AND [Type] = @Type AND [Date] >= @MinDate AND LiabilityAmount != 0", connection))
+            using (var command = new SqlCommand("SELECT COUNT(*) FROM (SELECT [Date] FROM EFP_LiabilitiesWithSubTypes l WHERE [Jurisdiction] = @Jurisdiction AND [Type] = @Type AND [Date] >= @MinDate AND LiabilityAmount != 0 GROUP BY [Date] HAVING SUM(LiabilityAmount) > @XLiability) p", connection))
             {
                     command.CommandType = System.Data.CommandType.Text;
                     command.Parameters.AddWithValue("@Type", pk.Type);
                     command.Parameters.AddWithValue("@Jurisdiction", pk.Jurisdiction);
                     command.Parameters.AddWithValue("@MinDate", minimumTransactionDate);
+                    command.Parameters.AddWithValue("@XLiability", xLiability);
 
-                    // The count matches any nonzero liability on or after the date. xLiability
-                    // only feeds the cached threshold.
+                    // The count matches payroll dates on or after the date whose total liability
+                    // is over xLiability.
                     int numberOfPayrollsHavingXLiability = (int)command.ExecuteScalar();
                     if (numberOfPayrollsHavingXLiability > 0)
                     {   
                         minimumCheckedTransactionDateForLiabilityOverX = minimumTransactionDate;
                         maxLiabilityChecked = xLiability;
+                        typeJurChecked = new Tuple<string, string>(pk.Type, pk.Jurisdiction);
                         return true;
                     }
                     else
@@ -248,7 +249,7 @@ namespace Syvetix.GPWizard
         public DateTime GetDateOfLastNewHireInFilingPeriod(DateTime reportingStartDate, DateTime filingDueDate)
         {
             using (var connection = this.DBConnection)
-            using (var command = new SqlCommand("SELECT TOP 1 CASE WHEN BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END FROM UPR00100 WHERE CASE WHEN BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END >= @ReportingStartDate AND CASE WHEN BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END >= @FilingDueDate ORDER BY CASE WHEN  BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END ", connection))
+            using (var command = new SqlCommand("SELECT TOP 1 CASE WHEN BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END FROM UPR00100 WHERE CASE WHEN BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END >= @ReportingStartDate AND CASE WHEN BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END <= @FilingDueDate ORDER BY CASE WHEN  BENADJDATE > STRTDATE THEN BENADJDATE ELSE STRTDATE END DESC", connection))
             {
                 command.CommandType = System.Data.CommandType.Text;
                 command.Parameters.AddWithValue("@ReportingStartDate", reportingStartDate);
