@@ -42,8 +42,8 @@ namespace Syvetix.GPWizard
 
         public override WizardPage[] GetPrepends()
         {
-            // Prepend pages are shown only on request. When none of the annual, quarterly or
-            // date-range flags is set, the second entry in the returned array is null.
+            // Prepend pages are shown only on request. When none of the annual, quarterly,
+            // date-range or monthly flags is set, the second entry in the returned array is null.
             if (PrependSlides == false)
                 return new WizardPage[0];
 
@@ -60,6 +60,10 @@ namespace Syvetix.GPWizard
             else if (state.DateRangeFiling)
             {
                 reportSlide = GetCachedPage("ChooseDateRange");
+            }
+            else if (state.MonthlyFiling)
+            {
+                reportSlide = GetCachedPage("PickFilingMonthYear");
             }
 
             return new WizardPage[]{
@@ -1233,7 +1237,7 @@ namespace Syvetix.GPWizard
 								return this.GetCachedPage("Export");
 							}
 							
-							if(state.AnnualFiling == true && state.ReportFedW2 == false && state.ReportStateW2 == false && state.ReportLocalW2 == false && state.Report1099 == false)
+							if(state.AnnualFiling == true && state.ReportFedW2 == false && state.ReportStateW2 == false && state.ReportLocalW2 == false && state.Report1099 == false && state.Report1099R == false)
 							{
 								return this.GetCachedPage("Export");
 							}
