@@ -511,20 +511,10 @@ namespace Syvetix.GPWizard
                 gpState.ReportingYear = (int)cbYear.SelectedItem;
                 gpState.ReportingMonthOfYear = endDate.Month;
 
-                if (cbReturnType.Text == "CA Report Of Independent Contractors (DE-542)")
-                {
-                    gpState.Report1099 = true;
-                }
-                if (cbReturnType.Text == "PA Act 32 Local Withholding Return")
-                {
-                    gpState.ReportAct32LocalW2 = true;
-                }
-                if (cbReturnType.Text == "IL Monthly UI Return")
-                {
-                    gpState.ReportMonthlySuta = true;
-                    gpState.ReportSuta = true;
-
-                }
+                gpState.Report1099 = cbReturnType.Text == "CA Report Of Independent Contractors (DE-542)";
+                gpState.ReportAct32LocalW2 = cbReturnType.Text == "PA Act 32 Local Withholding Return";
+                gpState.ReportMonthlySuta = cbReturnType.Text == "IL Monthly UI Return";
+                gpState.ReportSuta = gpState.ReportMonthlySuta;
             }
             catch (Exception ex)
             {
