@@ -277,14 +277,14 @@ namespace Syvetix.GPWizard
             ValidQuarter toLeaveQuarter = new ValidQuarter(iQuarter, iYear);
 
             // Non-profits skip the SUTA data requirement.
-            if (chkSuta.Checked && !chkNonProfit.Checked && !vqSuta.ContainsQuarter(toLeaveQuarter))
+            if (chkSuta.Checked && !chkNonProfit.Checked && (this.vqSuta == null || !vqSuta.ContainsQuarter(toLeaveQuarter)))
             {
                 WizButtonsDisableNext();
                 lError.Text = "You must choose a valid Quarter with SUTA data, check the Non Profit box, or uncheck SUTA as an option to file (in order to have valid SUTA data, you must run the Period End SUTA Report for the quarter and year).";
                 return;
             }
             // When the exemption file is present, 941 may be filed for a quarter without 941 data.
-            if (this.chk941.Checked && !vq941.ContainsQuarter(toLeaveQuarter) && !Is941Exempt())
+            if (this.chk941.Checked && (this.vq941 == null || !vq941.ContainsQuarter(toLeaveQuarter)) && !Is941Exempt())
             {
                 WizButtonsDisableNext();
                 lError.Text = "You must choose a valid Quarter with 941 data or uncheck 941 as an option to file.";
@@ -309,7 +309,7 @@ namespace Syvetix.GPWizard
         public override bool WizLeavingPage(Syvetix.WizardControl.NavigationDirection nd)
         {
             gp.ReportingQuarter = this.cbQuarter.SelectedIndex + 1;
-            gp.ReportingYear = (int)this.cbYear.SelectedItem;
+            gp.ReportingYear = this.cbYear.SelectedItem != null ? (int)this.cbYear.SelectedItem : gp.ReportingYear;
             gp.ReportSuta = this.chkSuta.Checked;
             gp.Report941 = this.chk941.Checked;
             gp.ReportQuarterlyLocalW2 = this.chkLocalW2Standard.Checked;
