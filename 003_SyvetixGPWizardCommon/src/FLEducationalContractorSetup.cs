@@ -23,6 +23,16 @@ namespace Syvetix.GPWizardCommon
         public FLEducationalContractorSetup()
         {
             InitializeComponent();
+
+            // ItemCheck fires before CheckedItems is updated, so the saved values are refreshed
+            // once the new check state has been applied.
+            clbEEGroupingValues.ItemCheck += (s, ev) =>
+            {
+                if (clbEEGroupingValues.IsHandleCreated)
+                {
+                    clbEEGroupingValues.BeginInvoke((MethodInvoker)(() => clbEEGroupingValues_SelectedIndexChanged(s, EventArgs.Empty)));
+                }
+            };
         }
 
         public override void WizSetupPage(Syvetix.WizardControl.NavigationDirection nd)
