@@ -837,9 +837,9 @@ namespace Syvetix.GPWizardCommon
 						string extraQuery = "";
 
 						// Annual filing reads the ID, SSN and address from the W-2 table, aliased
-						// W2. That alias exists only when a W-2 option is on, which the gate above
-						// ensures for annual employee reports.
-						if ( AnnualFiling )
+						// W2. That alias exists only when a W-2 option is on, so it is used only
+						// then.
+						if ( AnnualFiling && ( this.ReportFedW2 || this.ReportStateW2 || this.ReportLocalW2 ) )
 						{
 							queryStr = "SELECT W2.EMPLOYID AS EMPLOYID, W2.SOCSCNUM, W2.ZIPCODE, W2.STATE, EMP.SUTASTAT";
 						}
