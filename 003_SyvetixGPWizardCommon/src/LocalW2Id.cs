@@ -81,7 +81,8 @@ namespace Syvetix.GPWizardCommon
                 // The table is emptied and rebuilt from the grid each time the page is left, in
                 // either direction.
                 string sql = "DELETE FROM GSLOCALIDS";
-                SqlCommand comm = new SqlCommand(sql, conn);
+                SqlTransaction tran = conn.BeginTransaction();
+                SqlCommand comm = new SqlCommand(sql, conn, tran);
                 comm.ExecuteNonQuery();
                 foreach (DataRow row in this.localids.Rows)
                 {
@@ -92,10 +93,11 @@ namespace Syvetix.GPWizardCommon
                         sql = sql + " (" + SqlUtils.SqlPrep(row["LocalCode"].ToString());
                         sql = sql + ", " + SqlUtils.SqlPrep(row["StateID"].ToString());
                         sql = sql + ", " + SqlUtils.SqlPrep(row["LocalID"].ToString()) + ")";
-                        comm = new SqlCommand(sql, conn);
+                        comm = new SqlCommand(sql, conn, tran);
                         comm.ExecuteNonQuery();
                     }
                 }
+                tran.Commit();
             }
             return true;
         }
