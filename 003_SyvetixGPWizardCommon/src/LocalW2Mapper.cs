@@ -142,10 +142,13 @@ namespace Syvetix.GPWizardCommon
 				// Every stored mapping is removed first, so rows deleted in the grid disappear
 				// from the table. Rows skipped below are dropped rather than kept.
 				string strsql = "DELETE FROM GSLOCALMAP";
-				SqlCommand cmd = new SqlCommand(strsql, conn);
+				SqlTransaction tran = conn.BeginTransaction ();
+				SqlCommand cmd = new SqlCommand(strsql, conn, tran);
 				cmd.ExecuteNonQuery ();
 				foreach (DataRow dr in localData.Rows)
 				{
+					if (dr.RowState == DataRowState.Deleted)
+						continue;
 					// Rows without a tax code or a state are not saved.
 					if (dr["GPTaxID"].ToString() == "" || dr["State"].ToString() == "")
 						continue;
@@ -155,13 +158,14 @@ namespace Syvetix.GPWizardCommon
 
 					strsql = "INSERT INTO GSLOCALMAP(LOCALCODE, LOCALITY, STATE, MUNICIPALITY)";
 					strsql += " VALUES(@localCode, @locality, @state, @municipality)";
-					cmd = new SqlCommand (strsql, conn);
+					cmd = new SqlCommand (strsql, conn, tran);
 					cmd.Parameters.AddWithValue ("@localCode", dr["GPTaxID"].ToString());
 					cmd.Parameters.AddWithValue ("@locality", dr["Locality"].ToString());
 					cmd.Parameters.AddWithValue ("@state", dr["State"].ToString());
 					cmd.Parameters.AddWithValue ("@municipality", dr["Municipality"].ToString());
 					cmd.ExecuteNonQuery ();
 				}
+				tran.Commit ();
 			}
 		}
 
