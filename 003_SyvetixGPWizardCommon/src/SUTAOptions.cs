@@ -82,6 +82,8 @@ namespace Syvetix.GPWizardCommon
 
 				q = "SELECT DISTINCT DEDUCTON FROM UPR00500";
 				deds = SqlUtils.ExecuteReader(q, conn);
+				cbWCDeduction.DisplayMember = "DEDUCTON";
+				cbWCDeduction.DataSource = deds;
 
 				// The deduction code is restored as free text from state.
 				cbWCDeduction.Text = gp.NMWorkersComp;
