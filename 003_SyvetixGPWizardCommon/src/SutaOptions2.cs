@@ -122,10 +122,10 @@ namespace Syvetix.GPWizardCommon
 		{
 			using (SqlConnection sqlConn = GreatPlains.GetSqlConnection(state.servername, state.dbname, state.username, state.password))
 			{
-				// The table is fully replaced, and only the selected kind is written, so rows in
-				// the hidden grid are lost.
+				// The table is fully replaced in one transaction, and only the selected kind is written,
+				// so rows in the hidden grid are lost.
 				string sql = "DELETE FROM GSREPORTINGUNITMAP";
-				using (SqlCommand sc = new SqlCommand(sql, sqlConn))
+				using (SqlCommand sc = new SqlCommand(sql, sqlConn, sqlConn.BeginTransaction()))
 				{
 					sc.ExecuteNonQuery();
 
@@ -145,7 +145,7 @@ namespace Syvetix.GPWizardCommon
 						{
 							// Rows missing either the code or the number are not saved, for
 							// example a department with a blank Reporting Unit Number.
-							if (dr["Department"].ToString() == "" || dr["ReportingUnitNumber"].ToString() == "")
+							if (dr.RowState == DataRowState.Deleted || dr["Department"].ToString() == "" || dr["ReportingUnitNumber"].ToString() == "")
 							{
 								continue;
 							}
@@ -165,7 +165,7 @@ namespace Syvetix.GPWizardCommon
 					{
 						foreach (DataRow dr in lMap.Rows)
 						{
-							if (dr["Location"].ToString() == "" || dr["ReportingUnitNumber"].ToString() == "")
+							if (dr.RowState == DataRowState.Deleted || dr["Location"].ToString() == "" || dr["ReportingUnitNumber"].ToString() == "")
 							{
 								continue;
 							}
@@ -179,6 +179,7 @@ namespace Syvetix.GPWizardCommon
 							sc.ExecuteNonQuery();
 						}
 					}
+					sc.Transaction.Commit();
 				}
 			}
 
