@@ -90,6 +90,9 @@ namespace Syvetix.GPWizardCommon
 		{
 			try
 			{
+				if (table == null)
+					return;
+
 				using (SqlConnection conn = GreatPlains.GetSqlConnection(state.servername, state.dbname, state.username, state.password))
 				{
 					// The table is cleared and rebuilt from the grid, so any row skipped below is
