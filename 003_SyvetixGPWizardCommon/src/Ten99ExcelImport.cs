@@ -351,7 +351,7 @@ namespace Syvetix.GPWizardCommon
                         }
                         if (vendorRow.Boxes.Keys.Count > 0)
                         {
-                            vendorRow.SetUpdateCommand(cmd);
+                            vendorRow.SetUpdateCommand(cmd, table);
                             cmd.ExecuteNonQuery();
                         }
 
@@ -424,7 +424,7 @@ namespace Syvetix.GPWizardCommon
             public CombineTINKey Key { get; set; }
             public Dictionary<string, decimal> Boxes { get; set; }
 
-            public void SetUpdateCommand(SqlCommand cmd)
+            public void SetUpdateCommand(SqlCommand cmd, string table)
             {
                 cmd.Parameters.Clear();
                 cmd.CommandText = "";
@@ -433,8 +433,11 @@ namespace Syvetix.GPWizardCommon
                     cmd.CommandText += string.Format("{0}{1} = @{1}", cmd.CommandText.Length == 0 ? "" : ", ", box);
                     cmd.Parameters.AddWithValue("@" + box, this.Boxes[box]);
                 }
-                cmd.CommandText = string.Format("UPDATE GS1099 SET {0} WHERE VENDORID = @VENDORID", cmd.CommandText);
+                cmd.CommandText = string.Format("UPDATE {0} SET {1} WHERE VENDORID = @VENDORID AND TEN99TYPE = @TEN99TYPE{2}", table, cmd.CommandText, table == "GSBS1099" ? " AND FacilityID = @FacilityID" : "");
                 cmd.Parameters.AddWithValue("@VENDORID", this.VendorID);
+                cmd.Parameters.AddWithValue("@TEN99TYPE", this.Key.Ten99Type);
+                if (table == "GSBS1099")
+                    cmd.Parameters.AddWithValue("@FacilityID", this.Key.FacilityID);
             }
         }
 
@@ -531,7 +534,7 @@ namespace Syvetix.GPWizardCommon
                             vb.Val = vb2.Val;
                             if (vb.Val == null || vb.Val.ToString().Trim() == string.Empty)
                                 if (vb2.DefaultValue != null)
-                                    vb2.Val = vb2.DefaultValue;
+                                    vb.Val = vb2.DefaultValue;
                             vb.Mark = true;
                         }
                     }
@@ -643,6 +646,8 @@ namespace Syvetix.GPWizardCommon
                                     else
                                         theirval = "0";
                                 }
+                                else
+                                    theirval = "0";
                                 break;
                             case ("int"):
                                 int i = 0;
