@@ -274,9 +274,18 @@ namespace Syvetix.GPWizardCommon
 				LoadDropDowns();
 				if ( cbNew1099Type.Items.Count > 0 )
 				{
-					// Setting index 0 raises cbNew1099Type_SelectedIndexChanged, which fills the
-					// Default Box list for that type.
-					cbNew1099Type.SelectedIndex = 0;
+					// Setting the index raises cbNew1099Type_SelectedIndexChanged, which fills the
+					// Default Box list for that type. A type and box saved on an earlier visit are kept.
+					int savedIndex = cbNew1099Type.Items.IndexOf( state.New1099Type ?? string.Empty );
+					cbNew1099Type.SelectedIndex = savedIndex >= 0 ? savedIndex : 0;
+					for ( int i = 0; savedIndex >= 0 && i < cbNew1099TypeDefaultBox.Items.Count; i++ )
+					{
+						if ( ((LocalTen99Box)cbNew1099TypeDefaultBox.Items[i]).Code == state.NewDefaultCode )
+						{
+							cbNew1099TypeDefaultBox.SelectedIndex = i;
+							break;
+						}
+					}
 				}
 				// A GP type chosen on an earlier visit is kept. Only an unset combo defaults to
 				// the first entry.
