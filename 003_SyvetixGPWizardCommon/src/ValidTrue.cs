@@ -50,6 +50,8 @@ namespace Syvetix.GPWizardCommon
 		{
 			// Definition: If o1 is a ValidTrue, then o1.imtrue == o2.imtrue.
 			//			   Otherwise, o1 == o2.imtrue
+			if ((object)o2 == null)
+				return o1 == null;
 			if (o1 == null)
 				o1 = false;
 			if (o1 is ValidTrue)
