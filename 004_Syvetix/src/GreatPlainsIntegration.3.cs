@@ -302,7 +302,7 @@ namespace Syvetix
 
                     if (state != null)
                     {
-                        SQL += " AND SUTASTATE = @state";
+                        SQL += " AND SUTASTAT = @state";
                     }
                 }
             }
