@@ -249,13 +249,14 @@ namespace Syvetix
                         catch { }
                     }
                     // These per-quarter amounts replace what the quarter loop stored in that year.
-                    // quarterTotal still holds the loop's sum, and line12 is computed from it.
+                    // quarterTotal is reset to their sum, and line12 is computed from it.
                     if (ReportingDate.Year == 2011)
                     {
                         quarters[0] = line16cuse;
                         quarters[1] = line16duse;
                         quarters[2] = thirdQTaxable;
                         quarters[3] = fourthQTaxable;
+                        quarterTotal = quarters[0] + quarters[1] + quarters[2] + quarters[3];
                     }
                     Syvetix.GSUtils.Logger.WriteToLog("Filling 940 mds row");
                     DataRow row = mds.Company940.NewRow();
