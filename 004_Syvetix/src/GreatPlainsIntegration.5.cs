@@ -111,7 +111,7 @@ namespace Syvetix
                                 // Statistics rows are built here rather than in the first query so
                                 // they are emitted only for locations that pass the worksite
                                 // query's filters.
-                                if (BoolInfo("chkCES"))
+                                if (BoolInfo("chkCES") && rowcomp == rowcompany[0])
                                 {
                                     var key = dr.GetString("LOCATNID");
                                     if (workSiteHis.ContainsKey(key))
