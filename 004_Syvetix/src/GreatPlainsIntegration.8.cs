@@ -359,6 +359,10 @@ namespace Syvetix
                                         if (mapD401k.Contains(code))
                                         {
                                             ((ArrayList)darMapD401k[code]).Add(map);
+                                            if (!banks.Contains(map.Bank))
+                                            {
+                                                banks.Add(map.Bank);
+                                            }
                                             continue;
                                         }
                                         else
@@ -397,6 +401,10 @@ namespace Syvetix
                                         {
 
                                             ((System.Collections.ArrayList)darMapB401k[code]).Add(map);
+                                            if (!banks.Contains(map.Bank))
+                                            {
+                                                banks.Add(map.Bank);
+                                            }
                                             continue;
                                         }
 
