@@ -1218,7 +1218,7 @@ namespace Syvetix
 			/// Stores the reporting date, then moves a copy forward to the last day of the
 			/// quarter's final month. For example, a reporting date in February becomes the last
 			/// day of March, giving Quarter 1. When the reporting month is already 3, 6, 9 or 12,
-			/// the loop does not run and the date is kept as given. These statics are read by every
+			/// the date is moved to the last day of that month. These statics are read by every
 			/// ProcHis and ProcHisHead instance, so this must run before any rows are added.
 			/// </summary>
 			public static void SetDates(DateTime reportingdate, DateTime begdr, DateTime enddr)
@@ -1231,6 +1231,10 @@ namespace Syvetix
 					{
 						reportingdate = reportingdate.AddDays(1.0);
 					}
+				}
+				while (reportingdate.Day < DateTime.DaysInMonth(reportingdate.Year, reportingdate.Month))
+				{
+					reportingdate = reportingdate.AddDays(1.0);
 				}
 				GreatPlainsIntegration.ProcHis.Quarter = reportingdate.Month / 3;
 				GreatPlainsIntegration.ProcHis.BeginDateRange = begdr;
