@@ -570,10 +570,10 @@ namespace Syvetix
 
                                 if (BoolInfo("NonProfit"))
                                 {
-                                    // Hashtable.Add throws on a repeated state, for example the
-                                    // same state under two facilities. That throw aborts the whole
-                                    // load through the outer catch.
-                                    sutawagebase.Add(dr.GetString("FUTASUTA"), dr.GetDecimal("FUSUWLMT"));
+                                    // A repeated state, for example the same state under two
+                                    // facilities, keeps the first wage base seen.
+                                    if (!sutawagebase.Contains(dr.GetString("FUTASUTA")))
+                                        sutawagebase.Add(dr.GetString("FUTASUTA"), dr.GetDecimal("FUSUWLMT"));
                                 }
                                 #region addressInfo
                                 if (binaryStream)
