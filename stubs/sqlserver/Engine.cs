@@ -56,6 +56,7 @@ sealed class Catalog
 sealed class Session : IDisposable
 {
 	public NpgsqlConnection Pg;
+	public NpgsqlTransaction Tx;
 	public string Db, LoginDb;
 
 	public void Dispose() => Pg.Dispose();

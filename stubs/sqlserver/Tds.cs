@@ -1,4 +1,4 @@
-// Stand-in for SQL Server: the TDS protocol ([MS-TDS]) as Mono's System.Data.SqlClient speaks it: pre-login, login, SQL batches, sp_executesql.
+// Stand-in for SQL Server: the TDS protocol ([MS-TDS]) as Mono's System.Data.SqlClient speaks it: pre-login, login, SQL batches, sp_executesql, transactions.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,7 +35,7 @@ sealed class TdsServer
 
 sealed class TdsSession : IResultSink
 {
-	const byte PreLogin = 0x12, Login7 = 0x10, SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, Reply = 0x04;
+	const byte PreLogin = 0x12, Login7 = 0x10, SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, TransactionManager = 0x0E, Reply = 0x04;
 	const byte TokDone = 0xFD, TokDoneProc = 0xFE, TokDoneInProc = 0xFF, TokError = 0xAA, TokInfo = 0xAB, TokEnvChange = 0xE3;
 	/// <summary>SQL_Latin1_General_CP1_CI_AS: LCID 1033, ignore case/kana/width, sort id 52 (code page 1252).</summary>
 	static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
@@ -72,7 +72,11 @@ sealed class TdsSession : IResultSink
 			while (ReadMessage() is var (type, status, data))
 			{
 				if (session != null && (status & 0x18) != 0)
+				{
 					session.Db = session.LoginDb;
+					session.Tx?.Dispose();
+					session.Tx = null;
+				}
 				switch (type)
 				{
 					case PreLogin:
@@ -87,6 +91,9 @@ sealed class TdsSession : IResultSink
 						break;
 					case Rpc when session != null:
 						Call(data);
+						break;
+					case TransactionManager when session != null:
+						Transaction(BitConverter.ToUInt16(data, Headers(data)));
 						break;
 					case Attention:
 						Done(TokDone, 0x20, 0, 0);
@@ -327,6 +334,32 @@ sealed class TdsSession : IResultSink
 		foreach (var (name, value) in args.Skip(2))
 			pars[name] = value;
 		Batch((string)args[0].Value.Value, pars);
+	}
+
+	/// <summary>SqlConnection.BeginTransaction (request 5), Commit (7) and Rollback (8), run on the session's PostgreSQL connection.</summary>
+	void Transaction(int request)
+	{
+		if (request == 5)
+			session.Tx = session.Pg.BeginTransaction();
+		else if (request == 7)
+			session.Tx?.Commit();
+		else
+			session.Tx?.Rollback();
+		if (request != 5)
+			session.Tx = null;
+		var descriptor = BitConverter.GetBytes(1L);
+		Sized(TokEnvChange, () =>
+		{
+			B(request == 5 ? 8 : request == 7 ? 9 : 10);
+			B(request == 5 ? descriptor.Length : 0);
+			if (request == 5)
+				Bytes(descriptor);
+			B(request == 5 ? 0 : descriptor.Length);
+			if (request != 5)
+				Bytes(descriptor);
+		});
+		Done(TokDone, 0, 0, 0);
+		Flush();
 	}
 
 	// ---- results (IResultSink)
