@@ -104,8 +104,9 @@ namespace Syvetix.EFP.DeadlineCalculator.PayrollViewer
 
 		public bool HasEverHadOverXLiabilityInAPayroll(TypeJur pk, decimal xLiability, DateTime minimumTransactionDate)
 		{
-			// Like the uncached query: any nonzero liability from the date on counts, whatever xLiability is.
-			return Of(pk).Any(l => l.Date >= minimumTransactionDate && l.Amount.GetValueOrDefault() != 0);
+			// Like the uncached query: a payroll date from the given date on whose liabilities add up to more than xLiability.
+			return Of(pk).Where(l => l.Date >= minimumTransactionDate && l.Amount.GetValueOrDefault() != 0)
+				.GroupBy(l => l.Date.Value).Any(g => g.Sum(l => l.Amount.Value) > xLiability);
 		}
 
 		public bool HasEarningsBetween(string jurisdiction, DateTime start, DateTime end)
@@ -129,10 +130,10 @@ namespace Syvetix.EFP.DeadlineCalculator.PayrollViewer
 			return HireDates().FirstOrDefault(d => d > lastReportingDate);
 		}
 
-		/// <summary>As the uncached query: the first hire date on or after both dates; DateTime.MinValue when there is none.</summary>
+		/// <summary>As the uncached query: the last hire date from the reporting start to the filing due date; DateTime.MinValue when there is none.</summary>
 		public DateTime GetDateOfLastNewHireInFilingPeriod(DateTime reportingStartDate, DateTime filingDueDate)
 		{
-			return HireDates().FirstOrDefault(d => d >= reportingStartDate && d >= filingDueDate);
+			return HireDates().LastOrDefault(d => d >= reportingStartDate && d <= filingDueDate);
 		}
 
 		public string GetCorporateCountryOfResidency()
