@@ -197,6 +197,11 @@ namespace Syvetix.Tests
 				Assert.Equal(new DateTime(2025, 4, 14), viewer.GetDateOfFirstNewHireAfterLastReportingDate(jan1.AddDays(-1)));
 				Assert.Equal(new DateTime(2025, 8, 4), viewer.GetDateOfFirstNewHireAfterLastReportingDate(new DateTime(2025, 4, 14)));
 				Assert.Equal(DateTime.MinValue, viewer.GetDateOfFirstNewHireAfterLastReportingDate(new DateTime(2025, 8, 4)));
+				Assert.Equal(new DateTime(2025, 8, 4), viewer.GetDateOfLastNewHireInFilingPeriod(jan1, dec31));
+				// A payroll's liability is weighed against the threshold, and an answer holds only for its own type and jurisdiction.
+				Assert.True(viewer.HasEverHadOverXLiabilityInAPayroll(new TypeJur("Withholding", "US"), 0m, jan1));
+				Assert.False(viewer.HasEverHadOverXLiabilityInAPayroll(new TypeJur("Withholding", "US"), 1000000m, jan1));
+				Assert.False(viewer.HasEverHadOverXLiabilityInAPayroll(new TypeJur("Withholding", "XX"), 0m, jan1));
 				Assert.Equal("US", viewer.GetCorporateCountryOfResidency().Trim());
 				Assert.Equal("IL", viewer.GetCorporateStateOrProvinceOfResidency().Trim());
 			}

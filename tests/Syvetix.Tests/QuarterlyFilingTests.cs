@@ -251,9 +251,12 @@ namespace Syvetix.Tests
 		{
 			Restoring(new string[0], () =>
 			{
+				// The user went on with the IL return first, then came back for Act 32.
+				PickDecember("IL Monthly UI Return");
 				Assert.IsType<ExportPage>(SetUpAct32(PickDecember("PA Act 32 Local Withholding Return")));
 
 				MagDataSet mds = Extract();
+				Assert.Empty(mds.EmployeeSutaInfo.Rows);
 				Assert.Equal(new[] { "EMP0007 700102 4825.00000 144.75000 ", "EMP0008 700102 4325.00000 129.75000 " },
 					Rows(mds.EmployeeLocalW2, "State = 'PA'", "EmployeeID PSDCode MonthlyLocalWages MonthlyLocalTaxWithheld QuarterlyLocalWages"));
 				Assert.Equal("J-1234", mds.CompanyEParameters.Rows[0]["ParameterValue"]);
@@ -313,6 +316,8 @@ namespace Syvetix.Tests
 		[Fact]
 		public void QuarterPageHoldsEveryReturnWithoutCapturedDataForTheQuarter()
 		{
+			// A reopened return's state already holds SUTA when the page is first set up.
+			state.ReportSuta = true;
 			Visit(Begin("rbQuarterly"), p =>
 			{
 				WizardPage page = (WizardPage)p;
