@@ -17,13 +17,13 @@ namespace Syvetix.PeldaDor {
             add {
                 // The cast is required because Delegate.Combine returns the base Delegate type. It
                 // cannot fail here, because both operands share this handler type.
-                this.dj = ((GetAllSDUInfoCompletedEventHandler)(System.Delegate.Combine(this.dj, value)));
+                this.getAllSDUInfoCompletedHandler = ((GetAllSDUInfoCompletedEventHandler)(System.Delegate.Combine(this.getAllSDUInfoCompletedHandler, value)));
             }
             remove {
                 // Delegate.Remove takes off the last matching occurrence. Once the final handler
                 // is removed, it returns null and the field goes back to null. Any code that
                 // raises this event must check for null before invoking it.
-                this.dj = ((GetAllSDUInfoCompletedEventHandler)(System.Delegate.Remove(this.dj, value)));
+                this.getAllSDUInfoCompletedHandler = ((GetAllSDUInfoCompletedEventHandler)(System.Delegate.Remove(this.getAllSDUInfoCompletedHandler, value)));
             }
         }
         
@@ -33,12 +33,12 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event GetGarTableDescriptionsCompletedEventHandler GetGarTableDescriptionsCompleted {
             add {
-                this.dk = ((GetGarTableDescriptionsCompletedEventHandler)(System.Delegate.Combine(this.dk, value)));
+                this.getGarTableDescriptionsCompletedHandler = ((GetGarTableDescriptionsCompletedEventHandler)(System.Delegate.Combine(this.getGarTableDescriptionsCompletedHandler, value)));
             }
             remove {
                 // Removing a handler that was never added leaves the field unchanged and does not
                 // throw. Removing null also leaves it unchanged.
-                this.dk = ((GetGarTableDescriptionsCompletedEventHandler)(System.Delegate.Remove(this.dk, value)));
+                this.getGarTableDescriptionsCompletedHandler = ((GetGarTableDescriptionsCompletedEventHandler)(System.Delegate.Remove(this.getGarTableDescriptionsCompletedHandler, value)));
             }
         }
         
@@ -48,19 +48,19 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event GetWSSolHistRegistrationInfoCompletedEventHandler GetWSSolHistRegistrationInfoCompleted {
             add {
-                this.dl = ((GetWSSolHistRegistrationInfoCompletedEventHandler)(System.Delegate.Combine(this.dl, value)));
+                this.getWSSolHistRegistrationInfoCompletedHandler = ((GetWSSolHistRegistrationInfoCompletedEventHandler)(System.Delegate.Combine(this.getWSSolHistRegistrationInfoCompletedHandler, value)));
             }
             remove {
-                this.dl = ((GetWSSolHistRegistrationInfoCompletedEventHandler)(System.Delegate.Remove(this.dl, value)));
+                this.getWSSolHistRegistrationInfoCompletedHandler = ((GetWSSolHistRegistrationInfoCompletedEventHandler)(System.Delegate.Remove(this.getWSSolHistRegistrationInfoCompletedHandler, value)));
             }
         }
         
         public event GetAllPSDJurisdictionsCompletedEventHandler GetAllPSDJurisdictionsCompleted {
             add {
-                this.dm = ((GetAllPSDJurisdictionsCompletedEventHandler)(System.Delegate.Combine(this.dm, value)));
+                this.getAllPSDJurisdictionsCompletedHandler = ((GetAllPSDJurisdictionsCompletedEventHandler)(System.Delegate.Combine(this.getAllPSDJurisdictionsCompletedHandler, value)));
             }
             remove {
-                this.dm = ((GetAllPSDJurisdictionsCompletedEventHandler)(System.Delegate.Remove(this.dm, value)));
+                this.getAllPSDJurisdictionsCompletedHandler = ((GetAllPSDJurisdictionsCompletedEventHandler)(System.Delegate.Remove(this.getAllPSDJurisdictionsCompletedHandler, value)));
             }
         }
         
@@ -70,10 +70,10 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event OfferLTInfoCompletedEventHandler OfferLTInfoCompleted {
             add {
-                this.dn = ((OfferLTInfoCompletedEventHandler)(System.Delegate.Combine(this.dn, value)));
+                this.offerLTInfoCompletedHandler = ((OfferLTInfoCompletedEventHandler)(System.Delegate.Combine(this.offerLTInfoCompletedHandler, value)));
             }
             remove {
-                this.dn = ((OfferLTInfoCompletedEventHandler)(System.Delegate.Remove(this.dn, value)));
+                this.offerLTInfoCompletedHandler = ((OfferLTInfoCompletedEventHandler)(System.Delegate.Remove(this.offerLTInfoCompletedHandler, value)));
             }
         }
         
@@ -83,19 +83,19 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event ReportLTInfoCompletedEventHandler ReportLTInfoCompleted {
             add {
-                this.dp = ((ReportLTInfoCompletedEventHandler)(System.Delegate.Combine(this.dp, value)));
+                this.reportLTInfoCompletedHandler = ((ReportLTInfoCompletedEventHandler)(System.Delegate.Combine(this.reportLTInfoCompletedHandler, value)));
             }
             remove {
-                this.dp = ((ReportLTInfoCompletedEventHandler)(System.Delegate.Remove(this.dp, value)));
+                this.reportLTInfoCompletedHandler = ((ReportLTInfoCompletedEventHandler)(System.Delegate.Remove(this.reportLTInfoCompletedHandler, value)));
             }
         }
         
         public event GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventHandler GetAllPaAct32GSLocalTaxCodeMappingsCompleted {
             add {
-                this.dq = ((GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventHandler)(System.Delegate.Combine(this.dq, value)));
+                this.getAllPaAct32GSLocalTaxCodeMappingsCompletedHandler = ((GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventHandler)(System.Delegate.Combine(this.getAllPaAct32GSLocalTaxCodeMappingsCompletedHandler, value)));
             }
             remove {
-                this.dq = ((GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventHandler)(System.Delegate.Remove(this.dq, value)));
+                this.getAllPaAct32GSLocalTaxCodeMappingsCompletedHandler = ((GetAllPaAct32GSLocalTaxCodeMappingsCompletedEventHandler)(System.Delegate.Remove(this.getAllPaAct32GSLocalTaxCodeMappingsCompletedHandler, value)));
             }
         }
         
@@ -106,73 +106,73 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event GetAllBriefLocalCodes3CompletedEventHandler GetAllBriefLocalCodes3Completed {
             add {
-                this.ds = ((GetAllBriefLocalCodes3CompletedEventHandler)(System.Delegate.Combine(this.ds, value)));
+                this.getAllBriefLocalCodes3CompletedHandler = ((GetAllBriefLocalCodes3CompletedEventHandler)(System.Delegate.Combine(this.getAllBriefLocalCodes3CompletedHandler, value)));
             }
             remove {
-                this.ds = ((GetAllBriefLocalCodes3CompletedEventHandler)(System.Delegate.Remove(this.ds, value)));
+                this.getAllBriefLocalCodes3CompletedHandler = ((GetAllBriefLocalCodes3CompletedEventHandler)(System.Delegate.Remove(this.getAllBriefLocalCodes3CompletedHandler, value)));
             }
         }
         
         public event GetAllBriefLocalCodes2CompletedEventHandler GetAllBriefLocalCodes2Completed {
             add {
-                this.dt = ((GetAllBriefLocalCodes2CompletedEventHandler)(System.Delegate.Combine(this.dt, value)));
+                this.getAllBriefLocalCodes2CompletedHandler = ((GetAllBriefLocalCodes2CompletedEventHandler)(System.Delegate.Combine(this.getAllBriefLocalCodes2CompletedHandler, value)));
             }
             remove {
-                this.dt = ((GetAllBriefLocalCodes2CompletedEventHandler)(System.Delegate.Remove(this.dt, value)));
+                this.getAllBriefLocalCodes2CompletedHandler = ((GetAllBriefLocalCodes2CompletedEventHandler)(System.Delegate.Remove(this.getAllBriefLocalCodes2CompletedHandler, value)));
             }
         }
         
         public event GetCorrectPAEITFromPSDSCompletedEventHandler GetCorrectPAEITFromPSDSCompleted {
             add {
-                this.du = ((GetCorrectPAEITFromPSDSCompletedEventHandler)(System.Delegate.Combine(this.du, value)));
+                this.getCorrectPAEITFromPSDSCompletedHandler = ((GetCorrectPAEITFromPSDSCompletedEventHandler)(System.Delegate.Combine(this.getCorrectPAEITFromPSDSCompletedHandler, value)));
             }
             remove {
-                this.du = ((GetCorrectPAEITFromPSDSCompletedEventHandler)(System.Delegate.Remove(this.du, value)));
+                this.getCorrectPAEITFromPSDSCompletedHandler = ((GetCorrectPAEITFromPSDSCompletedEventHandler)(System.Delegate.Remove(this.getCorrectPAEITFromPSDSCompletedHandler, value)));
             }
         }
         
         public event GetAllBriefLocalCodesCompletedEventHandler GetAllBriefLocalCodesCompleted {
             add {
-                this.dv = ((GetAllBriefLocalCodesCompletedEventHandler)(System.Delegate.Combine(this.dv, value)));
+                this.getAllBriefLocalCodesCompletedHandler = ((GetAllBriefLocalCodesCompletedEventHandler)(System.Delegate.Combine(this.getAllBriefLocalCodesCompletedHandler, value)));
             }
             remove {
-                this.dv = ((GetAllBriefLocalCodesCompletedEventHandler)(System.Delegate.Remove(this.dv, value)));
+                this.getAllBriefLocalCodesCompletedHandler = ((GetAllBriefLocalCodesCompletedEventHandler)(System.Delegate.Remove(this.getAllBriefLocalCodesCompletedHandler, value)));
             }
         }
         
         public event AllowGSLBetaRegistrationCompletedEventHandler AllowGSLBetaRegistrationCompleted {
             add {
-                this.dw = ((AllowGSLBetaRegistrationCompletedEventHandler)(System.Delegate.Combine(this.dw, value)));
+                this.allowGSLBetaRegistrationCompletedHandler = ((AllowGSLBetaRegistrationCompletedEventHandler)(System.Delegate.Combine(this.allowGSLBetaRegistrationCompletedHandler, value)));
             }
             remove {
-                this.dw = ((AllowGSLBetaRegistrationCompletedEventHandler)(System.Delegate.Remove(this.dw, value)));
+                this.allowGSLBetaRegistrationCompletedHandler = ((AllowGSLBetaRegistrationCompletedEventHandler)(System.Delegate.Remove(this.allowGSLBetaRegistrationCompletedHandler, value)));
             }
         }
         
         public event GetGSLocalTaxCodeRowCompletedEventHandler GetGSLocalTaxCodeRowCompleted {
             add {
-                this.dx = ((GetGSLocalTaxCodeRowCompletedEventHandler)(System.Delegate.Combine(this.dx, value)));
+                this.getGSLocalTaxCodeRowCompletedHandler = ((GetGSLocalTaxCodeRowCompletedEventHandler)(System.Delegate.Combine(this.getGSLocalTaxCodeRowCompletedHandler, value)));
             }
             remove {
-                this.dx = ((GetGSLocalTaxCodeRowCompletedEventHandler)(System.Delegate.Remove(this.dx, value)));
+                this.getGSLocalTaxCodeRowCompletedHandler = ((GetGSLocalTaxCodeRowCompletedEventHandler)(System.Delegate.Remove(this.getGSLocalTaxCodeRowCompletedHandler, value)));
             }
         }
         
         public event GetGSLocalTaxTableRowsCompletedEventHandler GetGSLocalTaxTableRowsCompleted {
             add {
-                this.dy = ((GetGSLocalTaxTableRowsCompletedEventHandler)(System.Delegate.Combine(this.dy, value)));
+                this.getGSLocalTaxTableRowsCompletedHandler = ((GetGSLocalTaxTableRowsCompletedEventHandler)(System.Delegate.Combine(this.getGSLocalTaxTableRowsCompletedHandler, value)));
             }
             remove {
-                this.dy = ((GetGSLocalTaxTableRowsCompletedEventHandler)(System.Delegate.Remove(this.dy, value)));
+                this.getGSLocalTaxTableRowsCompletedHandler = ((GetGSLocalTaxTableRowsCompletedEventHandler)(System.Delegate.Remove(this.getGSLocalTaxTableRowsCompletedHandler, value)));
             }
         }
         
         public event RequestPermissionLocalUpdateCheckCompletedEventHandler RequestPermissionLocalUpdateCheckCompleted {
             add {
-                this.dz = ((RequestPermissionLocalUpdateCheckCompletedEventHandler)(System.Delegate.Combine(this.dz, value)));
+                this.requestPermissionLocalUpdateCheckCompletedHandler = ((RequestPermissionLocalUpdateCheckCompletedEventHandler)(System.Delegate.Combine(this.requestPermissionLocalUpdateCheckCompletedHandler, value)));
             }
             remove {
-                this.dz = ((RequestPermissionLocalUpdateCheckCompletedEventHandler)(System.Delegate.Remove(this.dz, value)));
+                this.requestPermissionLocalUpdateCheckCompletedHandler = ((RequestPermissionLocalUpdateCheckCompletedEventHandler)(System.Delegate.Remove(this.requestPermissionLocalUpdateCheckCompletedHandler, value)));
             }
         }
         
@@ -182,37 +182,37 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event GetWSGltRegistrationInfo3CompletedEventHandler GetWSGltRegistrationInfo3Completed {
             add {
-                this.ea = ((GetWSGltRegistrationInfo3CompletedEventHandler)(System.Delegate.Combine(this.ea, value)));
+                this.getWSGltRegistrationInfo3CompletedHandler = ((GetWSGltRegistrationInfo3CompletedEventHandler)(System.Delegate.Combine(this.getWSGltRegistrationInfo3CompletedHandler, value)));
             }
             remove {
-                this.ea = ((GetWSGltRegistrationInfo3CompletedEventHandler)(System.Delegate.Remove(this.ea, value)));
+                this.getWSGltRegistrationInfo3CompletedHandler = ((GetWSGltRegistrationInfo3CompletedEventHandler)(System.Delegate.Remove(this.getWSGltRegistrationInfo3CompletedHandler, value)));
             }
         }
         
         public event GetWSGltRegistrationInfo2CompletedEventHandler GetWSGltRegistrationInfo2Completed {
             add {
-                this.eb = ((GetWSGltRegistrationInfo2CompletedEventHandler)(System.Delegate.Combine(this.eb, value)));
+                this.getWSGltRegistrationInfo2CompletedHandler = ((GetWSGltRegistrationInfo2CompletedEventHandler)(System.Delegate.Combine(this.getWSGltRegistrationInfo2CompletedHandler, value)));
             }
             remove {
-                this.eb = ((GetWSGltRegistrationInfo2CompletedEventHandler)(System.Delegate.Remove(this.eb, value)));
+                this.getWSGltRegistrationInfo2CompletedHandler = ((GetWSGltRegistrationInfo2CompletedEventHandler)(System.Delegate.Remove(this.getWSGltRegistrationInfo2CompletedHandler, value)));
             }
         }
         
         public event GetWSGltRegistrationInfoCompletedEventHandler GetWSGltRegistrationInfoCompleted {
             add {
-                this.ec = ((GetWSGltRegistrationInfoCompletedEventHandler)(System.Delegate.Combine(this.ec, value)));
+                this.getWSGltRegistrationInfoCompletedHandler = ((GetWSGltRegistrationInfoCompletedEventHandler)(System.Delegate.Combine(this.getWSGltRegistrationInfoCompletedHandler, value)));
             }
             remove {
-                this.ec = ((GetWSGltRegistrationInfoCompletedEventHandler)(System.Delegate.Remove(this.ec, value)));
+                this.getWSGltRegistrationInfoCompletedHandler = ((GetWSGltRegistrationInfoCompletedEventHandler)(System.Delegate.Remove(this.getWSGltRegistrationInfoCompletedHandler, value)));
             }
         }
         
         public event TKOLocalAbbrCompletedEventHandler TKOLocalAbbrCompleted {
             add {
-                this.ed = ((TKOLocalAbbrCompletedEventHandler)(System.Delegate.Combine(this.ed, value)));
+                this.tKOLocalAbbrCompletedHandler = ((TKOLocalAbbrCompletedEventHandler)(System.Delegate.Combine(this.tKOLocalAbbrCompletedHandler, value)));
             }
             remove {
-                this.ed = ((TKOLocalAbbrCompletedEventHandler)(System.Delegate.Remove(this.ed, value)));
+                this.tKOLocalAbbrCompletedHandler = ((TKOLocalAbbrCompletedEventHandler)(System.Delegate.Remove(this.tKOLocalAbbrCompletedHandler, value)));
             }
         }
         
@@ -222,19 +222,19 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event TestConnectionCompletedEventHandler TestConnectionCompleted {
             add {
-                this.ee = ((TestConnectionCompletedEventHandler)(System.Delegate.Combine(this.ee, value)));
+                this.testConnectionCompletedHandler = ((TestConnectionCompletedEventHandler)(System.Delegate.Combine(this.testConnectionCompletedHandler, value)));
             }
             remove {
-                this.ee = ((TestConnectionCompletedEventHandler)(System.Delegate.Remove(this.ee, value)));
+                this.testConnectionCompletedHandler = ((TestConnectionCompletedEventHandler)(System.Delegate.Remove(this.testConnectionCompletedHandler, value)));
             }
         }
         
         public event SubmitMegaVoyeurCompletedEventHandler SubmitMegaVoyeurCompleted {
             add {
-                this.ef = ((SubmitMegaVoyeurCompletedEventHandler)(System.Delegate.Combine(this.ef, value)));
+                this.submitMegaVoyeurCompletedHandler = ((SubmitMegaVoyeurCompletedEventHandler)(System.Delegate.Combine(this.submitMegaVoyeurCompletedHandler, value)));
             }
             remove {
-                this.ef = ((SubmitMegaVoyeurCompletedEventHandler)(System.Delegate.Remove(this.ef, value)));
+                this.submitMegaVoyeurCompletedHandler = ((SubmitMegaVoyeurCompletedEventHandler)(System.Delegate.Remove(this.submitMegaVoyeurCompletedHandler, value)));
             }
         }
         
@@ -244,28 +244,28 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event RetrievePaymentRulesCompletedEventHandler RetrievePaymentRulesCompleted {
             add {
-                this.eg = ((RetrievePaymentRulesCompletedEventHandler)(System.Delegate.Combine(this.eg, value)));
+                this.retrievePaymentRulesCompletedHandler = ((RetrievePaymentRulesCompletedEventHandler)(System.Delegate.Combine(this.retrievePaymentRulesCompletedHandler, value)));
             }
             remove {
-                this.eg = ((RetrievePaymentRulesCompletedEventHandler)(System.Delegate.Remove(this.eg, value)));
+                this.retrievePaymentRulesCompletedHandler = ((RetrievePaymentRulesCompletedEventHandler)(System.Delegate.Remove(this.retrievePaymentRulesCompletedHandler, value)));
             }
         }
         
         public event RetrievePaymentRuleCompletedEventHandler RetrievePaymentRuleCompleted {
             add {
-                this.eh = ((RetrievePaymentRuleCompletedEventHandler)(System.Delegate.Combine(this.eh, value)));
+                this.retrievePaymentRuleCompletedHandler = ((RetrievePaymentRuleCompletedEventHandler)(System.Delegate.Combine(this.retrievePaymentRuleCompletedHandler, value)));
             }
             remove {
-                this.eh = ((RetrievePaymentRuleCompletedEventHandler)(System.Delegate.Remove(this.eh, value)));
+                this.retrievePaymentRuleCompletedHandler = ((RetrievePaymentRuleCompletedEventHandler)(System.Delegate.Remove(this.retrievePaymentRuleCompletedHandler, value)));
             }
         }
         
         public event UpdateApplicationArgumentsCompletedEventHandler UpdateApplicationArgumentsCompleted {
             add {
-                this.ei = ((UpdateApplicationArgumentsCompletedEventHandler)(System.Delegate.Combine(this.ei, value)));
+                this.updateApplicationArgumentsCompletedHandler = ((UpdateApplicationArgumentsCompletedEventHandler)(System.Delegate.Combine(this.updateApplicationArgumentsCompletedHandler, value)));
             }
             remove {
-                this.ei = ((UpdateApplicationArgumentsCompletedEventHandler)(System.Delegate.Remove(this.ei, value)));
+                this.updateApplicationArgumentsCompletedHandler = ((UpdateApplicationArgumentsCompletedEventHandler)(System.Delegate.Remove(this.updateApplicationArgumentsCompletedHandler, value)));
             }
         }
         
@@ -276,10 +276,10 @@ namespace Syvetix.PeldaDor {
         /// </summary>
         public event UpdateSQLToRunCompletedEventHandler UpdateSQLToRunCompleted {
             add {
-                this.ej = ((UpdateSQLToRunCompletedEventHandler)(System.Delegate.Combine(this.ej, value)));
+                this.updateSQLToRunCompletedHandler = ((UpdateSQLToRunCompletedEventHandler)(System.Delegate.Combine(this.updateSQLToRunCompletedHandler, value)));
             }
             remove {
-                this.ej = ((UpdateSQLToRunCompletedEventHandler)(System.Delegate.Remove(this.ej, value)));
+                this.updateSQLToRunCompletedHandler = ((UpdateSQLToRunCompletedEventHandler)(System.Delegate.Remove(this.updateSQLToRunCompletedHandler, value)));
             }
         }
     }

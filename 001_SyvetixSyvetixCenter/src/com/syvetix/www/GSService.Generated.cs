@@ -6,82 +6,82 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
     [System.Web.Services.WebServiceBindingAttribute(Name="GSServiceSoap", Namespace="http://www.syvetix.com/webservices/gsservice/")]
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private UploadOneFileCompletedEventHandler a;
-        private UploadOneFileWithPostCompletedEventHandler b;
-        private GetSSAloginCompletedEventHandler bb;
-        private GetFsetPasswordCompletedEventHandler bc;
-        private GetFsetLoginCompletedEventHandler bd;
-        private GetEServicesPasswordCompletedEventHandler be;
-        private GetEServicesLoginCompletedEventHandler bf;
-        private GetEServicesPinCompletedEventHandler bg;
-        private RequestSSNVerificationPermissionCompletedEventHandler bh;
-        private TestSSNVCompletedEventHandler bi;
-        private CanIProcessSSNVCompletedEventHandler bj;
-        private FinishedProcessingSSNVCompletedEventHandler bk;
-        private GetSSNVFailuresFromBatchCompletedEventHandler bl;
-        private SSNVGetPlaceInLineCompletedEventHandler bm;
-        private SSNVBatchCompletedCountCompletedEventHandler bn;
-        private SSNVCancelBatchCompletedEventHandler bo;
-        private SubmitSSNVBatchCompletedEventHandler bp;
-        private ProcessBriefTypicaEmployeeBatch1CompletedEventHandler bq;
-        private CreateSSNVInvoiceCompletedEventHandler br;
-        private LogProVoyeur2CompletedEventHandler bs;
-        private LogCalculateCompletedEventHandler bt;
-        private GetProRegistrationInfoCompletedEventHandler bu;
-        private GetSpecialInfoCompletedEventHandler bv;
-        private GetWSGarnishmentRegistrationInfoCompletedEventHandler bw;
-        private GetWSGarnishmentRegistrationInfo2CompletedEventHandler bx;
-        private GetGarnishmentRulesCompletedEventHandler bz;
-        private GetGarnishmentFeeRulesCompletedEventHandler ca;
-        private GetGarnishmentFeeRules2CompletedEventHandler cb;
-        private GetInternetOptionsCompletedEventHandler fe;
-        private GetEFileOptionsInternetBulkCompletedEventHandler ff;
-        private GetTCCInfoCompletedEventHandler fg;
-        private GetFireTCCCompletedEventHandler fh;
-        private Get8027TCCInfoCompletedEventHandler fi;
-        private Get1042TCCInfoCompletedEventHandler fj;
-        private GetAuthorizedSpecInfosCompletedEventHandler fk;
-        private GetFormSpecGroupCompletedEventHandler fl;
-        private GetFormSpecInfoWSCompletedEventHandler fm;
-        private GetSpecInfoCompletedEventHandler fn;
-        private GetAvailableSubmitterInfosCompletedEventHandler fo;
-        private GetAgencyInfoFromSpecAndFormatCompletedEventHandler fp;
-        private GetEPayInformationCompletedEventHandler fq;
-        private GetEPayFrequencyInformationCompletedEventHandler fr;
-        private GetTaxTypeCodeCompletedEventHandler fs;
-        private GetTXPFormatCompletedEventHandler ft;
-        private GetTaxPayerIDTypeCompletedEventHandler fu;
-        private GetDestinationBankInfoCompletedEventHandler fv;
-        private GetAcceptedPaymentInformationCompletedEventHandler fw;
-        private IsEPayAcceptedCompletedEventHandler fx;
-        private GetEPayMailingLabelCompletedEventHandler fy;
-        private GetEPayVoucherLinkCompletedEventHandler fz;
-        private GetUpdateBlockingLevelCompletedEventHandler ga;
-        private GetUpdateBlockingLevel2CompletedEventHandler gb;
-        private GetUpdatedFileCompletedEventHandler gc;
-        private GetFileInfos2CompletedEventHandler gd;
-        private GetFileInfosCompletedEventHandler ge;
-        private RefreshUpdateVersionsCompletedEventHandler gf;
-        private GetCompanyApplicationInfosCompletedEventHandler gg;
-        private GetCompanyArgumentUpdatesCompletedEventHandler gh;
-        private GetParentCompanyIDCompletedEventHandler gi;
-        private GetCompanyNameCompletedEventHandler gj;
-        private GetAvailableForms2CompletedEventHandler gk;
-        private GetAvailableFormsCompletedEventHandler gl;
-        private GetFormSpecFromInfoCompletedEventHandler gm;
-        private GetFormSpecCompletedEventHandler gn;
-        private SubmitAutoMailFileCompletedEventHandler go;
-        private GetBDSCodeCompletedEventHandler gp;
-        private GetIRSPasswordCompletedEventHandler gq;
-        private GetFIREContactNameCompletedEventHandler gr;
-        private GetFIREContactEmailCompletedEventHandler gs;
-        private GetRecentChangesCompletedEventHandler gt;
-        private GetWageBasesCompletedEventHandler gu;
-        private GetTransFormsCompletedEventHandler gv;
-        private SendCompletedEventHandler gw;
-        private UploadFileCompletedEventHandler gx;
-        private UploadFileWithPostCompletedEventHandler gy;
-        private testAccessCompletedEventHandler gz;
+        private UploadOneFileCompletedEventHandler uploadOneFileCompletedHandler;
+        private UploadOneFileWithPostCompletedEventHandler uploadOneFileWithPostCompletedHandler;
+        private GetSSAloginCompletedEventHandler getSSAloginCompletedHandler;
+        private GetFsetPasswordCompletedEventHandler getFsetPasswordCompletedHandler;
+        private GetFsetLoginCompletedEventHandler getFsetLoginCompletedHandler;
+        private GetEServicesPasswordCompletedEventHandler getEServicesPasswordCompletedHandler;
+        private GetEServicesLoginCompletedEventHandler getEServicesLoginCompletedHandler;
+        private GetEServicesPinCompletedEventHandler getEServicesPinCompletedHandler;
+        private RequestSSNVerificationPermissionCompletedEventHandler requestSSNVerificationPermissionCompletedHandler;
+        private TestSSNVCompletedEventHandler testSSNVCompletedHandler;
+        private CanIProcessSSNVCompletedEventHandler canIProcessSSNVCompletedHandler;
+        private FinishedProcessingSSNVCompletedEventHandler finishedProcessingSSNVCompletedHandler;
+        private GetSSNVFailuresFromBatchCompletedEventHandler getSSNVFailuresFromBatchCompletedHandler;
+        private SSNVGetPlaceInLineCompletedEventHandler sSNVGetPlaceInLineCompletedHandler;
+        private SSNVBatchCompletedCountCompletedEventHandler sSNVBatchCompletedCountCompletedHandler;
+        private SSNVCancelBatchCompletedEventHandler sSNVCancelBatchCompletedHandler;
+        private SubmitSSNVBatchCompletedEventHandler submitSSNVBatchCompletedHandler;
+        private ProcessBriefTypicaEmployeeBatch1CompletedEventHandler processBriefTypicaEmployeeBatch1CompletedHandler;
+        private CreateSSNVInvoiceCompletedEventHandler createSSNVInvoiceCompletedHandler;
+        private LogProVoyeur2CompletedEventHandler logProVoyeur2CompletedHandler;
+        private LogCalculateCompletedEventHandler logCalculateCompletedHandler;
+        private GetProRegistrationInfoCompletedEventHandler getProRegistrationInfoCompletedHandler;
+        private GetSpecialInfoCompletedEventHandler getSpecialInfoCompletedHandler;
+        private GetWSGarnishmentRegistrationInfoCompletedEventHandler getWSGarnishmentRegistrationInfoCompletedHandler;
+        private GetWSGarnishmentRegistrationInfo2CompletedEventHandler getWSGarnishmentRegistrationInfo2CompletedHandler;
+        private GetGarnishmentRulesCompletedEventHandler getGarnishmentRulesCompletedHandler;
+        private GetGarnishmentFeeRulesCompletedEventHandler getGarnishmentFeeRulesCompletedHandler;
+        private GetGarnishmentFeeRules2CompletedEventHandler getGarnishmentFeeRules2CompletedHandler;
+        private GetInternetOptionsCompletedEventHandler getInternetOptionsCompletedHandler;
+        private GetEFileOptionsInternetBulkCompletedEventHandler getEFileOptionsInternetBulkCompletedHandler;
+        private GetTCCInfoCompletedEventHandler getTCCInfoCompletedHandler;
+        private GetFireTCCCompletedEventHandler getFireTCCCompletedHandler;
+        private Get8027TCCInfoCompletedEventHandler get8027TCCInfoCompletedHandler;
+        private Get1042TCCInfoCompletedEventHandler get1042TCCInfoCompletedHandler;
+        private GetAuthorizedSpecInfosCompletedEventHandler getAuthorizedSpecInfosCompletedHandler;
+        private GetFormSpecGroupCompletedEventHandler getFormSpecGroupCompletedHandler;
+        private GetFormSpecInfoWSCompletedEventHandler getFormSpecInfoWSCompletedHandler;
+        private GetSpecInfoCompletedEventHandler getSpecInfoCompletedHandler;
+        private GetAvailableSubmitterInfosCompletedEventHandler getAvailableSubmitterInfosCompletedHandler;
+        private GetAgencyInfoFromSpecAndFormatCompletedEventHandler getAgencyInfoFromSpecAndFormatCompletedHandler;
+        private GetEPayInformationCompletedEventHandler getEPayInformationCompletedHandler;
+        private GetEPayFrequencyInformationCompletedEventHandler getEPayFrequencyInformationCompletedHandler;
+        private GetTaxTypeCodeCompletedEventHandler getTaxTypeCodeCompletedHandler;
+        private GetTXPFormatCompletedEventHandler getTXPFormatCompletedHandler;
+        private GetTaxPayerIDTypeCompletedEventHandler getTaxPayerIDTypeCompletedHandler;
+        private GetDestinationBankInfoCompletedEventHandler getDestinationBankInfoCompletedHandler;
+        private GetAcceptedPaymentInformationCompletedEventHandler getAcceptedPaymentInformationCompletedHandler;
+        private IsEPayAcceptedCompletedEventHandler isEPayAcceptedCompletedHandler;
+        private GetEPayMailingLabelCompletedEventHandler getEPayMailingLabelCompletedHandler;
+        private GetEPayVoucherLinkCompletedEventHandler getEPayVoucherLinkCompletedHandler;
+        private GetUpdateBlockingLevelCompletedEventHandler getUpdateBlockingLevelCompletedHandler;
+        private GetUpdateBlockingLevel2CompletedEventHandler getUpdateBlockingLevel2CompletedHandler;
+        private GetUpdatedFileCompletedEventHandler getUpdatedFileCompletedHandler;
+        private GetFileInfos2CompletedEventHandler getFileInfos2CompletedHandler;
+        private GetFileInfosCompletedEventHandler getFileInfosCompletedHandler;
+        private RefreshUpdateVersionsCompletedEventHandler refreshUpdateVersionsCompletedHandler;
+        private GetCompanyApplicationInfosCompletedEventHandler getCompanyApplicationInfosCompletedHandler;
+        private GetCompanyArgumentUpdatesCompletedEventHandler getCompanyArgumentUpdatesCompletedHandler;
+        private GetParentCompanyIDCompletedEventHandler getParentCompanyIDCompletedHandler;
+        private GetCompanyNameCompletedEventHandler getCompanyNameCompletedHandler;
+        private GetAvailableForms2CompletedEventHandler getAvailableForms2CompletedHandler;
+        private GetAvailableFormsCompletedEventHandler getAvailableFormsCompletedHandler;
+        private GetFormSpecFromInfoCompletedEventHandler getFormSpecFromInfoCompletedHandler;
+        private GetFormSpecCompletedEventHandler getFormSpecCompletedHandler;
+        private SubmitAutoMailFileCompletedEventHandler submitAutoMailFileCompletedHandler;
+        private GetBDSCodeCompletedEventHandler getBDSCodeCompletedHandler;
+        private GetIRSPasswordCompletedEventHandler getIRSPasswordCompletedHandler;
+        private GetFIREContactNameCompletedEventHandler getFIREContactNameCompletedHandler;
+        private GetFIREContactEmailCompletedEventHandler getFIREContactEmailCompletedHandler;
+        private GetRecentChangesCompletedEventHandler getRecentChangesCompletedHandler;
+        private GetWageBasesCompletedEventHandler getWageBasesCompletedHandler;
+        private GetTransFormsCompletedEventHandler getTransFormsCompletedHandler;
+        private SendCompletedEventHandler sendCompletedHandler;
+        private UploadFileCompletedEventHandler uploadFileCompletedHandler;
+        private UploadFileWithPostCompletedEventHandler uploadFileWithPostCompletedHandler;
+        private testAccessCompletedEventHandler testAccessCompletedHandler;
         private System.Threading.SendOrPostCallback UploadOneFileOperationCompleted;
         private System.Threading.SendOrPostCallback UploadOneFileWithPostOperationCompleted;
         private bool useDefaultCredentialsSetExplicitly;
@@ -122,13 +122,13 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         }
         
         public event UploadOneFileCompletedEventHandler UploadOneFileCompleted {
-            add { ChangeHandler(ref this.a, value, true); }
-            remove { ChangeHandler(ref this.a, value, false); }
+            add { ChangeHandler(ref this.uploadOneFileCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.uploadOneFileCompletedHandler, value, false); }
         }
         
         public event UploadOneFileWithPostCompletedEventHandler UploadOneFileWithPostCompleted {
-            add { ChangeHandler(ref this.b, value, true); }
-            remove { ChangeHandler(ref this.b, value, false); }
+            add { ChangeHandler(ref this.uploadOneFileWithPostCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.uploadOneFileWithPostCompletedHandler, value, false); }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.syvetix.com/webservices/gsservice/GetAllAccountingPackagesByGroupingName", RequestNamespace="http://www.syvetix.com/webservices/gsservice/", ResponseNamespace="http://www.syvetix.com/webservices/gsservice/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

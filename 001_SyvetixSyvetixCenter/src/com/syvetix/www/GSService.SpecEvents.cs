@@ -18,7 +18,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
             add {
                 // Take a snapshot of the stored list. It may already be stale by the next line,
                 // and the compare-exchange below detects that.
-                GetInternetOptionsCompletedEventHandler current = fe;
+                GetInternetOptionsCompletedEventHandler current = getInternetOptionsCompletedHandler;
                 GetInternetOptionsCompletedEventHandler original;
                 do {
                     // Keep the snapshot this attempt is based on. The swap only succeeds if the
@@ -32,7 +32,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
                     // snapshot, and it always returns what the field held. When another subscriber
                     // wins the race, that returned value becomes the next snapshot and the loop
                     // tries again.
-                    current = System.Threading.Interlocked.CompareExchange(ref fe, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getInternetOptionsCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -40,7 +40,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
             // once could each remove their own handler from the same snapshot, and the last write
             // would restore the handler the other thread removed.
             remove {
-                GetInternetOptionsCompletedEventHandler current = fe;
+                GetInternetOptionsCompletedEventHandler current = getInternetOptionsCompletedHandler;
                 GetInternetOptionsCompletedEventHandler original;
                 do {
                     original = current;
@@ -52,7 +52,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
                     // If the list did not change, the new value is the same instance as the
                     // snapshot. The exchange then succeeds at once and the loop ends after one
                     // pass.
-                    current = System.Threading.Interlocked.CompareExchange(ref fe, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getInternetOptionsCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -64,7 +64,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetEFileOptionsInternetBulkCompletedEventHandler GetEFileOptionsInternetBulkCompleted {
             add {
-                GetEFileOptionsInternetBulkCompletedEventHandler current = ff;
+                GetEFileOptionsInternetBulkCompletedEventHandler current = getEFileOptionsInternetBulkCompletedHandler;
                 GetEFileOptionsInternetBulkCompletedEventHandler original;
                 do {
                     original = current;
@@ -74,17 +74,17 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
                     // The returned value is what the field held at the moment of the swap, not
                     // necessarily the new list. Success is judged only by comparing it with the
                     // snapshot.
-                    current = System.Threading.Interlocked.CompareExchange(ref ff, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEFileOptionsInternetBulkCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetEFileOptionsInternetBulkCompletedEventHandler current = ff;
+                GetEFileOptionsInternetBulkCompletedEventHandler current = getEFileOptionsInternetBulkCompletedHandler;
                 GetEFileOptionsInternetBulkCompletedEventHandler original;
                 do {
                     original = current;
                     GetEFileOptionsInternetBulkCompletedEventHandler combined = (GetEFileOptionsInternetBulkCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ff, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEFileOptionsInternetBulkCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -96,24 +96,24 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetTCCInfoCompletedEventHandler GetTCCInfoCompleted {
             add {
-                GetTCCInfoCompletedEventHandler current = fg;
+                GetTCCInfoCompletedEventHandler current = getTCCInfoCompletedHandler;
                 GetTCCInfoCompletedEventHandler original;
                 do {
                     original = current;
                     GetTCCInfoCompletedEventHandler combined = (GetTCCInfoCompletedEventHandler)System.Delegate.Combine(original, value);
                     // When the comparison fails, no change is made to the field. The list built in
                     // this pass is then discarded and rebuilt from the newer snapshot.
-                    current = System.Threading.Interlocked.CompareExchange(ref fg, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTCCInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetTCCInfoCompletedEventHandler current = fg;
+                GetTCCInfoCompletedEventHandler current = getTCCInfoCompletedHandler;
                 GetTCCInfoCompletedEventHandler original;
                 do {
                     original = current;
                     GetTCCInfoCompletedEventHandler combined = (GetTCCInfoCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fg, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTCCInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -124,22 +124,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetFireTCCCompletedEventHandler GetFireTCCCompleted {
             add {
-                GetFireTCCCompletedEventHandler current = fh;
+                GetFireTCCCompletedEventHandler current = getFireTCCCompletedHandler;
                 GetFireTCCCompletedEventHandler original;
                 do {
                     original = current;
                     GetFireTCCCompletedEventHandler combined = (GetFireTCCCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fh, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFireTCCCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetFireTCCCompletedEventHandler current = fh;
+                GetFireTCCCompletedEventHandler current = getFireTCCCompletedHandler;
                 GetFireTCCCompletedEventHandler original;
                 do {
                     original = current;
                     GetFireTCCCompletedEventHandler combined = (GetFireTCCCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fh, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFireTCCCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -152,22 +152,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event Get8027TCCInfoCompletedEventHandler Get8027TCCInfoCompleted {
             add {
-                Get8027TCCInfoCompletedEventHandler current = fi;
+                Get8027TCCInfoCompletedEventHandler current = get8027TCCInfoCompletedHandler;
                 Get8027TCCInfoCompletedEventHandler original;
                 do {
                     original = current;
                     Get8027TCCInfoCompletedEventHandler combined = (Get8027TCCInfoCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fi, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref get8027TCCInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                Get8027TCCInfoCompletedEventHandler current = fi;
+                Get8027TCCInfoCompletedEventHandler current = get8027TCCInfoCompletedHandler;
                 Get8027TCCInfoCompletedEventHandler original;
                 do {
                     original = current;
                     Get8027TCCInfoCompletedEventHandler combined = (Get8027TCCInfoCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fi, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref get8027TCCInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -178,22 +178,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event Get1042TCCInfoCompletedEventHandler Get1042TCCInfoCompleted {
             add {
-                Get1042TCCInfoCompletedEventHandler current = fj;
+                Get1042TCCInfoCompletedEventHandler current = get1042TCCInfoCompletedHandler;
                 Get1042TCCInfoCompletedEventHandler original;
                 do {
                     original = current;
                     Get1042TCCInfoCompletedEventHandler combined = (Get1042TCCInfoCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fj, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref get1042TCCInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                Get1042TCCInfoCompletedEventHandler current = fj;
+                Get1042TCCInfoCompletedEventHandler current = get1042TCCInfoCompletedHandler;
                 Get1042TCCInfoCompletedEventHandler original;
                 do {
                     original = current;
                     Get1042TCCInfoCompletedEventHandler combined = (Get1042TCCInfoCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fj, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref get1042TCCInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -205,24 +205,24 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetAuthorizedSpecInfosCompletedEventHandler GetAuthorizedSpecInfosCompleted {
             add {
-                GetAuthorizedSpecInfosCompletedEventHandler current = fk;
+                GetAuthorizedSpecInfosCompletedEventHandler current = getAuthorizedSpecInfosCompletedHandler;
                 GetAuthorizedSpecInfosCompletedEventHandler original;
                 do {
                     original = current;
                     // A null handler passed here leaves the list as it was, so subscribing null
                     // has no effect.
                     GetAuthorizedSpecInfosCompletedEventHandler combined = (GetAuthorizedSpecInfosCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fk, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAuthorizedSpecInfosCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetAuthorizedSpecInfosCompletedEventHandler current = fk;
+                GetAuthorizedSpecInfosCompletedEventHandler current = getAuthorizedSpecInfosCompletedHandler;
                 GetAuthorizedSpecInfosCompletedEventHandler original;
                 do {
                     original = current;
                     GetAuthorizedSpecInfosCompletedEventHandler combined = (GetAuthorizedSpecInfosCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fk, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAuthorizedSpecInfosCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -233,22 +233,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetFormSpecGroupCompletedEventHandler GetFormSpecGroupCompleted {
             add {
-                GetFormSpecGroupCompletedEventHandler current = fl;
+                GetFormSpecGroupCompletedEventHandler current = getFormSpecGroupCompletedHandler;
                 GetFormSpecGroupCompletedEventHandler original;
                 do {
                     original = current;
                     GetFormSpecGroupCompletedEventHandler combined = (GetFormSpecGroupCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fl, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFormSpecGroupCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetFormSpecGroupCompletedEventHandler current = fl;
+                GetFormSpecGroupCompletedEventHandler current = getFormSpecGroupCompletedHandler;
                 GetFormSpecGroupCompletedEventHandler original;
                 do {
                     original = current;
                     GetFormSpecGroupCompletedEventHandler combined = (GetFormSpecGroupCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fl, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFormSpecGroupCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -259,22 +259,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetFormSpecInfoWSCompletedEventHandler GetFormSpecInfoWSCompleted {
             add {
-                GetFormSpecInfoWSCompletedEventHandler current = fm;
+                GetFormSpecInfoWSCompletedEventHandler current = getFormSpecInfoWSCompletedHandler;
                 GetFormSpecInfoWSCompletedEventHandler original;
                 do {
                     original = current;
                     GetFormSpecInfoWSCompletedEventHandler combined = (GetFormSpecInfoWSCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fm, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFormSpecInfoWSCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetFormSpecInfoWSCompletedEventHandler current = fm;
+                GetFormSpecInfoWSCompletedEventHandler current = getFormSpecInfoWSCompletedHandler;
                 GetFormSpecInfoWSCompletedEventHandler original;
                 do {
                     original = current;
                     GetFormSpecInfoWSCompletedEventHandler combined = (GetFormSpecInfoWSCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fm, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFormSpecInfoWSCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -285,24 +285,24 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetSpecInfoCompletedEventHandler GetSpecInfoCompleted {
             add {
-                GetSpecInfoCompletedEventHandler current = fn;
+                GetSpecInfoCompletedEventHandler current = getSpecInfoCompletedHandler;
                 GetSpecInfoCompletedEventHandler original;
                 do {
                     original = current;
                     GetSpecInfoCompletedEventHandler combined = (GetSpecInfoCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fn, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getSpecInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetSpecInfoCompletedEventHandler current = fn;
+                GetSpecInfoCompletedEventHandler current = getSpecInfoCompletedHandler;
                 GetSpecInfoCompletedEventHandler original;
                 do {
                     original = current;
                     // Removing from an empty event gives null back, so unsubscribing before anyone
                     // subscribed is harmless.
                     GetSpecInfoCompletedEventHandler combined = (GetSpecInfoCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fn, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getSpecInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -313,22 +313,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetAvailableSubmitterInfosCompletedEventHandler GetAvailableSubmitterInfosCompleted {
             add {
-                GetAvailableSubmitterInfosCompletedEventHandler current = fo;
+                GetAvailableSubmitterInfosCompletedEventHandler current = getAvailableSubmitterInfosCompletedHandler;
                 GetAvailableSubmitterInfosCompletedEventHandler original;
                 do {
                     original = current;
                     GetAvailableSubmitterInfosCompletedEventHandler combined = (GetAvailableSubmitterInfosCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fo, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAvailableSubmitterInfosCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetAvailableSubmitterInfosCompletedEventHandler current = fo;
+                GetAvailableSubmitterInfosCompletedEventHandler current = getAvailableSubmitterInfosCompletedHandler;
                 GetAvailableSubmitterInfosCompletedEventHandler original;
                 do {
                     original = current;
                     GetAvailableSubmitterInfosCompletedEventHandler combined = (GetAvailableSubmitterInfosCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fo, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAvailableSubmitterInfosCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -340,22 +340,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetAgencyInfoFromSpecAndFormatCompletedEventHandler GetAgencyInfoFromSpecAndFormatCompleted {
             add {
-                GetAgencyInfoFromSpecAndFormatCompletedEventHandler current = fp;
+                GetAgencyInfoFromSpecAndFormatCompletedEventHandler current = getAgencyInfoFromSpecAndFormatCompletedHandler;
                 GetAgencyInfoFromSpecAndFormatCompletedEventHandler original;
                 do {
                     original = current;
                     GetAgencyInfoFromSpecAndFormatCompletedEventHandler combined = (GetAgencyInfoFromSpecAndFormatCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fp, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAgencyInfoFromSpecAndFormatCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetAgencyInfoFromSpecAndFormatCompletedEventHandler current = fp;
+                GetAgencyInfoFromSpecAndFormatCompletedEventHandler current = getAgencyInfoFromSpecAndFormatCompletedHandler;
                 GetAgencyInfoFromSpecAndFormatCompletedEventHandler original;
                 do {
                     original = current;
                     GetAgencyInfoFromSpecAndFormatCompletedEventHandler combined = (GetAgencyInfoFromSpecAndFormatCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fp, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAgencyInfoFromSpecAndFormatCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -366,22 +366,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetEPayInformationCompletedEventHandler GetEPayInformationCompleted {
             add {
-                GetEPayInformationCompletedEventHandler current = fq;
+                GetEPayInformationCompletedEventHandler current = getEPayInformationCompletedHandler;
                 GetEPayInformationCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayInformationCompletedEventHandler combined = (GetEPayInformationCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fq, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayInformationCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetEPayInformationCompletedEventHandler current = fq;
+                GetEPayInformationCompletedEventHandler current = getEPayInformationCompletedHandler;
                 GetEPayInformationCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayInformationCompletedEventHandler combined = (GetEPayInformationCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fq, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayInformationCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -392,22 +392,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetEPayFrequencyInformationCompletedEventHandler GetEPayFrequencyInformationCompleted {
             add {
-                GetEPayFrequencyInformationCompletedEventHandler current = fr;
+                GetEPayFrequencyInformationCompletedEventHandler current = getEPayFrequencyInformationCompletedHandler;
                 GetEPayFrequencyInformationCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayFrequencyInformationCompletedEventHandler combined = (GetEPayFrequencyInformationCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fr, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayFrequencyInformationCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetEPayFrequencyInformationCompletedEventHandler current = fr;
+                GetEPayFrequencyInformationCompletedEventHandler current = getEPayFrequencyInformationCompletedHandler;
                 GetEPayFrequencyInformationCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayFrequencyInformationCompletedEventHandler combined = (GetEPayFrequencyInformationCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fr, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayFrequencyInformationCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -418,22 +418,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetTaxTypeCodeCompletedEventHandler GetTaxTypeCodeCompleted {
             add {
-                GetTaxTypeCodeCompletedEventHandler current = fs;
+                GetTaxTypeCodeCompletedEventHandler current = getTaxTypeCodeCompletedHandler;
                 GetTaxTypeCodeCompletedEventHandler original;
                 do {
                     original = current;
                     GetTaxTypeCodeCompletedEventHandler combined = (GetTaxTypeCodeCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fs, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTaxTypeCodeCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetTaxTypeCodeCompletedEventHandler current = fs;
+                GetTaxTypeCodeCompletedEventHandler current = getTaxTypeCodeCompletedHandler;
                 GetTaxTypeCodeCompletedEventHandler original;
                 do {
                     original = current;
                     GetTaxTypeCodeCompletedEventHandler combined = (GetTaxTypeCodeCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fs, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTaxTypeCodeCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -444,22 +444,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetTXPFormatCompletedEventHandler GetTXPFormatCompleted {
             add {
-                GetTXPFormatCompletedEventHandler current = ft;
+                GetTXPFormatCompletedEventHandler current = getTXPFormatCompletedHandler;
                 GetTXPFormatCompletedEventHandler original;
                 do {
                     original = current;
                     GetTXPFormatCompletedEventHandler combined = (GetTXPFormatCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ft, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTXPFormatCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetTXPFormatCompletedEventHandler current = ft;
+                GetTXPFormatCompletedEventHandler current = getTXPFormatCompletedHandler;
                 GetTXPFormatCompletedEventHandler original;
                 do {
                     original = current;
                     GetTXPFormatCompletedEventHandler combined = (GetTXPFormatCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ft, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTXPFormatCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -470,22 +470,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetTaxPayerIDTypeCompletedEventHandler GetTaxPayerIDTypeCompleted {
             add {
-                GetTaxPayerIDTypeCompletedEventHandler current = fu;
+                GetTaxPayerIDTypeCompletedEventHandler current = getTaxPayerIDTypeCompletedHandler;
                 GetTaxPayerIDTypeCompletedEventHandler original;
                 do {
                     original = current;
                     GetTaxPayerIDTypeCompletedEventHandler combined = (GetTaxPayerIDTypeCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fu, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTaxPayerIDTypeCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetTaxPayerIDTypeCompletedEventHandler current = fu;
+                GetTaxPayerIDTypeCompletedEventHandler current = getTaxPayerIDTypeCompletedHandler;
                 GetTaxPayerIDTypeCompletedEventHandler original;
                 do {
                     original = current;
                     GetTaxPayerIDTypeCompletedEventHandler combined = (GetTaxPayerIDTypeCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fu, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTaxPayerIDTypeCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -496,22 +496,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetDestinationBankInfoCompletedEventHandler GetDestinationBankInfoCompleted {
             add {
-                GetDestinationBankInfoCompletedEventHandler current = fv;
+                GetDestinationBankInfoCompletedEventHandler current = getDestinationBankInfoCompletedHandler;
                 GetDestinationBankInfoCompletedEventHandler original;
                 do {
                     original = current;
                     GetDestinationBankInfoCompletedEventHandler combined = (GetDestinationBankInfoCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fv, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getDestinationBankInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetDestinationBankInfoCompletedEventHandler current = fv;
+                GetDestinationBankInfoCompletedEventHandler current = getDestinationBankInfoCompletedHandler;
                 GetDestinationBankInfoCompletedEventHandler original;
                 do {
                     original = current;
                     GetDestinationBankInfoCompletedEventHandler combined = (GetDestinationBankInfoCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fv, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getDestinationBankInfoCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -522,22 +522,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetAcceptedPaymentInformationCompletedEventHandler GetAcceptedPaymentInformationCompleted {
             add {
-                GetAcceptedPaymentInformationCompletedEventHandler current = fw;
+                GetAcceptedPaymentInformationCompletedEventHandler current = getAcceptedPaymentInformationCompletedHandler;
                 GetAcceptedPaymentInformationCompletedEventHandler original;
                 do {
                     original = current;
                     GetAcceptedPaymentInformationCompletedEventHandler combined = (GetAcceptedPaymentInformationCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fw, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAcceptedPaymentInformationCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetAcceptedPaymentInformationCompletedEventHandler current = fw;
+                GetAcceptedPaymentInformationCompletedEventHandler current = getAcceptedPaymentInformationCompletedHandler;
                 GetAcceptedPaymentInformationCompletedEventHandler original;
                 do {
                     original = current;
                     GetAcceptedPaymentInformationCompletedEventHandler combined = (GetAcceptedPaymentInformationCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fw, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getAcceptedPaymentInformationCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -548,22 +548,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event IsEPayAcceptedCompletedEventHandler IsEPayAcceptedCompleted {
             add {
-                IsEPayAcceptedCompletedEventHandler current = fx;
+                IsEPayAcceptedCompletedEventHandler current = isEPayAcceptedCompletedHandler;
                 IsEPayAcceptedCompletedEventHandler original;
                 do {
                     original = current;
                     IsEPayAcceptedCompletedEventHandler combined = (IsEPayAcceptedCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fx, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref isEPayAcceptedCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                IsEPayAcceptedCompletedEventHandler current = fx;
+                IsEPayAcceptedCompletedEventHandler current = isEPayAcceptedCompletedHandler;
                 IsEPayAcceptedCompletedEventHandler original;
                 do {
                     original = current;
                     IsEPayAcceptedCompletedEventHandler combined = (IsEPayAcceptedCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fx, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref isEPayAcceptedCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -574,22 +574,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetEPayMailingLabelCompletedEventHandler GetEPayMailingLabelCompleted {
             add {
-                GetEPayMailingLabelCompletedEventHandler current = fy;
+                GetEPayMailingLabelCompletedEventHandler current = getEPayMailingLabelCompletedHandler;
                 GetEPayMailingLabelCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayMailingLabelCompletedEventHandler combined = (GetEPayMailingLabelCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fy, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayMailingLabelCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetEPayMailingLabelCompletedEventHandler current = fy;
+                GetEPayMailingLabelCompletedEventHandler current = getEPayMailingLabelCompletedHandler;
                 GetEPayMailingLabelCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayMailingLabelCompletedEventHandler combined = (GetEPayMailingLabelCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fy, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayMailingLabelCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -600,22 +600,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetEPayVoucherLinkCompletedEventHandler GetEPayVoucherLinkCompleted {
             add {
-                GetEPayVoucherLinkCompletedEventHandler current = fz;
+                GetEPayVoucherLinkCompletedEventHandler current = getEPayVoucherLinkCompletedHandler;
                 GetEPayVoucherLinkCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayVoucherLinkCompletedEventHandler combined = (GetEPayVoucherLinkCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fz, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayVoucherLinkCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetEPayVoucherLinkCompletedEventHandler current = fz;
+                GetEPayVoucherLinkCompletedEventHandler current = getEPayVoucherLinkCompletedHandler;
                 GetEPayVoucherLinkCompletedEventHandler original;
                 do {
                     original = current;
                     GetEPayVoucherLinkCompletedEventHandler combined = (GetEPayVoucherLinkCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fz, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getEPayVoucherLinkCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -626,22 +626,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetUpdateBlockingLevelCompletedEventHandler GetUpdateBlockingLevelCompleted {
             add {
-                GetUpdateBlockingLevelCompletedEventHandler current = ga;
+                GetUpdateBlockingLevelCompletedEventHandler current = getUpdateBlockingLevelCompletedHandler;
                 GetUpdateBlockingLevelCompletedEventHandler original;
                 do {
                     original = current;
                     GetUpdateBlockingLevelCompletedEventHandler combined = (GetUpdateBlockingLevelCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ga, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getUpdateBlockingLevelCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetUpdateBlockingLevelCompletedEventHandler current = ga;
+                GetUpdateBlockingLevelCompletedEventHandler current = getUpdateBlockingLevelCompletedHandler;
                 GetUpdateBlockingLevelCompletedEventHandler original;
                 do {
                     original = current;
                     GetUpdateBlockingLevelCompletedEventHandler combined = (GetUpdateBlockingLevelCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ga, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getUpdateBlockingLevelCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -653,22 +653,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetUpdateBlockingLevel2CompletedEventHandler GetUpdateBlockingLevel2Completed {
             add {
-                GetUpdateBlockingLevel2CompletedEventHandler current = gb;
+                GetUpdateBlockingLevel2CompletedEventHandler current = getUpdateBlockingLevel2CompletedHandler;
                 GetUpdateBlockingLevel2CompletedEventHandler original;
                 do {
                     original = current;
                     GetUpdateBlockingLevel2CompletedEventHandler combined = (GetUpdateBlockingLevel2CompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref gb, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getUpdateBlockingLevel2CompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetUpdateBlockingLevel2CompletedEventHandler current = gb;
+                GetUpdateBlockingLevel2CompletedEventHandler current = getUpdateBlockingLevel2CompletedHandler;
                 GetUpdateBlockingLevel2CompletedEventHandler original;
                 do {
                     original = current;
                     GetUpdateBlockingLevel2CompletedEventHandler combined = (GetUpdateBlockingLevel2CompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref gb, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getUpdateBlockingLevel2CompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -679,22 +679,22 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetUpdatedFileCompletedEventHandler GetUpdatedFileCompleted {
             add {
-                GetUpdatedFileCompletedEventHandler current = gc;
+                GetUpdatedFileCompletedEventHandler current = getUpdatedFileCompletedHandler;
                 GetUpdatedFileCompletedEventHandler original;
                 do {
                     original = current;
                     GetUpdatedFileCompletedEventHandler combined = (GetUpdatedFileCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref gc, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getUpdatedFileCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetUpdatedFileCompletedEventHandler current = gc;
+                GetUpdatedFileCompletedEventHandler current = getUpdatedFileCompletedHandler;
                 GetUpdatedFileCompletedEventHandler original;
                 do {
                     original = current;
                     GetUpdatedFileCompletedEventHandler combined = (GetUpdatedFileCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref gc, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getUpdatedFileCompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
@@ -705,7 +705,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// </summary>
         public event GetFileInfos2CompletedEventHandler GetFileInfos2Completed {
             add {
-                GetFileInfos2CompletedEventHandler current = gd;
+                GetFileInfos2CompletedEventHandler current = getFileInfos2CompletedHandler;
                 GetFileInfos2CompletedEventHandler original;
                 do {
                     original = current;
@@ -714,12 +714,12 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
                     // references. The delegate equality operator would compare invocation lists by
                     // content, which could treat two distinct but equal lists as the same and end
                     // the loop without the swap having taken place.
-                    current = System.Threading.Interlocked.CompareExchange(ref gd, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFileInfos2CompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }
             remove {
-                GetFileInfos2CompletedEventHandler current = gd;
+                GetFileInfos2CompletedEventHandler current = getFileInfos2CompletedHandler;
                 GetFileInfos2CompletedEventHandler original;
                 do {
                     original = current;
@@ -728,7 +728,7 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
                     // between the read and the exchange. An example: thread A reads a list of two
                     // handlers and thread B then adds a third. A's exchange sees three and fails,
                     // so A retries on the three-handler list and B's handler is kept.
-                    current = System.Threading.Interlocked.CompareExchange(ref gd, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref getFileInfos2CompletedHandler, combined, original);
                 }
                 while (((object)current != (object)original));
             }

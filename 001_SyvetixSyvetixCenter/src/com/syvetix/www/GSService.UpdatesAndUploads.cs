@@ -37,134 +37,134 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         public event GetFileInfosCompletedEventHandler GetFileInfosCompleted {
             // Every event accessor in this class routes through ChangeHandler, so subscribing and
             // unsubscribing from several threads at once is atomic for each backing field.
-            add { ChangeHandler(ref this.ge, value, true); }
-            remove { ChangeHandler(ref this.ge, value, false); }
+            add { ChangeHandler(ref this.getFileInfosCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getFileInfosCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event RefreshUpdateVersionsCompletedEventHandler RefreshUpdateVersionsCompleted {
-            add { ChangeHandler(ref this.gf, value, true); }
-            remove { ChangeHandler(ref this.gf, value, false); }
+            add { ChangeHandler(ref this.refreshUpdateVersionsCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.refreshUpdateVersionsCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetCompanyApplicationInfosCompletedEventHandler GetCompanyApplicationInfosCompleted {
-            add { ChangeHandler(ref this.gg, value, true); }
-            remove { ChangeHandler(ref this.gg, value, false); }
+            add { ChangeHandler(ref this.getCompanyApplicationInfosCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getCompanyApplicationInfosCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetCompanyArgumentUpdatesCompletedEventHandler GetCompanyArgumentUpdatesCompleted {
-            add { ChangeHandler(ref this.gh, value, true); }
-            remove { ChangeHandler(ref this.gh, value, false); }
+            add { ChangeHandler(ref this.getCompanyArgumentUpdatesCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getCompanyArgumentUpdatesCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetParentCompanyIDCompletedEventHandler GetParentCompanyIDCompleted {
-            add { ChangeHandler(ref this.gi, value, true); }
-            remove { ChangeHandler(ref this.gi, value, false); }
+            add { ChangeHandler(ref this.getParentCompanyIDCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getParentCompanyIDCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetCompanyNameCompletedEventHandler GetCompanyNameCompleted {
-            add { ChangeHandler(ref this.gj, value, true); }
-            remove { ChangeHandler(ref this.gj, value, false); }
+            add { ChangeHandler(ref this.getCompanyNameCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getCompanyNameCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetAvailableForms2CompletedEventHandler GetAvailableForms2Completed {
-            add { ChangeHandler(ref this.gk, value, true); }
-            remove { ChangeHandler(ref this.gk, value, false); }
+            add { ChangeHandler(ref this.getAvailableForms2CompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getAvailableForms2CompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetAvailableFormsCompletedEventHandler GetAvailableFormsCompleted {
-            add { ChangeHandler(ref this.gl, value, true); }
-            remove { ChangeHandler(ref this.gl, value, false); }
+            add { ChangeHandler(ref this.getAvailableFormsCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getAvailableFormsCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetFormSpecFromInfoCompletedEventHandler GetFormSpecFromInfoCompleted {
-            add { ChangeHandler(ref this.gm, value, true); }
-            remove { ChangeHandler(ref this.gm, value, false); }
+            add { ChangeHandler(ref this.getFormSpecFromInfoCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getFormSpecFromInfoCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetFormSpecCompletedEventHandler GetFormSpecCompleted {
-            add { ChangeHandler(ref this.gn, value, true); }
-            remove { ChangeHandler(ref this.gn, value, false); }
+            add { ChangeHandler(ref this.getFormSpecCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getFormSpecCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event SubmitAutoMailFileCompletedEventHandler SubmitAutoMailFileCompleted {
-            add { ChangeHandler(ref this.go, value, true); }
-            remove { ChangeHandler(ref this.go, value, false); }
+            add { ChangeHandler(ref this.submitAutoMailFileCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.submitAutoMailFileCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetBDSCodeCompletedEventHandler GetBDSCodeCompleted {
-            add { ChangeHandler(ref this.gp, value, true); }
-            remove { ChangeHandler(ref this.gp, value, false); }
+            add { ChangeHandler(ref this.getBDSCodeCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getBDSCodeCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetIRSPasswordCompletedEventHandler GetIRSPasswordCompleted {
-            add { ChangeHandler(ref this.gq, value, true); }
-            remove { ChangeHandler(ref this.gq, value, false); }
+            add { ChangeHandler(ref this.getIRSPasswordCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getIRSPasswordCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetFIREContactNameCompletedEventHandler GetFIREContactNameCompleted {
-            add { ChangeHandler(ref this.gr, value, true); }
-            remove { ChangeHandler(ref this.gr, value, false); }
+            add { ChangeHandler(ref this.getFIREContactNameCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getFIREContactNameCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetFIREContactEmailCompletedEventHandler GetFIREContactEmailCompleted {
-            add { ChangeHandler(ref this.gs, value, true); }
-            remove { ChangeHandler(ref this.gs, value, false); }
+            add { ChangeHandler(ref this.getFIREContactEmailCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getFIREContactEmailCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetRecentChangesCompletedEventHandler GetRecentChangesCompleted {
-            add { ChangeHandler(ref this.gt, value, true); }
-            remove { ChangeHandler(ref this.gt, value, false); }
+            add { ChangeHandler(ref this.getRecentChangesCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getRecentChangesCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetWageBasesCompletedEventHandler GetWageBasesCompleted {
-            add { ChangeHandler(ref this.gu, value, true); }
-            remove { ChangeHandler(ref this.gu, value, false); }
+            add { ChangeHandler(ref this.getWageBasesCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getWageBasesCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event GetTransFormsCompletedEventHandler GetTransFormsCompleted {
-            add { ChangeHandler(ref this.gv, value, true); }
-            remove { ChangeHandler(ref this.gv, value, false); }
+            add { ChangeHandler(ref this.getTransFormsCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.getTransFormsCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event SendCompletedEventHandler SendCompleted {
-            add { ChangeHandler(ref this.gw, value, true); }
-            remove { ChangeHandler(ref this.gw, value, false); }
+            add { ChangeHandler(ref this.sendCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.sendCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event UploadFileCompletedEventHandler UploadFileCompleted {
-            add { ChangeHandler(ref this.gx, value, true); }
-            remove { ChangeHandler(ref this.gx, value, false); }
+            add { ChangeHandler(ref this.uploadFileCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.uploadFileCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event UploadFileWithPostCompletedEventHandler UploadFileWithPostCompleted {
-            add { ChangeHandler(ref this.gy, value, true); }
-            remove { ChangeHandler(ref this.gy, value, false); }
+            add { ChangeHandler(ref this.uploadFileWithPostCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.uploadFileWithPostCompletedHandler, value, false); }
         }
         
         /// <remarks/>
         public event testAccessCompletedEventHandler testAccessCompleted {
-            add { ChangeHandler(ref this.gz, value, true); }
-            remove { ChangeHandler(ref this.gz, value, false); }
+            add { ChangeHandler(ref this.testAccessCompletedHandler, value, true); }
+            remove { ChangeHandler(ref this.testAccessCompletedHandler, value, false); }
         }
         
         /// <remarks/>
@@ -245,14 +245,14 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// attached to a, and otherwise drops the result and any error without a trace.
         /// </summary>
         private void OnUploadOneFileOperationCompleted(object arg) {
-            if ((this.a != null)) {
+            if ((this.uploadOneFileCompletedHandler != null)) {
                 // The argument is always the InvokeCompletedEventArgs that InvokeAsync produces,
                 // so this cast matches how the callback is registered above.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed on as they are; reading the Result of the event
                 // args when Error is set or Cancelled is true throws, so handlers should check
                 // both first.
-                this.a(this, new UploadOneFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.uploadOneFileCompletedHandler(this, new UploadOneFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -328,11 +328,11 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// attached to b, and results are discarded when none are attached.
         /// </summary>
         private void OnUploadOneFileWithPostOperationCompleted(object arg) {
-            if ((this.b != null)) {
+            if ((this.uploadOneFileWithPostCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The user state passed in at the start comes back here unchanged, so it can match
                 // overlapping calls to their results.
-                this.b(this, new UploadOneFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.uploadOneFileWithPostCompletedHandler(this, new UploadOneFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

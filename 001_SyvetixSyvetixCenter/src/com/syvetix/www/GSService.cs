@@ -11,40 +11,40 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
             // call completes. These hand-written accessors do not lock or use atomic exchange the
             // way field-like events do, so adding and removing from several threads at once can
             // lose a handler.
-            add { bb += value; }
+            add { getSSAloginCompletedHandler += value; }
             // Removing a handler that was never added leaves bb unchanged and does not throw.
             // Removing the last handler leaves bb null.
-            remove { bb -= value; }
+            remove { getSSAloginCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetFsetPasswordCompletedEventHandler GetFsetPasswordCompleted {
-            add { bc += value; }
-            remove { bc -= value; }
+            add { getFsetPasswordCompletedHandler += value; }
+            remove { getFsetPasswordCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetFsetLoginCompletedEventHandler GetFsetLoginCompleted {
-            add { bd += value; }
-            remove { bd -= value; }
+            add { getFsetLoginCompletedHandler += value; }
+            remove { getFsetLoginCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetEServicesPasswordCompletedEventHandler GetEServicesPasswordCompleted {
-            add { be += value; }
-            remove { be -= value; }
+            add { getEServicesPasswordCompletedHandler += value; }
+            remove { getEServicesPasswordCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetEServicesLoginCompletedEventHandler GetEServicesLoginCompleted {
-            add { bf += value; }
-            remove { bf -= value; }
+            add { getEServicesLoginCompletedHandler += value; }
+            remove { getEServicesLoginCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetEServicesPinCompletedEventHandler GetEServicesPinCompleted {
-            add { bg += value; }
-            remove { bg -= value; }
+            add { getEServicesPinCompletedHandler += value; }
+            remove { getEServicesPinCompletedHandler -= value; }
         }
         
         /// <remarks/>
@@ -52,100 +52,100 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
             // Handlers for the SSN verification events, from here through
             // SubmitSSNVBatchCompleted, are kept in separate members. A handler added to one of
             // these events never fires for another.
-            add { bh += value; }
-            remove { bh -= value; }
+            add { requestSSNVerificationPermissionCompletedHandler += value; }
+            remove { requestSSNVerificationPermissionCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event TestSSNVCompletedEventHandler TestSSNVCompleted {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { testSSNVCompletedHandler += value; }
+            remove { testSSNVCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event CanIProcessSSNVCompletedEventHandler CanIProcessSSNVCompleted {
-            add { bj += value; }
-            remove { bj -= value; }
+            add { canIProcessSSNVCompletedHandler += value; }
+            remove { canIProcessSSNVCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event FinishedProcessingSSNVCompletedEventHandler FinishedProcessingSSNVCompleted {
-            add { bk += value; }
-            remove { bk -= value; }
+            add { finishedProcessingSSNVCompletedHandler += value; }
+            remove { finishedProcessingSSNVCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetSSNVFailuresFromBatchCompletedEventHandler GetSSNVFailuresFromBatchCompleted {
-            add { bl += value; }
-            remove { bl -= value; }
+            add { getSSNVFailuresFromBatchCompletedHandler += value; }
+            remove { getSSNVFailuresFromBatchCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event SSNVGetPlaceInLineCompletedEventHandler SSNVGetPlaceInLineCompleted {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { sSNVGetPlaceInLineCompletedHandler += value; }
+            remove { sSNVGetPlaceInLineCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event SSNVBatchCompletedCountCompletedEventHandler SSNVBatchCompletedCountCompleted {
-            add { bn += value; }
-            remove { bn -= value; }
+            add { sSNVBatchCompletedCountCompletedHandler += value; }
+            remove { sSNVBatchCompletedCountCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event SSNVCancelBatchCompletedEventHandler SSNVCancelBatchCompleted {
-            add { bo += value; }
-            remove { bo -= value; }
+            add { sSNVCancelBatchCompletedHandler += value; }
+            remove { sSNVCancelBatchCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event SubmitSSNVBatchCompletedEventHandler SubmitSSNVBatchCompleted {
-            add { bp += value; }
-            remove { bp -= value; }
+            add { submitSSNVBatchCompletedHandler += value; }
+            remove { submitSSNVBatchCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event ProcessBriefTypicaEmployeeBatch1CompletedEventHandler ProcessBriefTypicaEmployeeBatch1Completed {
             // The handler is stored in bq only, so it is not notified by SubmitSSNVBatchCompleted
             // or by other batch events.
-            add { bq += value; }
-            remove { bq -= value; }
+            add { processBriefTypicaEmployeeBatch1CompletedHandler += value; }
+            remove { processBriefTypicaEmployeeBatch1CompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event CreateSSNVInvoiceCompletedEventHandler CreateSSNVInvoiceCompleted {
-            add { br += value; }
-            remove { br -= value; }
+            add { createSSNVInvoiceCompletedHandler += value; }
+            remove { createSSNVInvoiceCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event LogProVoyeur2CompletedEventHandler LogProVoyeur2Completed {
-            add { bs += value; }
-            remove { bs -= value; }
+            add { logProVoyeur2CompletedHandler += value; }
+            remove { logProVoyeur2CompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event LogCalculateCompletedEventHandler LogCalculateCompleted {
-            add { bt += value; }
-            remove { bt -= value; }
+            add { logCalculateCompletedHandler += value; }
+            remove { logCalculateCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetProRegistrationInfoCompletedEventHandler GetProRegistrationInfoCompleted {
-            add { bu += value; }
-            remove { bu -= value; }
+            add { getProRegistrationInfoCompletedHandler += value; }
+            remove { getProRegistrationInfoCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetSpecialInfoCompletedEventHandler GetSpecialInfoCompleted {
-            add { bv += value; }
-            remove { bv -= value; }
+            add { getSpecialInfoCompletedHandler += value; }
+            remove { getSpecialInfoCompletedHandler -= value; }
         }
         
         /// <remarks/>
         public event GetWSGarnishmentRegistrationInfoCompletedEventHandler GetWSGarnishmentRegistrationInfoCompleted {
-            add { bw += value; }
-            remove { bw -= value; }
+            add { getWSGarnishmentRegistrationInfoCompletedHandler += value; }
+            remove { getWSGarnishmentRegistrationInfoCompletedHandler -= value; }
         }
         
         /// <remarks/>
@@ -153,8 +153,8 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
             // This event keeps its handlers in bx, apart from
             // GetWSGarnishmentRegistrationInfoCompleted. A caller waiting for both calls must
             // subscribe to each event.
-            add { bx += value; }
-            remove { bx -= value; }
+            add { getWSGarnishmentRegistrationInfo2CompletedHandler += value; }
+            remove { getWSGarnishmentRegistrationInfo2CompletedHandler -= value; }
         }
 
         /// <summary>
@@ -163,13 +163,13 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// recent matching entry.
         /// </summary>
         public event GetGarnishmentRulesCompletedEventHandler GetGarnishmentRulesCompleted {
-            add { bz += value; }
-            remove { bz -= value; }
+            add { getGarnishmentRulesCompletedHandler += value; }
+            remove { getGarnishmentRulesCompletedHandler -= value; }
         }
 
         public event GetGarnishmentFeeRulesCompletedEventHandler GetGarnishmentFeeRulesCompleted {
-            add { ca += value; }
-            remove { ca -= value; }
+            add { getGarnishmentFeeRulesCompletedHandler += value; }
+            remove { getGarnishmentFeeRulesCompletedHandler -= value; }
         }
 
         /// <summary>
@@ -177,8 +177,8 @@ namespace Syvetix.SyvetixCenter.com.syvetix.www {
         /// handler added to only one of the two events is not called when the other call completes.
         /// </summary>
         public event GetGarnishmentFeeRules2CompletedEventHandler GetGarnishmentFeeRules2Completed {
-            add { cb += value; }
-            remove { cb -= value; }
+            add { getGarnishmentFeeRules2CompletedHandler += value; }
+            remove { getGarnishmentFeeRules2CompletedHandler -= value; }
         }
     }
 }
