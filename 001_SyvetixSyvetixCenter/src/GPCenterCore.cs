@@ -910,14 +910,14 @@ namespace Syvetix.SyvetixCenter
 					list = new ArrayList();
 
 					sql = "select * from upr41401";
-					using(GSSqlDataReader deeee = SqlUtils.GetReader(sql,con))
+					using(GSSqlDataReader localTaxReader = SqlUtils.GetReader(sql,con))
 					{
-						while(deeee.Read())
+						while(localTaxReader.Read())
 						{
 							ArrayList sublist = new ArrayList();
-							for(int i = 0; i < deeee.FieldCount - 1; i++)
+							for(int i = 0; i < localTaxReader.FieldCount - 1; i++)
 							{
-								sublist.Add(deeee[i]);
+								sublist.Add(localTaxReader[i]);
 							}
 							object[] array = (object[])sublist.ToArray(typeof(object));
 							list.Add(array);

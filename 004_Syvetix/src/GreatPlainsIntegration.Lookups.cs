@@ -877,9 +877,9 @@ namespace Syvetix
                             // PayType load error.
                             paytypes.Add(ptk, pt);
                            }
-                           catch (Exception exx)
+                           catch (Exception payTypeError)
                            {
-                               IntegrationErrors.Add("Error loading PayType.  Error: " + exx.Message);
+                               IntegrationErrors.Add("Error loading PayType.  Error: " + payTypeError.Message);
                            }
                         }
                     }

@@ -479,11 +479,11 @@ namespace Syvetix
                                     // The employee's existing info row is looked up and updated in
                                     // place. If none exists, the new row drei is updated through
                                     // UpdateRow instead.
-                                    DataRow[] seis = mds.EmployeeInfoTable.GetUpdateRows(drei);
+                                    DataRow[] existingEmployeeRows = mds.EmployeeInfoTable.GetUpdateRows(drei);
 
-                                    if (seis.Length > 0)
+                                    if (existingEmployeeRows.Length > 0)
                                     {
-                                        drei = seis[0];
+                                        drei = existingEmployeeRows[0];
                                     }
 
                                     // PUERTO RICO DEMANDS LAST NAME TO BE FIRST TWO SURNAMES!
@@ -587,11 +587,11 @@ namespace Syvetix
                                 // Any existing FL other-info row for this employee and company is
                                 // reused so AddandCombine merges into it instead of adding a
                                 // second row.
-                                DataRow[] sers = mds.EmployeeStateOtherInfo.GetUpdateRows(drs);
+                                DataRow[] existingStateRows = mds.EmployeeStateOtherInfo.GetUpdateRows(drs);
 
-                                if (sers.Length > 0)
+                                if (existingStateRows.Length > 0)
                                 {
-                                    drs = sers[0];
+                                    drs = existingStateRows[0];
                                 }
 
                                 // Educational status comes from ContracteEducationalEmployees,

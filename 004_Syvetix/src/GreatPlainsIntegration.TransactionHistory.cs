@@ -182,12 +182,6 @@ namespace Syvetix
 							if(sutawagebase.ContainsKey(state))
 							{
 								decimal wagebase=(decimal)sutawagebase[state];
-								// Wages paid in the year before this quarter. For example, with an
-								// annual wage of 12000 and a quarterly wage of 3000, 9000 had
-								// already been paid. Whatever is left of the wage base after that
-								// (never below zero) is the amount that is still taxable.
-								decimal wagesituz=st.AnnualWages-st.QuarterlyWages;
-								decimal wagesruz=Math.Max(wagebase-wagesituz,0);
 								dr["QuarterlySutaWages"]=st.QuarterlyWages;
 								dr["QuarterlyTaxableWages"] = "0.00";
 								if(BoolInfo("ReimbursableEmployer"))

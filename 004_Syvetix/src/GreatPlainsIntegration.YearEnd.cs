@@ -444,9 +444,9 @@ namespace Syvetix
 								// still applies.
 								fromWizard = this.otherinfo["FromFormsWizard"].ToString().ToLower() == "true";
 							}
-							catch(Exception fooby)
+							catch(Exception formsWizardFlagError)
 							{
-								Logger.WriteToLog("Before mapping the local codes in the mds I wanted to find out if I came from the forms wizard but I fail while checking", fooby);
+								Logger.WriteToLog("Before mapping the local codes in the mds I wanted to find out if I came from the forms wizard but I fail while checking", formsWizardFlagError);
 							}
 
 							// before adding the data to the mds, check to see if we are mapping the local codes.  if so, change them

@@ -811,7 +811,7 @@ try
             DataRow drTest = ((DataTable)mds.EmployeeInfoTable).NewRow();
             drTest["EmployeeId"] = "479179921"; //DO NOT CHANGE ID
             drTest["CompanyId"] = companyID;
-            DataRow[] droup = this.mds.EmployeeInfoTable.GetUpdateRows(drTest);
+            this.mds.EmployeeInfoTable.GetUpdateRows(drTest);
 
 			return mds;
 		}

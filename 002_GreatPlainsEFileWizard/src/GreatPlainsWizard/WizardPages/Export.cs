@@ -225,9 +225,9 @@ namespace GreatPlainsWizard.WizardPages
                 // page.
                 this.ActuallExport();
             }
-            catch (Exception eee)
+            catch (Exception exportError)
             {
-                MessageBox.Show(eee.Message, "Error Extracting");
+                MessageBox.Show(exportError.Message, "Error Extracting");
                 WizButtonsEnableNext();
                 WizButtonsEnablePrev();
                 return false;
