@@ -478,7 +478,7 @@ namespace Syvetix{
 
 							// ReportingDate defaults to DateTime.MaxValue, which is 31 December,
 							// so year-end info is also filled when no reporting date has been set.
-							if(this.ReportingDate.Month == 12 && this.ReportingDate.Day == 31) // Request 112297
+							if(this.ReportingDate.Month == 12 && this.ReportingDate.Day == 31)
 							{
 								System.Windows.Forms.Application.DoEvents();
 								curlab.Text = "Filling EmployeeYearEndInfo";
@@ -764,7 +764,7 @@ try
 				tot += error.Length;
 			// The capacity is preset to the total message length so the appends below do not keep
 			// reallocating the buffer.
-			sbErr.Capacity = tot; // Request Number 47135
+			sbErr.Capacity = tot;
 			foreach(String error in IntegrationErrors)
 				sbErr.Append(error + "\n");
 

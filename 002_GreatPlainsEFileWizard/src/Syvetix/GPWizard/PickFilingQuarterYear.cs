@@ -333,7 +333,7 @@ namespace Syvetix.GPWizard
             else
                 gp.ReportingEndDate += "-12-31";
 
-            //Turn on 'IA' unit number if it exists for this quarter, see case 20202
+            //Turn on 'IA' unit number if it exists for this quarter
             if (gp.ReportSuta == true)
             {
                 //Determine ending date for SUTA check
