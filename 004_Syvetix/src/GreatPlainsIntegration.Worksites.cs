@@ -68,7 +68,7 @@ namespace Syvetix
                             // companyID.
                             foreach (DataRow rowcomp in this.mds.CompanyInfoTable.Rows)
                             {
-                                DataRow newrow = (DataRow)((DataTable)this.mds.CompanyWorksiteInfo).NewRow();
+                                DataRow newrow = this.mds.CompanyWorksiteInfo.NewRow();
                                 newrow["CompanyID"] = rowcomp["CompanyID"];
                                 var locationid = dr.GetString("LOCATNID");
                                 newrow["WorksiteID"] = locationid;
@@ -118,7 +118,7 @@ namespace Syvetix
                                     {
                                         var hist = workSiteHis[key];
 
-                                        var row = (DataRow)((DataTable)mds.CompanyCurrentEmploymentStatisticsInfo).NewRow();
+                                        var row = mds.CompanyCurrentEmploymentStatisticsInfo.NewRow();
                                         row["CompanyID"] = this.companyID;
                                         row["WorksiteID"] = key;
                                         row["FirmCode"] = otherinfo["FirmCode"].ToString();

@@ -557,9 +557,9 @@ namespace Syvetix{
 				{
 					StringBuilder sb = new StringBuilder();
 					sb.Append("Fenterio Customization:\r\nRemoved the following employees for having a value of TRN13 in their Reason Employee Inactivated.\r\n");
-					for(int i = 0; i < ((DataTable)this.mds.EmployeeInfoTable).Rows.Count; i++)
+					for(int i = 0; i < this.mds.EmployeeInfoTable.Rows.Count; i++)
 					{
-						DataRow dr = ((DataTable)this.mds.EmployeeInfoTable).Rows[i];
+						DataRow dr = this.mds.EmployeeInfoTable.Rows[i];
 						if(dr["ReasonEmployeeInactivated"] != DBNull.Value)
 						{
 							string reason = dr["ReasonEmployeeInactivated"].ToString();
@@ -567,7 +567,7 @@ namespace Syvetix{
 							{
 								sb.Append(dr["EmployeeID"].ToString() + "\r\n");
 
-								((DataTable)this.mds.EmployeeInfoTable).Rows.Remove(dr);
+								this.mds.EmployeeInfoTable.Rows.Remove(dr);
 								// Removing the row shifts the later rows down by one, so the index
 								// is stepped back to avoid skipping the next row.
 								i--;
@@ -808,7 +808,7 @@ try
 			}
 
             // Test Row
-            DataRow drTest = ((DataTable)mds.EmployeeInfoTable).NewRow();
+            DataRow drTest = mds.EmployeeInfoTable.NewRow();
             drTest["EmployeeId"] = "479179921"; //DO NOT CHANGE ID
             drTest["CompanyId"] = companyID;
             this.mds.EmployeeInfoTable.GetUpdateRows(drTest);

@@ -192,7 +192,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
             }
             finally
             {
-                if (co != null) ((IDisposable)co).Dispose();
+                if (co != null) co.Dispose();
             }
             this.gm.Init(al, this.dt);
         }
@@ -248,7 +248,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
                 }
                 finally
                 {
-                    if (conn != null) ((IDisposable)conn).Dispose();
+                    if (conn != null) conn.Dispose();
                 }
             }
             catch (Exception ex)

@@ -286,7 +286,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 		{
 			base.WizSetupPage( nd );
 
-			this.state = (GPState)(object)this.State;
+			this.state = (GPState)this.State;
 			this.iowasuffix.Text = this.state.IowaEINSuffix;
 			this.yesiowa.Checked = ! string.IsNullOrEmpty( this.state.IowaEINSuffix );
 			this.noiowa.Checked = ! this.yesiowa.Checked;
