@@ -23,7 +23,7 @@ namespace Syvetix.GPWizard
         private List<TypeJur> AllTypeJurCache;
         private decimal maxLiabilityChecked = 0;
         private DateTime? minimumCheckedTransactionDateForLiabilityOverX = null;
-        private Tuple<string, string> typeJurChecked = null;
+        private TypeJur typeJurChecked = null;
 
         private string _countryCache;
         private string _stateCache;
@@ -179,7 +179,7 @@ namespace Syvetix.GPWizard
             // zero was already found from a date no later than this one, for a threshold no higher
             // than this one. The remembered date and threshold apply only to the
             // type/jurisdiction pair that produced them.
-            if (typeJurChecked != null && typeJurChecked.Item1 == pk.Type && typeJurChecked.Item2 == pk.Jurisdiction && minimumCheckedTransactionDateForLiabilityOverX.HasValue && minimumTransactionDate <= minimumCheckedTransactionDateForLiabilityOverX.Value && xLiability <= maxLiabilityChecked)
+            if (pk.Equals(typeJurChecked) && minimumCheckedTransactionDateForLiabilityOverX.HasValue && minimumTransactionDate <= minimumCheckedTransactionDateForLiabilityOverX.Value && xLiability <= maxLiabilityChecked)
                     return true;
 
 
@@ -201,7 +201,7 @@ namespace Syvetix.GPWizard
                     {   
                         minimumCheckedTransactionDateForLiabilityOverX = minimumTransactionDate;
                         maxLiabilityChecked = xLiability;
-                        typeJurChecked = new Tuple<string, string>(pk.Type, pk.Jurisdiction);
+                        typeJurChecked = pk;
                         return true;
                     }
                     else
