@@ -339,24 +339,26 @@ sealed class TdsSession : IResultSink
 	/// <summary>SqlConnection.BeginTransaction (request 5), Commit (7) and Rollback (8), run on the session's PostgreSQL connection.</summary>
 	void Transaction(int request)
 	{
+		byte[] descriptor = BitConverter.GetBytes(1L), none = new byte[0];
 		if (request == 5)
 			session.Tx = session.Pg.BeginTransaction();
-		else if (request == 7)
-			session.Tx?.Commit();
 		else
-			session.Tx?.Rollback();
-		if (request != 5)
+		{
+			if (request == 7)
+				session.Tx?.Commit();
+			else
+				session.Tx?.Rollback();
 			session.Tx = null;
-		var descriptor = BitConverter.GetBytes(1L);
+		}
+		// The ENVCHANGE's new value is the begun transaction's descriptor; its old value, the ended one's.
+		var (now, was) = request == 5 ? (descriptor, none) : (none, descriptor);
 		Sized(TokEnvChange, () =>
 		{
 			B(request == 5 ? 8 : request == 7 ? 9 : 10);
-			B(request == 5 ? descriptor.Length : 0);
-			if (request == 5)
-				Bytes(descriptor);
-			B(request == 5 ? 0 : descriptor.Length);
-			if (request != 5)
-				Bytes(descriptor);
+			B(now.Length);
+			Bytes(now);
+			B(was.Length);
+			Bytes(was);
 		});
 		Done(TokDone, 0, 0, 0);
 		Flush();
