@@ -122,8 +122,8 @@ namespace Syvetix.GPWizardCommon
 		{
 			using (SqlConnection sqlConn = GreatPlains.GetSqlConnection(state.servername, state.dbname, state.username, state.password))
 			{
-				// The table is fully replaced in one transaction, and only the selected kind is written,
-				// so rows in the hidden grid are lost.
+				// The table is fully replaced in one transaction, and only the selected kind is
+				// written, so rows in the hidden grid are lost.
 				string sql = "DELETE FROM GSREPORTINGUNITMAP";
 				using (SqlCommand sc = new SqlCommand(sql, sqlConn, sqlConn.BeginTransaction()))
 				{
