@@ -17,7 +17,7 @@ namespace Syvetix.SyvetixCenter.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://www.syvetix.com/webservices/gsservice/GSService.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.syvetix.com/webservices/gsservice/GSService.asmx")]
         public string SyvetixCenter_com_syvetix_www_GSService
         {
             get

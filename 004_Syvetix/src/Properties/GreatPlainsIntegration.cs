@@ -257,7 +257,7 @@ return ((string)(this["GreatPlainsIntegration_Form94xWebServiceSpace_Form94xWebS
 /// </summary>
 [global::System.Configuration.ApplicationScopedSettingAttribute()]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-[global::System.Configuration.DefaultSettingValueAttribute("http://www.payroll-services.example/webservices/gsservice/gsservice.asmx")]
+[global::System.Configuration.DefaultSettingValueAttribute("https://www.payroll-services.example/webservices/gsservice/gsservice.asmx")]
 [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
 public string GreatPlainsIntegration_PeldaDor_GSService {
 get {
