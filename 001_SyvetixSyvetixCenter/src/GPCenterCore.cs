@@ -108,8 +108,8 @@ namespace Syvetix.SyvetixCenter
             // Normalises gpversion before comparing it with the registered packageversion. For
             // example "10" becomes "10.0", while any "11.x" maps to "2010" and any "12.x" maps to
             // "2013". This mutates the field, so PackageDisplayName and later calls see the mapped
-            // value.
-            if (!this.gpversion.Contains(".") && this.gpversion != "2010")
+            // value, which a later call keeps as it is.
+            if (!this.gpversion.Contains(".") && this.gpversion != "2010" && this.gpversion != "2013")
                 this.gpversion = this.gpversion.Trim() + ".0";
 
             if (this.gpversion.StartsWith("11"))
@@ -398,10 +398,9 @@ namespace Syvetix.SyvetixCenter
 					Logger.WriteToLog(ie, "Error ocurred collecting data for " + table);
 				}
 			}
-			// GetBuffer returns the whole underlying array, which can hold unused trailing zero
-			// bytes beyond the written length. The disposed writer closed mem already, but
-			// GetBuffer still works on a closed MemoryStream.
-			byte[] output = Utils.CompressToBytes(mem.GetBuffer());
+			// ToArray copies only the written bytes. The disposed writer closed mem already, but
+			// ToArray still works on a closed MemoryStream.
+			byte[] output = Utils.CompressToBytes(mem.ToArray());
 			mem.Close();
 			return output;
 		}

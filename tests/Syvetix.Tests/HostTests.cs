@@ -110,7 +110,7 @@ namespace Syvetix.Tests
 			string employees;
 			using (StreamReader r = new StreamReader(new GZipStream(new MemoryStream((byte[])files[names.IndexOf("UPR00100.dat")]), CompressionMode.Decompress)))
 			{
-				employees = r.ReadToEnd().TrimEnd('\0');
+				employees = r.ReadToEnd();
 			}
 			string[] lines = employees.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 			Assert.StartsWith("EMPLOYID\t", lines[0]);
@@ -204,6 +204,33 @@ namespace Syvetix.Tests
 				Assert.False(viewer.HasEverHadOverXLiabilityInAPayroll(new TypeJur("Withholding", "XX"), 0m, jan1));
 				Assert.Equal("US", viewer.GetCorporateCountryOfResidency().Trim());
 				Assert.Equal("IL", viewer.GetCorporateStateOrProvinceOfResidency().Trim());
+				// A refused login is logged by each refresh, on the load threads too, not thrown there to end the host.
+				string[] refused = Args();
+				refused[5] = "not the password";
+				IPayrollViewer unreachable = (IPayrollViewer)wizard.PayrollViewer;
+				unreachable.Init(refused, null);
+				Assert.Null(unreachable.GetCorporateCountryOfResidency());
+				Assert.Throws<InvalidOperationException>(() => unreachable.GetPaymentLiability(new TypeJur("Withholding", "US"), jan1, dec31));
+			}
+		}
+
+		[Fact]
+		public void A2013VersionStaysMappedWhenTheRegistrationIsCheckedAgain()
+		{
+			using (SqlConnection conn = Open("DYNAMICS"))
+			{
+				SqlUtils.ExecuteNonQuery("UPDATE DU000020 SET versionMajor = 12", conn);
+				try
+				{
+					GPCenterCore core = Core();
+					core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "2013");
+					core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "2013");
+					Assert.Equal("Dynamics GP Professional 2013", core.PackageDisplayName);
+				}
+				finally
+				{
+					SqlUtils.ExecuteNonQuery("UPDATE DU000020 SET versionMajor = 10", conn);
+				}
 			}
 		}
 	}

@@ -64,11 +64,9 @@ namespace Syvetix.GPWizard
 
         public override void RefreshLiabilitiesCache()
         {
-            // Opening the connection happens outside the try, so a failed connect is not logged
-            // here and the exception escapes to the caller or the load thread.
-            using (SqlConnection conn = DBConnection)
+            try
             {
-                try
+                using (SqlConnection conn = DBConnection)
                 {
                     using (SqlCommand cmd = new SqlCommand("select [Date], [Jurisdiction], [Type], [LiabilityAmount], [SubjectWages] from EFP_LiabilitiesWithSubTypes order by [Date], [Jurisdiction], [Type]", conn))
                     {
@@ -77,18 +75,18 @@ namespace Syvetix.GPWizard
                         RefreshLiabilitiesCacheFromSql(cmd);
                     }
                 }
-                catch (System.Exception ex)
-                {
-                    Logger.WriteToLog(string.Format("Error refershing the Liabilities Cache.  Timeout set to {0} seconds.", this.CommandTimeout), ex);
-                }
+            }
+            catch (System.Exception ex)
+            {
+                Logger.WriteToLog(string.Format("Error refershing the Liabilities Cache.  Timeout set to {0} seconds.", this.CommandTimeout), ex);
             }
         }
 
         public override void RefreshCorporateResidencyCache()
         {
-            using (SqlConnection conn = DBConnection)
+            try
             {
-                try
+                using (SqlConnection conn = DBConnection)
                 {
                     using (SqlCommand cmd = new SqlCommand("select CMPCNTRY, STATE from DYNAMICS.dbo.SY01500 where INTERID = @CompanyID ", conn))
                     {
@@ -107,18 +105,18 @@ namespace Syvetix.GPWizard
                         }
                     }
                 }
-                catch (System.Exception ex)
-                {
-                    Logger.WriteToLog(string.Format("Error refershing the Corporate Residency Cache.  Timeout set to {0} seconds.", this.CommandTimeout), ex);
-                }
+            }
+            catch (System.Exception ex)
+            {
+                Logger.WriteToLog(string.Format("Error refershing the Corporate Residency Cache.  Timeout set to {0} seconds.", this.CommandTimeout), ex);
             }
         }
 
         public override void RefreshHireDatesCache()
         {
-            using (SqlConnection conn = DBConnection)
+            try
             {
-                try
+                using (SqlConnection conn = DBConnection)
                 {
                     // A hire date here is the later of BENADJDATE and STRTDATE, so a benefit
                     // adjustment date past the start date takes its place; distinct and order by
@@ -130,10 +128,10 @@ namespace Syvetix.GPWizard
                         RefreshHireDatesCacheFromSql(cmd);
                     }
                 }
-                catch (System.Exception ex)
-                {
-                    Logger.WriteToLog(string.Format("Error refershing the Hire Dates Cache.  Timeout set to {0} seconds.", this.CommandTimeout), ex);
-                }
+            }
+            catch (System.Exception ex)
+            {
+                Logger.WriteToLog(string.Format("Error refershing the Hire Dates Cache.  Timeout set to {0} seconds.", this.CommandTimeout), ex);
             }
         }
 
