@@ -606,6 +606,7 @@ namespace Syvetix.GPWizardCommon
 			query += "INSERT INTO GSHASH VALUES ('chk941', " + SqlUtils.SqlPrep( ( this.Report941 && this.QuarterlyFiling ).ToString() ) + ")\n\r";
 			query += "INSERT INTO GSHASH VALUES ('chkQuarterlyLocal', " + SqlUtils.SqlPrep( ( this.ReportQuarterlyLocalW2 && this.QuarterlyFiling ).ToString() ) + ")\n\r";
 			query += "INSERT INTO GSHASH VALUES ('chkQuarterlyAct32', " + SqlUtils.SqlPrep( ( this.ReportAct32LocalW2 && this.QuarterlyFiling ).ToString() ) + ")\n\r";
+			query += "INSERT INTO GSHASH VALUES ('QuarterlyFiling', @QuarterlyFiling)\n\r";
 
 			//dateRange Options
 			query += "INSERT INTO GSHASH VALUES ('chkSSNV', " + SqlUtils.SqlPrep( ( this.ReportSSNV && this.DateRangeFiling ).ToString() ) + ")\n\r";
@@ -618,6 +619,7 @@ namespace Syvetix.GPWizardCommon
 			query += "INSERT INTO GSHASH VALUES ('chkMonthlyAct32', " + SqlUtils.SqlPrep( ( this.ReportAct32LocalW2 && this.MonthlyFiling ).ToString() ) + ")\n\r";
 			query += "INSERT INTO GSHASH VALUES ('chkMonthlySuta', " + SqlUtils.SqlPrep( ( this.ReportMonthlySuta && this.MonthlyFiling ).ToString() ) + ")\n\r";
 			query += "INSERT INTO GSHASH VALUES ('chkDE542', " + SqlUtils.SqlPrep( ( this.Report1099 && this.MonthlyFiling ).ToString() ) + ")\n\r";
+			query += "INSERT INTO GSHASH VALUES ('MonthlyFiling', @MonthlyFiling)\n\r";
 
 			//annual reporting options
 			if (this.ReportW2Census || this.Report1099Census)
@@ -662,6 +664,8 @@ namespace Syvetix.GPWizardCommon
 			{
 				using ( SqlCommand cmd = new SqlCommand( query, conn ) )
 				{
+					cmd.Parameters.AddWithValue( "@QuarterlyFiling", this.QuarterlyFiling.ToString() );
+					cmd.Parameters.AddWithValue( "@MonthlyFiling", this.MonthlyFiling.ToString() );
 					cmd.ExecuteNonQuery();
 				}
 			}

@@ -607,6 +607,15 @@ sealed class TdsSession : IResultSink
 					var bytes = max == 0xFFFF ? Plp() : U16() is var n && n == 0xFFFF ? null : Take(n);
 					return new Param(bytes == null ? null : (unicode ? Encoding.Unicode : Ansi).GetString(bytes), t);
 				}
+				case 0x23:
+				case 0x63:
+				{
+					// text and ntext, as SqlClient sends a statement of more than 4000 characters.
+					I32();
+					Take(5);
+					int n = I32();
+					return new Param(n == -1 ? null : (type == 0x63 ? Encoding.Unicode : Ansi).GetString(Take(n)), new SqlT(type == 0x63 ? K.NVarChar : K.VarChar, -1));
+				}
 				case 0xA5:
 				case 0xAD:
 				{

@@ -220,6 +220,7 @@ namespace Syvetix.Tests
 				loaded.LoadGSHASH();
 				Assert.Equal("K-12345", loaded.Act32AgencyAssignedAccountNumbers["Keystone Collections Group"]);
 				Assert.Equal("J-77", loaded.Act32AgencyAssignedAccountNumbers["Jordan Tax Service, Inc."]);
+				Assert.True(loaded.QuarterlyFiling);
 			}, "GSHASH");
 		}
 	}

@@ -138,7 +138,7 @@ namespace Syvetix.Tests
 			}
 		}
 
-		/// <summary>Runs test, then puts back the rows the tables had (a few rows an INSERT: the stand-in takes statements and parameter lists of up to 4000 characters).</summary>
+		/// <summary>Runs test, then puts back the rows the tables had (a few rows an INSERT).</summary>
 		internal static void Restoring(Action test, params string[] tables)
 		{
 			DataTable[] saved;
