@@ -390,6 +390,31 @@ namespace Syvetix.Tests
 		}
 
 		[Fact]
+		public void FourOhOneKOwnersStayAsTheyWereWhenTheirSaveFails()
+		{
+			Restoring(() =>
+			{
+				using (SqlConnection conn = Connect())
+				{
+					SqlUtils.ExecuteNonQuery("INSERT INTO GSOWNER (gsEmployeeID, gsPercentage, gsFamilyCode) VALUES ('EMP0001', '60', 'F1')", conn);
+				}
+				// The owner's percentage changed to more than GSOWNER holds: the error is shown (and closed here) and the page stays open.
+				System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 500 };
+				close.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) box.Close(); };
+				Assert.False(Leave(wf.GetCachedPage("FourOhOneKAdvancedOptions"), p =>
+				{
+					Field<DataTable>(p, "dt").Rows[0][1] = "60.000000000000000000000";
+					close.Start();
+				}));
+				close.Dispose();
+				using (SqlConnection conn = Connect())
+				{
+					Assert.Equal("EMP0001 60", SqlUtils.ExecuteReader("SELECT * FROM GSOWNER", conn).Rows.Cast<DataRow>().Select(r => r[0].ToString().Trim() + " " + r[1].ToString().Trim()).Single());
+				}
+			}, "GSOWNER");
+		}
+
+		[Fact]
 		public void FourOhOneKOptionsLeaveOutInactiveAndUnenrolledEmployees()
 		{
 			state.Report401k = true;

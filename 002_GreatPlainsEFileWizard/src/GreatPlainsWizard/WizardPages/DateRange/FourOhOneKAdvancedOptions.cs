@@ -21,6 +21,7 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 		// Class variables
 		private GPState state;
 		private DataTable dt;
+		private bool ownersLoaded;
 
 		// Controls
 		private GenericMapper gm;
@@ -116,6 +117,9 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 
 		public override bool WizLeavingPage(NavigationDirection nd)
 		{			
+			// GSOWNER is left as it is when it could not be read into the grid.
+			if(!this.ownersLoaded)
+				return true;
 			using(SqlCommand cmd = new SqlCommand())
 			{
 				// The whole GSOWNER table is cleared and rebuilt from the grid rows, so with no
@@ -143,13 +147,17 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 						cmd.Connection = sqlconn;
 						if(sqlconn.State != ConnectionState.Open)
 							sqlconn.Open();
-						// Any error is swallowed and the page still returns true, so leaving the
-						// step never stops on a save failure.
+						// The delete and the inserts commit together. On an error nothing is
+						// committed, the error is shown and the page stays open.
+						cmd.Transaction = sqlconn.BeginTransaction();
 						cmd.ExecuteNonQuery();
+						cmd.Transaction.Commit();
 					}
 				}
-				catch 
+				catch(Exception ex)
 				{
+					MessageBox.Show(ex.Message, "401(k) Owners");
+					return false;
 				}
 			}
 
@@ -176,9 +184,11 @@ namespace GreatPlainsWizard.WizardPages.DateRange
 				arCols.Add(colFamilyCode);
 
 				this.dt = new DataTable();
+				this.ownersLoaded = false;
 				SqlDataAdapter sda = new SqlDataAdapter("SELECT GSEMPLOYEEID, GSPERCENTAGE, GSFAMILYCODE FROM GSOWNER", sqlconn);
-				// If the read fails, the grid starts from an empty table.
-				try {sda.Fill(dt);}catch{}
+				// If the read fails, the grid starts from an empty table and leaving the page
+				// does not save it.
+				try {sda.Fill(dt); this.ownersLoaded = true;}catch{}
 			}
 
 			gm.Init(arCols, dt);
