@@ -201,8 +201,6 @@ namespace Syvetix
 								dr["WorkedOn12th3"]=false;
 								mds.EmployeeSutaInfo.AddRow(dr);
 							}
-							else
-								continue;
 						}
 						catch(Exception p_oException)
 						{

@@ -337,6 +337,25 @@ namespace Syvetix.Tests
 		}
 
 		[Fact]
+		public void NonProfitSutaReportKeepsTheStateWagesOfAStateWithoutAWageBase()
+		{
+			Restoring(new string[0], () =>
+			{
+				using (SqlConnection conn = Connect())
+				{
+					SqlUtils.ExecuteNonQuery("DELETE FROM UPR40100 WHERE FUTASUTA = 'IN'", conn);
+				}
+				Visit(Begin("rbQuarterly"), p =>
+				{
+					PickQuarter(p, 3, 2025);
+					Find<CheckBox>(p, "chkSuta").Checked = Find<CheckBox>(p, "chkNonProfit").Checked = true;
+				});
+				Visit(wf.GetNext("PickFilingQuarterYear"), null);
+				Assert.Equal(new[] { "EMP0009", "EMP0010" }, Rows(Extract().EmployeeStateW2, "State = 'IN'", "EmployeeID"));
+			}, "GSHASH", "UPR40100");
+		}
+
+		[Fact]
 		public void Form941FromTheDeadlineCalendarShowsTheQuartersCaptureAndReportsAMissingOne()
 		{
 			Restoring(new string[0], () =>
