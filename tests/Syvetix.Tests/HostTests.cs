@@ -217,21 +217,17 @@ namespace Syvetix.Tests
 		[Fact]
 		public void A2013VersionStaysMappedWhenTheRegistrationIsCheckedAgain()
 		{
-			using (SqlConnection conn = Open("DYNAMICS"))
+			TestWizard.Restoring(() =>
 			{
-				SqlUtils.ExecuteNonQuery("UPDATE DU000020 SET versionMajor = 12", conn);
-				try
+				using (SqlConnection conn = Open("DYNAMICS"))
 				{
-					GPCenterCore core = Core();
-					core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "2013");
-					core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "2013");
-					Assert.Equal("Dynamics GP Professional 2013", core.PackageDisplayName);
+					SqlUtils.ExecuteNonQuery("UPDATE DU000020 SET versionMajor = 12", conn);
 				}
-				finally
-				{
-					SqlUtils.ExecuteNonQuery("UPDATE DU000020 SET versionMajor = 10", conn);
-				}
-			}
+				GPCenterCore core = Core();
+				core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "2013");
+				core.RegistrationIsForPackage(5, "Microsoft", "Dynamics GP", "2013");
+				Assert.Equal("Dynamics GP Professional 2013", core.PackageDisplayName);
+			}, "DYNAMICS.dbo.DU000020");
 		}
 	}
 }
